@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Data;
 using System.Linq;using System.Windows.Forms;
-using C1.Win.C1FlexGrid;
 
 namespace ObraVio
 {

@@ -397,7 +397,7 @@ namespace ObraVio
             // dtKozaNameBindingSource
             // 
             this.dtKozaNameBindingSource.DataMember = "dtKozaName";
-            this.dtKozaNameBindingSource.DataSource = this.dsShokiKamokuBindingSource;
+            this.dtKozaNameBindingSource.DataSource = this.dsShokiKamoku;
             // 
             // dsShokiKamokuBindingSource
             // 
@@ -550,7 +550,7 @@ namespace ObraVio
             // dtKamokuDataBindingSource
             // 
             this.dtKamokuDataBindingSource.DataMember = "dtKamokuData";
-            this.dtKamokuDataBindingSource.DataSource = this.dsShokiKamokuBindingSource;
+            this.dtKamokuDataBindingSource.DataSource = this.dsShokiKamoku;
             // 
             // frmShokiKamoku
             // 

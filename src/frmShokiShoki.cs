@@ -1,4 +1,3 @@
-using SyvovioLibrary7;
 using System;
 using System.Data;
 using System.Text;

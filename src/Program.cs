@@ -1,0 +1,21 @@
+using System;
+using System.Windows.Forms;
+
+namespace ObraVio {
+    static class Program {
+        /// <summary>
+        /// Creates the one document, opens the 月見草 file named on the command line if there is
+        /// one, and runs the main window.
+        /// </summary>
+        [STAThread]
+        static void Main(string[] args) {
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            ClsDocument doc = new ClsDocument();
+            if (args.Length > 0) {
+                doc.OnFileOpenAlvato(args[0]);
+            }
+            Application.Run(new frmMain(doc));
+        }
+    }
+}

@@ -1,0 +1,29 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+
+namespace ObraVio.Tests {
+    /// <summary>Drives a form as a user would: shows it, types into grid cells (the rows the grid is bound to), clicks buttons.</summary>
+    static class FormHelper {
+        public static T Find<T>(Form myForm, string myName) where T : Control {
+            return (T)myForm.Controls.Find(myName, true)[0];
+        }
+        public static void SetCell(Form myForm, string myGrid, int myRow, int myCol, object myValue) {
+            DataGridView dgv = Find<DataGridView>(myForm, myGrid);
+            BindingSource source = (BindingSource)dgv.DataSource;
+            ((DataRowView)source[myRow]).Row[dgv.Columns[myCol].DataPropertyName] = myValue;
+        }
+        public static void Click(Form myForm, string myButton) {
+            Find<Button>(myForm, myButton).PerformClick();
+        }
+        /// <summary>Gives the document a file name, as the save dialog would, so that it saves without asking.</summary>
+        public static string NameDocument(ClsDocument myDoc) {
+            string name = Path.GetTempFileName();
+            object alvato = typeof(ClsDocument).GetField("_Doc", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(myDoc);
+            typeof(GatenLibrary7.DocAlvato).GetField("_FileName", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(alvato, name);
+            return name;
+        }
+    }
+}

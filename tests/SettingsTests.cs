@@ -1,0 +1,114 @@
+using System.IO;
+using System.Windows.Forms;
+using Xunit;
+using static ObraVio.Tests.FormHelper;
+
+namespace ObraVio.Tests {
+    public class SettingsTests {
+        [Fact]
+        public void ShokiConfirmWritesNamesAndFallsBackOnBlank() {
+            ClsDocument doc = new ClsDocument();
+            using (frmShokiShoki f = new frmShokiShoki(doc)) {
+                f.Show();
+                SetCell(f, "dgvKyoka", 2, 1, "国語");
+                SetCell(f, "dgvKyoka", 3, 1, System.DBNull.Value);
+                SetCell(f, "dgvTestShinro", 0, 1, "第1回模試");
+                Find<ComboBox>(f, "cboDankai1").SelectedIndex = 1;
+                Click(f, "btnOk");
+            }
+            Assert.Equal("国語", doc.GetKyokaName(2, true));
+            Assert.Equal("教科3", doc.GetKyokaName(3, true));
+            Assert.Equal("第1回模試", doc.GetTestName(15, true));
+            Assert.Equal(1, doc.GetHyokaDankai(1));
+        }
+
+        [Fact]
+        public void GakunenConfirmWritesStudentsAndTestOrder() {
+            ClsDocument doc = new ClsDocument();
+            using (frmShokiGakunen f = new frmShokiGakunen(doc)) {
+                f.Show();
+                Find<ComboBox>(f, "cboGakunen").SelectedIndex = 2;
+                SetCell(f, "dgvStudent", 46, 1, "山田太郎");
+                SetCell(f, "dgvStudent", 46, 2, true);
+                SetCell(f, "dgvTestStart", 0, 3, 5);
+                Click(f, "btnOk");
+            }
+            Assert.Equal(2, doc.Gakunen);
+            Assert.Equal("山田太郎", doc.GetStudentName(1, 1));
+            Assert.True(doc.GetStudentSexBln(1, 1));
+            Assert.Equal(4, doc.GetTestStart(0));
+        }
+
+        [Fact]
+        public void KamokuConfirmWritesNamesCreditsAndCourses() {
+            ClsDocument doc = new ClsDocument();
+            using (frmShokiKamoku f = new frmShokiKamoku(doc, 1, 2)) {
+                f.Show();
+                SetCell(f, "dgvKamokuName", 0, 1, "数学Ⅰ");
+                SetCell(f, "dgvKozaName", 3, 1, "数Ⅰ習熟");
+                SetCell(f, "dgvKamokuData", 4, 2, 2);
+                SetCell(f, "dgvKamokuData", 4, 3, 1);
+                SetCell(f, "dgvKamokuData", 4, 6, 3);
+                Click(f, "btnOk");
+            }
+            Assert.Equal("数学Ⅰ", doc.GetKamokuName(1, 2));
+            Assert.Equal(2, doc.GetKamokuTanni(1, 2, 4, 0));
+            Assert.Equal(3, doc.GetKamokuTanni(1, 2, 4));
+            Assert.Equal(3, doc.GetKamokuKozaId(1, 2, 4, 1));
+            Assert.Equal("数Ⅰ習熟", doc.GetKamokuKozaNameKumi(1, 2, 4, 1));
+        }
+
+        [Fact]
+        public void HomeConfirmWritesReasonsAndNamesBlankOnes() {
+            ClsDocument doc = new ClsDocument();
+            using (frmShokiHome f = new frmShokiHome(doc)) {
+                f.Show();
+                SetCell(f, "dgvKetuRiyu", 0, 1, "病気");
+                Click(f, "btnOk");
+            }
+            Assert.Equal("病気", doc.GetKetuRiyu(0));
+            Assert.Equal("理由5", doc.GetKetuRiyu(4));
+        }
+
+        [Fact]
+        public void FileRoundTripKeepsEveryKindOfValue() {
+            ClsDocument doc = new ClsDocument();
+            string name = NameDocument(doc);
+            doc.Nendo = 2026;
+            doc.SetKyokaName(0, true, "国語");
+            doc.SetStudentName(8, 44, "鈴木花子");
+            doc.SetStudentSexBln(8, 44, true);
+            doc.SetKamokuTanni(18, 8, 8, 2, 4);
+            doc.SetTestStart(0, 29);
+            doc.SetFontName("IPAGothic");
+            doc.MarginLeft = 77;
+            doc.PaperSize = new System.Drawing.Printing.PaperSize("B4", 1012, 1433);
+            Assert.True(doc.OnFileSaveAlvato(false));
+
+            ClsDocument back = new ClsDocument();
+            Assert.True(back.OnFileOpenAlvato(name));
+            Assert.Equal(name, back.FileName);
+            Assert.Equal(2026, back.Nendo);
+            Assert.Equal("国語", back.GetKyokaName(0, true));
+            Assert.Equal("鈴木花子", back.GetStudentName(8, 44));
+            Assert.True(back.GetStudentSexBln(8, 44));
+            Assert.Equal(4, back.GetKamokuTanni(18, 8, 8));
+            Assert.Equal(29, back.GetTestStart(0));
+            Assert.Equal("IPAGothic", back.GetFontName());
+            Assert.Equal(77, back.MarginLeft);
+            Assert.Equal(1433, back.PaperSize.Height);
+        }
+
+        [Fact]
+        public void UnreadableFileLeavesTheDocumentAsItWas() {
+            string name = Path.GetTempFileName();
+            File.WriteAllText(name, "not a document");
+            ClsDocument doc = new ClsDocument();
+            doc.SetKyokaName(0, true, "国語");
+            Assert.False(doc.OnFileOpenAlvato(name));
+            Assert.False(doc.OnFileOpenAlvato(name + ".missing"));
+            Assert.Equal("国語", doc.GetKyokaName(0, true));
+            Assert.Equal("", doc.FileName);
+        }
+    }
+}
