@@ -22,6 +22,7 @@ namespace ObraVio {
             settings.DropDownItems.Add("学年設定", null, (s, e) => ShowForm(new frmShokiGakunen(_Doc)));
             settings.DropDownItems.Add(KamokuMenu("科目設定", (k, m) => ShowForm(new frmShokiKamoku(_Doc, k, m))));
             settings.DropDownItems.Add("HR設定", null, (s, e) => ShowForm(new frmShokiHome(_Doc)));
+            settings.DropDownItems.Add("進路志望設定", null, (s, e) => ShowForm(new frmShokiShinro(_Doc)));
             settings.DropDownItems.Add("観点別評価変換", null, (s, e) => ShowForm(new frmKantenConvert(_Doc)));
             menu.Items.AddRange(new ToolStripItem[] { file, settings });
             Controls.Add(menu);
