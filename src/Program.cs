@@ -1,6 +1,8 @@
 using System;
 using System.Windows.Forms;
 
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("ObraVio.Tests")]
+
 namespace ObraVio {
     static class Program {
         /// <summary>
