@@ -749,7 +749,8 @@ namespace ObraVio
         private void dgvTestStart_CellValidating(object sender, System.Windows.Forms.DataGridViewCellValidatingEventArgs e)
         {
             var dgv = (System.Windows.Forms.DataGridView)sender;
-            if (e.RowIndex == dgv.NewRowIndex || !dgv.IsCurrentCellDirty)
+            // Only a cell being edited is checked (Mono's grid never marks a typed cell dirty).
+            if (e.RowIndex == dgv.NewRowIndex || !dgv.IsCurrentCellInEditMode)
                 return;
 
             if (dgv.Columns[e.ColumnIndex].Name == "startDataGridViewTextBoxColumn") // startDataGridViewTextBoxColumn

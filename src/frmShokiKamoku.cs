@@ -143,9 +143,9 @@ namespace ObraVio
         private void dgvKamokuData_CellValidating(object sender, DataGridViewCellValidatingEventArgs e)
         {
             DataGridView aDgv = (DataGridView)sender;
-            // Skip the new-row placeholder and cells whose text was not changed, so leaving an
-            // untouched cell never shows a warning.
-            if (e.RowIndex == aDgv.NewRowIndex || aDgv.IsCurrentCellDirty == false)
+            // Skip the new-row placeholder and cells that are not being edited, so leaving an
+            // untouched cell never shows a warning (Mono's grid never marks a typed cell dirty).
+            if (e.RowIndex == aDgv.NewRowIndex || aDgv.IsCurrentCellInEditMode == false)
             {
                 return;
             }

@@ -40,6 +40,22 @@ namespace ObraVio.Tests {
         }
 
         [Fact]
+        public void GakunenTestOrderTypedTwiceSwapsWithTheOtherTest() {
+            ClsDocument doc = new ClsDocument();
+            using (frmShokiGakunen f = new frmShokiGakunen(doc)) {
+                f.Show();
+                DataGridView dgv = Find<DataGridView>(f, "dgvTestStart");
+                dgv.CurrentCell = dgv[3, 0];
+                dgv.BeginEdit(true);
+                dgv.EditingControl.Text = "3";
+                dgv.CurrentCell = dgv[3, 5];
+                Click(f, "btnOk");
+            }
+            Assert.Equal(2, doc.GetTestStart(0));
+            Assert.Equal(0, doc.GetTestStart(2));
+        }
+
+        [Fact]
         public void KamokuConfirmWritesNamesCreditsAndCourses() {
             ClsDocument doc = new ClsDocument();
             using (frmShokiKamoku f = new frmShokiKamoku(doc, 1, 2)) {
