@@ -1,4 +1,5 @@
 using System.IO;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 using static ObraVio.Tests.FormHelper;
@@ -20,6 +21,23 @@ namespace ObraVio.Tests {
             Assert.Equal("教科3", doc.GetKyokaName(3, true));
             Assert.Equal("第1回模試", doc.GetTestName(15, true));
             Assert.Equal(1, doc.GetHyokaDankai(1));
+        }
+
+        [Fact]
+        public void ShokiPasteFillsRowsAndColumnsFromTheCurrentCell() {
+            ClsDocument doc = new ClsDocument();
+            using (frmShokiShoki f = new frmShokiShoki(doc)) {
+                f.Show();
+                DataGridView dgv = Find<DataGridView>(f, "dgvKyoka");
+                dgv.CurrentCell = dgv[1, 4];
+                Clipboard.SetText("国語\t国\r\n数学\t数\r\n");
+                ((ToolStripMenuItem)typeof(frmShokiShoki).GetField("cntMenuKyokaPaste", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f)).PerformClick();
+                Click(f, "btnOk");
+            }
+            Assert.Equal("国語", doc.GetKyokaName(4, true));
+            Assert.Equal("国", doc.GetKyokaName(4, false));
+            Assert.Equal("数", doc.GetKyokaName(5, false));
+            Assert.Equal("", doc.GetKyokaName(6, true));
         }
 
         [Fact]
