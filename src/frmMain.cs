@@ -16,6 +16,13 @@ namespace ObraVio {
             file.DropDownItems.Add("上書き保存(&S)", null, (s, e) => { if (_Doc.OnFileSaveAlvato(false)) { ShowTitle(); } });
             file.DropDownItems.Add("名前を付けて保存(&A)...", null, (s, e) => { if (_Doc.OnFileSaveAlvato(true)) { ShowTitle(); } });
             file.DropDownItems.Add(new ToolStripSeparator());
+            file.DropDownItems.Add(KamokuMenu("紫陽花ファイル 作成", (k, m) => _Doc.OnFileSaveAjisai(k, m)));
+            file.DropDownItems.Add(KamokuMenu("紫陽花ファイル 回収", (k, m) => _Doc.OnFileOpenAjisai(k, m)));
+            file.DropDownItems.Add(KumiMenu("向日葵ファイル 作成", kumi => _Doc.OnFileSaveHimawari(kumi)));
+            file.DropDownItems.Add(KumiMenu("向日葵ファイル 回収", kumi => _Doc.OnFileOpenHimawari(kumi)));
+            file.DropDownItems.Add("読取(&R)...", null, (s, e) => _Doc.OnFileYomitori(true));
+            file.DropDownItems.Add("引継ぎ(&T)...", null, (s, e) => _Doc.OnFileOpenTakeover());
+            file.DropDownItems.Add(new ToolStripSeparator());
             file.DropDownItems.Add("終了(&X)", null, (s, e) => Close());
             ToolStripMenuItem settings = new ToolStripMenuItem("設定(&S)");
             settings.DropDownItems.Add("初期設定", null, (s, e) => ShowForm(new frmShokiShoki(_Doc)));
@@ -61,6 +68,16 @@ namespace ObraVio {
                     item.DropDownItems.Add(kyokaItem);
                 }
             };
+            return item;
+        }
+
+        /// <summary>A menu item whose drop-down lists the classes, 1組 to 9組.</summary>
+        private ToolStripMenuItem KumiMenu(string myText, Action<int> myJob) {
+            ToolStripMenuItem item = new ToolStripMenuItem(myText);
+            for (int kumi = 0; kumi < _Doc._MaxKumi; kumi++) {
+                int kk = kumi;
+                item.DropDownItems.Add((kumi + 1) + "組", null, (s, e) => myJob(kk));
+            }
             return item;
         }
     }

@@ -17,6 +17,7 @@ namespace GatenLibrary7 {
     public class DocAlvato : DocDocument {
         private const int Ids = 405;
         private const string FileFilter = "月見草ファイル (*.alv)|*.alv|すべてのファイル (*.*)|*.*";
+        private const string TextFilter = "テキストファイル (*.txt)|*.txt|すべてのファイル (*.*)|*.*";
 
         public int MaxKyoka { get { return 19; } }
         public int MaxKamoku { get { return 9; } }
@@ -266,12 +267,244 @@ namespace GatenLibrary7 {
             return true;
         }
 
-        public void OnFileSaveAjisai(int k, int m) { }
-        public void OnFileOpenAjisai(int k, int m) { }
-        public void OnFileSaveHimawari(int kumi) { }
-        public void OnFileOpenHimawari(int kumi) { }
-        public void OnFileYomitori(bool myBln) { }
-        public Boolean OnFileOpenTakeover() { return false; }
+        /// <summary>
+        /// Writes the 紫陽花 file of one subject beside the 月見草 file: its settings, then a line
+        /// for each student of the classes that take it (split a, and b or c where they have
+        /// credits) with the marks the document holds. The layout is in README.md.
+        /// </summary>
+        public void OnFileSaveAjisai(int k, int m) {
+            List<string> lines = new List<string>();
+            lines.Add(Line("紫陽花", k + 1, m + 1, GetKyokaName(k, true), GetKamokuName(k, m)));
+            for (int ab = 0; ab < 3; ab++) { lines.Add(Line("分割", ab + 1, GetKamokuName(k, m, ab), GetShinroName(k, m, ab))); }
+            for (int t = 0; t < 15; t++) { lines.Add(Line("考査", t + 1, GetTestName(t, true), GetTestName(t, false))); }
+            for (int kanten = 0; kanten < 3; kanten++) { lines.Add(Line("観点", kanten + 1, GetKantenName(kanten, 0), GetKantenName(kanten, 1))); }
+            for (int kumi = 0; kumi < 9; kumi++) {
+                if (GetKamokuTanni(k, m, kumi) == 0) { continue; }
+                for (int ab = 0; ab < 3; ab++) {
+                    if (ab > 0 && _Tanni[k, m, kumi, ab] == 0) { continue; }
+                    lines.Add(Line("単位", kumi + 1, ab + 1, _Tanni[k, m, kumi, ab], GetKamokuKozaNameKumi(k, m, kumi, ab)));
+                    lines.Add(Line("時間", kumi + 1, ab + 1, _Jikan[k, m, ab, kumi, 0], _Jikan[k, m, ab, kumi, 1], _Jikan[k, m, ab, kumi, 2]));
+                }
+                for (int ban = 0; ban < 45; ban++) {
+                    int id = kumi * 45 + ban;
+                    if (GetStudentName(kumi, ban) == "") { continue; }
+                    lines.Add(Line("選択", kumi + 1, ban + 1, GetStudentName(kumi, ban), _Sentaku[k, m, id] ? 1 : 0));
+                    for (int ab = 0; ab < 3; ab++) {
+                        if (ab > 0 && _Tanni[k, m, kumi, ab] == 0) { continue; }
+                        for (int g = 0; g < 3; g++) {
+                            lines.Add(Line("評価", kumi + 1, ban + 1, ab + 1, g + 1, _HyokaKiso[k, m, ab, g, id], _Hyoka[k, m, ab, g, id], _Kekka[k, m, ab, g, id],
+                                _KantenKiso[k, m, ab, g, 0, id], _Kanten[k, m, ab, g, 0, id], _KantenKiso[k, m, ab, g, 1, id], _Kanten[k, m, ab, g, 1, id],
+                                _KantenKiso[k, m, ab, g, 2, id], _Kanten[k, m, ab, g, 2, id]));
+                        }
+                        for (int t = 0; t < 15; t++) { lines.Add(Line("素点", kumi + 1, ban + 1, ab + 1, t + 1, _SotenKiso[k, m, ab, t, id], _Soten[k, m, ab, t, id])); }
+                    }
+                }
+            }
+            WriteLines(Beside("紫陽花" + (k + 1) + "-" + (m + 1)), lines);
+        }
+        /// <summary>Reads the subject's 紫陽花 file back and takes its 選択, 時間, 評価 and 素点 lines.</summary>
+        public void OnFileOpenAjisai(int k, int m) {
+            TakeLines(Beside("紫陽花" + (k + 1) + "-" + (m + 1)), f => {
+                switch (f[0]) {
+                    case "選択": {
+                        int id = Id(f[1], f[2]), v = Num(f[4], 0, 1);
+                        return () => _Sentaku[k, m, id] = v == 1;
+                    }
+                    case "時間": {
+                        int kumi = Num(f[1], 1, 9) - 1, ab = Num(f[2], 1, 3) - 1, h0 = Num(f[3]), h1 = Num(f[4]), h2 = Num(f[5]);
+                        return () => { _Jikan[k, m, ab, kumi, 0] = h0; _Jikan[k, m, ab, kumi, 1] = h1; _Jikan[k, m, ab, kumi, 2] = h2; };
+                    }
+                    case "評価": {
+                        int id = Id(f[1], f[2]), ab = Num(f[3], 1, 3) - 1, g = Num(f[4], 1, 3) - 1;
+                        int[] v = new int[9];
+                        for (int i = 0; i < 9; i++) { v[i] = Num(f[5 + i]); }
+                        return () => {
+                            _HyokaKiso[k, m, ab, g, id] = v[0]; _Hyoka[k, m, ab, g, id] = v[1]; _Kekka[k, m, ab, g, id] = v[2];
+                            for (int kanten = 0; kanten < 3; kanten++) { _KantenKiso[k, m, ab, g, kanten, id] = v[3 + kanten * 2]; _Kanten[k, m, ab, g, kanten, id] = v[4 + kanten * 2]; }
+                        };
+                    }
+                    case "素点": {
+                        int id = Id(f[1], f[2]), ab = Num(f[3], 1, 3) - 1, t = Num(f[4], 1, 15) - 1, kiso = Num(f[5]), ten = Num(f[6]);
+                        return () => { _SotenKiso[k, m, ab, t, id] = kiso; _Soten[k, m, ab, t, id] = ten; };
+                    }
+                }
+                return null;
+            });
+        }
+        /// <summary>
+        /// Writes the 向日葵 file of one class beside the 月見草 file: the names its codes stand for,
+        /// then each student's career choices, attendance, comments, absence reasons of the days
+        /// that have one, 総合 and 言葉. The layout is in README.md.
+        /// </summary>
+        public void OnFileSaveHimawari(int kumi) {
+            List<string> lines = new List<string>();
+            lines.Add(Line("向日葵", kumi + 1));
+            for (int i = 0; i < 30; i++) { lines.Add(Line("理由", i + 1, GetKetuRiyu(i))); }
+            for (int i = 0; i < 20; i++) { lines.Add(Line("系統", i + 1, GetShinroShiboName(i))); }
+            lines.Add(Line("総合時間", _SogoJikan[kumi, 0], _SogoJikan[kumi, 1], _SogoJikan[kumi, 2]));
+            for (int n = 0; n < 3; n++) {
+                lines.Add(Line("言葉時間", n + 1, _KotobaJikan[n, kumi, 0], _KotobaJikan[n, kumi, 1], _KotobaJikan[n, kumi, 2], GetKotobaName(n, true)));
+            }
+            for (int ban = 0; ban < 45; ban++) {
+                if (GetStudentName(kumi, ban) == "") { continue; }
+                lines.Add(Line("志望", ban + 1, GetStudentName(kumi, ban), _StudentShibo[kumi, ban, 0], _StudentShibo[kumi, ban, 1], _StudentShibo[kumi, ban, 2]));
+                for (int g = 0; g < 3; g++) {
+                    lines.Add(Line("出欠", ban + 1, g + 1, _HomeNichi[kumi, ban, g, 0], _HomeNichi[kumi, ban, g, 1], _HomeNichi[kumi, ban, g, 2],
+                        _HomeNichi[kumi, ban, g, 3], _HomeNichi[kumi, ban, g, 4], _HomeNichi[kumi, ban, g, 5]));
+                    lines.Add(Line("総合", ban + 1, g + 1, _SogoHyokaKiso[kumi, ban, g], _SogoHyoka[kumi, ban, g], _SogoKekka[kumi, ban, g]));
+                    for (int n = 0; n < 3; n++) {
+                        lines.Add(Line("言葉", ban + 1, g + 1, n + 1, _KotobaHyokaKiso[n, kumi, ban, g], _KotobaKekka[n, kumi, ban, g], GetKotobaHyoka(n, kumi, ban, g)));
+                    }
+                    lines.Add(Line("所見", ban + 1, g + 1, GetHomeComment(kumi, ban, g, 0), GetHomeComment(kumi, ban, g, 1)));
+                }
+                for (int day = 0; day < 366; day++) {
+                    if (_KetuRiyuId[kumi, ban, day] != 0 || GetKetuStudentAnother(kumi, ban, day) != "") {
+                        lines.Add(Line("欠席", ban + 1, day + 1, _KetuRiyuId[kumi, ban, day], GetKetuStudentAnother(kumi, ban, day)));
+                    }
+                }
+            }
+            WriteLines(Beside("向日葵" + (kumi + 1)), lines);
+        }
+        /// <summary>Reads the class's 向日葵 file back and takes every line but the names.</summary>
+        public void OnFileOpenHimawari(int kumi) {
+            TakeLines(Beside("向日葵" + (kumi + 1)), f => {
+                switch (f[0]) {
+                    case "総合時間": {
+                        int h0 = Num(f[1]), h1 = Num(f[2]), h2 = Num(f[3]);
+                        return () => { _SogoJikan[kumi, 0] = h0; _SogoJikan[kumi, 1] = h1; _SogoJikan[kumi, 2] = h2; };
+                    }
+                    case "言葉時間": {
+                        int n = Num(f[1], 1, 3) - 1, h0 = Num(f[2]), h1 = Num(f[3]), h2 = Num(f[4]);
+                        return () => { _KotobaJikan[n, kumi, 0] = h0; _KotobaJikan[n, kumi, 1] = h1; _KotobaJikan[n, kumi, 2] = h2; };
+                    }
+                    case "志望": {
+                        int ban = Num(f[1], 1, 45) - 1, s0 = Num(f[3], 0, 20), s1 = Num(f[4], 0, 20), s2 = Num(f[5], 0, 20);
+                        return () => { _StudentShibo[kumi, ban, 0] = s0; _StudentShibo[kumi, ban, 1] = s1; _StudentShibo[kumi, ban, 2] = s2; };
+                    }
+                    case "出欠": {
+                        int ban = Num(f[1], 1, 45) - 1, g = Num(f[2], 1, 3) - 1;
+                        int[] v = new int[6];
+                        for (int i = 0; i < 6; i++) { v[i] = Num(f[3 + i]); }
+                        return () => { for (int i = 0; i < 6; i++) { _HomeNichi[kumi, ban, g, i] = v[i]; } };
+                    }
+                    case "総合": {
+                        int ban = Num(f[1], 1, 45) - 1, g = Num(f[2], 1, 3) - 1, kiso = Num(f[3]), hyoka = Num(f[4]), kekka = Num(f[5]);
+                        return () => { _SogoHyokaKiso[kumi, ban, g] = kiso; _SogoHyoka[kumi, ban, g] = hyoka; _SogoKekka[kumi, ban, g] = kekka; };
+                    }
+                    case "言葉": {
+                        int ban = Num(f[1], 1, 45) - 1, g = Num(f[2], 1, 3) - 1, n = Num(f[3], 1, 3) - 1, kiso = Num(f[4]), kekka = Num(f[5]);
+                        string text = Field(f, 6);
+                        return () => { _KotobaHyokaKiso[n, kumi, ban, g] = kiso; _KotobaKekka[n, kumi, ban, g] = kekka; _KotobaHyoka[n, kumi, ban, g] = text; };
+                    }
+                    case "所見": {
+                        int ban = Num(f[1], 1, 45) - 1, g = Num(f[2], 1, 3) - 1;
+                        string remark = Field(f, 3), message = Field(f, 4);
+                        return () => { _HomeComment[kumi, ban, g, 0] = remark; _HomeComment[kumi, ban, g, 1] = message; };
+                    }
+                    case "欠席": {
+                        int ban = Num(f[1], 1, 45) - 1, day = Num(f[2], 1, 366) - 1, riyu = Num(f[3], 0, 31);
+                        string text = Field(f, 4);
+                        return () => { _KetuRiyuId[kumi, ban, day] = riyu; _KetuAnother[kumi, ban, day] = text; };
+                    }
+                }
+                return null;
+            });
+        }
+        /// <summary>
+        /// Reads the results of the 進路 tests (15..29) from outside: 素点 lines give a subject's
+        /// raw scores, 順位 lines each student's rank (TestData). myBln asks for the file, as in
+        /// OnFileSaveAlvato; otherwise the 読取 file beside the 月見草 file is read.
+        /// </summary>
+        public void OnFileYomitori(bool myBln) {
+            string name = Beside("読取");
+            if (myBln) {
+                using (OpenFileDialog dlg = new OpenFileDialog()) {
+                    dlg.Filter = TextFilter;
+                    if (dlg.ShowDialog() != DialogResult.OK) { return; }
+                    name = dlg.FileName;
+                }
+            }
+            TakeLines(name, f => {
+                switch (f[0]) {
+                    case "素点": {
+                        int k = Num(f[1], 1, 19) - 1, m = Num(f[2], 1, 9) - 1, ab = Num(f[3], 1, 3) - 1, t = Num(f[4], 1, 15) + 14;
+                        int id = Id(f[5], f[6]), kiso = Num(f[7]), ten = Num(f[8]);
+                        return () => { _SotenKiso[k, m, ab, t, id] = kiso; _Soten[k, m, ab, t, id] = ten; };
+                    }
+                    case "順位": {
+                        int id = Id(f[1], f[2]), t = Num(f[3], 1, 15) + 14, rank = Num(f[4]);
+                        return () => _TestData[id, t] = rank;
+                    }
+                }
+                return null;
+            });
+        }
+        /// <summary>
+        /// Asks for an earlier 月見草 file and takes over its settings (the fields of TakeoverFields
+        /// and the margins); this document's students and marks stay. False when cancelled or
+        /// unreadable, and then nothing changes.
+        /// </summary>
+        public Boolean OnFileOpenTakeover() {
+            DocAlvato doc;
+            using (OpenFileDialog dlg = new OpenFileDialog()) {
+                dlg.Filter = FileFilter;
+                if (dlg.ShowDialog() != DialogResult.OK) { return false; }
+                doc = Read(dlg.FileName);
+            }
+            if (doc == null) { return false; }
+            foreach (FieldInfo f in StoredFields()) {
+                if (Array.IndexOf(TakeoverFields, f.Name) >= 0) { f.SetValue(this, f.GetValue(doc)); }
+            }
+            MarginTop = doc.MarginTop; MarginBottom = doc.MarginBottom; MarginLeft = doc.MarginLeft; MarginRight = doc.MarginRight;
+            return true;
+        }
+        private static readonly string[] TakeoverFields = { "_HyokaDankai", "_KyokaName", "_KamokuName", "_KamokuNameAbc", "_ShinroName",
+            "_ShinroNameAbc", "_KozaName", "_Tanni", "_KozaId", "_RuikeiName", "_TestName", "_KantenName", "_KetuRiyu", "_ShinroShiboName",
+            "_KotobaName", "_SogoTanni", "_KotobaTanni", "_FontName", "_PaperName", "_PaperWidth", "_PaperHeight" };
+
+        /// <summary>
+        /// The hand-out file of the given kind beside the 月見草 file ("2026.alv" → "2026_紫陽花1-2.txt");
+        /// a document with no name yet puts it in the current directory.
+        /// </summary>
+        private string Beside(string myKind) { return Path.ChangeExtension(_FileName, null) + "_" + myKind + ".txt"; }
+        private static string Line(params object[] myFields) { return string.Join("\t", myFields); }
+        private static void WriteLines(string myFileName, List<string> myLines) {
+            try {
+                File.WriteAllLines(myFileName, myLines);
+            } catch (Exception ex) {
+                MessageBox.Show(ex.Message, "保存できません");
+            }
+        }
+        /// <summary>
+        /// Reads a hand-in file line by line: myLine turns a line's tab-separated fields into the
+        /// change it makes, or null for a line it does not take. A line that does not read stops
+        /// the reading with a message before anything is taken.
+        /// </summary>
+        private static void TakeLines(string myFileName, Func<string[], Action> myLine) {
+            List<Action> jobs = new List<Action>();
+            int n = 0;
+            try {
+                foreach (string line in File.ReadAllLines(myFileName)) {
+                    n++;
+                    Action job = myLine(line.Split('\t'));
+                    if (job != null) { jobs.Add(job); }
+                }
+            } catch (Exception ex) {
+                MessageBox.Show(myFileName + " " + n + "行目: " + ex.Message, "読み込めません");
+                return;
+            }
+            foreach (Action job in jobs) { job(); }
+        }
+        private static int Num(string s) { return int.Parse(s, CultureInfo.InvariantCulture); }
+        /// <summary>A number that must lie in myMin..myMax (keys, and values used as indexes).</summary>
+        private static int Num(string s, int myMin, int myMax) {
+            int n = Num(s);
+            if (n < myMin || n > myMax) { throw new FormatException(s + " は " + myMin + "～" + myMax + " の外です。"); }
+            return n;
+        }
+        /// <summary>The id of the student given by 組 (1..9) and 番 (1..45).</summary>
+        private static int Id(string myKumi, string myBan) { return (Num(myKumi, 1, 9) - 1) * 45 + Num(myBan, 1, 45) - 1; }
+        private static string Field(string[] f, int i) { return i < f.Length ? f[i] : ""; }
 
         /// <summary>Every stored value, here and in DocDocument, in the order of the file.</summary>
         private static IEnumerable<FieldInfo> StoredFields() {
