@@ -4,6 +4,9 @@ using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
 
+// The forms share one clipboard and one display: the tests run one at a time.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace ObraVio.Tests {
     /// <summary>Drives a form as a user would: shows it, types into grid cells (the rows the grid is bound to), clicks buttons.</summary>
     static class FormHelper {
