@@ -1,6 +1,5 @@
 using C1.Win.C1FlexGrid;
 using C1.Win.C1FlexGrid.Util;
-using GatenLibrary;
 using System;
 using System.Drawing;
 using System.Windows.Forms;

@@ -2,22 +2,278 @@ using System;
 using System.Drawing;
 using System.Drawing.Printing;
 using System.Linq;
-using SyvovioLibrary;
 using System.Windows.Forms;
 namespace ObraVio
 {
-    public class frmHyokaKanten : Form
+    public partial class frmHyokaKanten : Form
     {
-        private ClsDocument _Doc = null;
-        private ClsHyoka _HyokaDoc = null;
-        int printRowMax;
-        int printColMax;
-    private RadioButton radPrintGakushu0;
-        private RadioButton radPrintKyoto1;
-        private ComboBox cboKumi;
-        private ComboBox cboGakki;
-        private RadioButton radKikanA;
-        private C1.Win.C1FlexGrid.C1FlexGrid flxKamoku;
+        /// <summary>
+        /// 評定一覧: the class's grades and absences on one page of printRowMax (54) rows by
+        /// printColMax columns. Rows 0-1 hold the title and stamp boxes, rows 2-4 the headings
+        /// (subject, units, 評/欠), rows 5-49 the 45 students, rows printRowMax-4 to -2 the subject
+        /// totals, class averages and course averages, and the last row the print date. Columns
+        /// 0-5 hold the number and name, each printed subject takes two columns (grade, absences),
+        /// and the last 36 columns hold twelve 3-column items: 合計, 平均, 組順位, 類型順位, 履修,
+        /// 修得 and the six attendance counts.
+        /// </summary>
+        private void OnPrintHyoka(PrintPageEventArgs e)
+        {
+            float RectX = e.MarginBounds.Left;
+            float RectY = e.MarginBounds.Top;
+            float RectWidth = e.MarginBounds.Width;
+            float CellWith = RectWidth / this.printColMax;
+            float CellHeight = (float)e.MarginBounds.Height / (float)this.printRowMax;
+            float CellWith2 = RectWidth / 40.0f;
+            Font fntTitle = new Font("游明朝", Math.Min(CellHeight * 1.1f, CellWith / 0.8f), FontStyle.Bold);
+            Font fntTitle2 = new Font("メイリオ", Math.Min(CellHeight * 0.6f, CellWith / 2.0f), FontStyle.Regular);
+            Font fntTitle3 = new Font(_Doc.GetFontName(), Math.Min(CellHeight * 0.6f, CellWith / 2.0f), FontStyle.Regular);
+            Font fntPrint2 = new Font("游明朝", Math.Min(CellHeight * 0.5f, CellWith / 2.8f), FontStyle.Regular);
+            int nGakki = this.cboGakki.SelectedIndex;
+            int nKumi = this.cboKumi.SelectedIndex;
+            int nDays = 2;
+            if (this.radPrintKyoto1.Checked == true) nDays = 1;
+            int nTeam = 1;
+            if (this.radPrintGakushu0.Checked == true) nTeam = 0;
+            // The 12 summary items start 36 columns from the right edge.
+            int nRight = this.printColMax - 36;
+            // Absences follow the term rule of the report card: term 1 alone when radKikanA is
+            // checked, otherwise the sum from term 0 up to the selected term.
+            int nFrom = (nGakki == 1 && this.radKikanA.Checked) ? 1 : 0;
+
+            // Centres a text in the box from Left, Width wide, over nRows rows from nRow.
+            void DrawCell(string myText, Font fnt, float Left, float Width, float nRow, float nRows)
+            {
+                SizeF size = e.Graphics.MeasureString(myText, fnt);
+                e.Graphics.DrawString(myText, fnt, Brushes.Black, Left + (Width - size.Width) / 2, RectY + CellHeight * nRow + (CellHeight * nRows - size.Height) / 2);
+            }
+            string KekkaText(Func<int, int> getKekka)
+            {
+                int nKekka = 0;
+                for (int t = nFrom; t <= nGakki; t++) nKekka += getKekka(t);
+                return nKekka > 0 ? nKekka.ToString() : "";
+            }
+
+            // Title and stamp boxes, laid out as in OnPrintKanten.
+            DrawCell(_Doc.GetHyokaName(nGakki, this.radKikanA.Checked), fntTitle, RectX, CellWith * this.printColMax, 0, 2);
+            DrawCell("校長", fntTitle2, RectX, CellWith2, 0, 2);
+            DrawCell("教頭", fntTitle2, RectX + CellWith2 * 2, CellWith2, 0, 2);
+            DrawCell("教務", fntTitle2, RectX + CellWith2 * (3 + nDays), CellWith2, 0, 1);
+            DrawCell("主任", fntTitle2, RectX + CellWith2 * (3 + nDays), CellWith2, 1, 1);
+            if (nTeam > 0)
+            {
+                DrawCell("学年", fntTitle2, RectX + CellWith2 * (5 + nDays), CellWith2, 0, 1);
+                DrawCell("主任", fntTitle2, RectX + CellWith2 * (5 + nDays), CellWith2, 1, 1);
+            }
+            DrawCell("担任", fntTitle2, RectX + CellWith * this.printColMax - CellWith2 * 6, CellWith2, 0, 1);
+            DrawCell("氏名", fntTitle2, RectX + CellWith * this.printColMax - CellWith2 * 6, CellWith2, 1, 1);
+            DrawCell("印", fntTitle2, RectX + CellWith * this.printColMax - CellWith2, CellWith2, 0, 2);
+
+            // Headings of the number and name columns and of the summary items.
+            DrawCell(System.Convert.ToString(_Doc.Gakunen + 1) + "年", fntTitle2, RectX, CellWith, 2, 3);
+            DrawCell(System.Convert.ToString(nKumi + 1) + "組", fntTitle2, RectX + CellWith, CellWith, 2, 3);
+            DrawCell("科目名", fntTitle2, RectX + CellWith * 2, CellWith * 4, 2, 1);
+            DrawCell("単位数", fntTitle2, RectX + CellWith * 2, CellWith * 4, 3, 1);
+            DrawCell("評定・欠課", fntTitle2, RectX + CellWith * 2, CellWith * 4, 4, 1);
+            DrawCell("合計", fntTitle2, RectX, CellWith * 6, this.printRowMax - 4, 1);
+            DrawCell("組平均", fntTitle2, RectX, CellWith * 6, this.printRowMax - 3, 1);
+            DrawCell("講座平均", fntTitle2, RectX, CellWith * 6, this.printRowMax - 2, 1);
+            string[] Items = { "合計", "平均", "組順位", "類型順位", "履修", "修得", "授業日数", "出停忌引", "留学", "欠席", "遅刻", "早退" };
+            for (int i = 0; i < 12; i++)
+            {
+                DrawCell(Items[i], fntTitle2, RectX + CellWith * (nRight + i * 3), CellWith * 3, 2, 3);
+            }
+
+            // Students: number, name, then the totals, average, ranks and credits computed by
+            // ClsHyoka (credits only at the year end, as on the grade tab) and the attendance.
+            for (int nStuCnt = 0; nStuCnt < 45; nStuCnt++)
+            {
+                int nId = nKumi * 45 + nStuCnt;
+                DrawCell(System.Convert.ToString(nStuCnt + 1), fntTitle2, RectX, CellWith, nStuCnt + 5, 1);
+                string Message = _Doc.GetStudentName(nKumi, nStuCnt);
+                e.Graphics.DrawString(Message, fntTitle3, Brushes.Black, RectX + CellWith + 2, RectY + CellHeight * (nStuCnt + 5) + (CellHeight - e.Graphics.MeasureString(Message, fntTitle3).Height) / 2);
+                int nTanni = _HyokaDoc.GetStudentGKamoku(nId, nGakki);
+                if (nTanni > 0)
+                {
+                    int nHyoka = _HyokaDoc.GetStudentGHyoka(nId, nGakki);
+                    string[] Values = { nHyoka.ToString(), string.Format("{0:0.0}", (double)nHyoka / (double)nTanni),
+                        _HyokaDoc.GetKumiJyunni(nId, nGakki).ToString(), _HyokaDoc.GetKozaJyunni(nId, nGakki).ToString(),
+                        nGakki == 2 ? _HyokaDoc.GetStudentRishu(nId).ToString() : "", nGakki == 2 ? _HyokaDoc.GetStudentShutoku(nId).ToString() : "" };
+                    for (int i = 0; i < 6; i++)
+                    {
+                        DrawCell(Values[i], fntTitle2, RectX + CellWith * (nRight + i * 3), CellWith * 3, nStuCnt + 5, 1);
+                    }
+                }
+                // Attendance is printed only when the student has lesson days in the period.
+                if (_Doc.GetHomeNichiAll(nKumi, nStuCnt, nGakki, 0, this.radKikanA.Checked) > 0)
+                {
+                    for (int i = 0; i < 6; i++)
+                    {
+                        DrawCell(_Doc.GetHomeNichiAll(nKumi, nStuCnt, nGakki, i, this.radKikanA.Checked).ToString(), fntTitle2, RectX + CellWith * (nRight + 18 + i * 3), CellWith * 3, nStuCnt + 5, 1);
+                    }
+                }
+            }
+
+            // Subjects: one column pair per variant with units for the class, in the same order and
+            // number as BeginPrint counted them. Terms 0 and 1 print each variant; the year end
+            // prints the subject under variant a, and b and c keep only their heading.
+            int nKamokuCnt = 0;
+            int nSumNin = 0, nSumHyoka = 0, nSumKozaNin = 0, nSumKozaHyoka = 0;
+            for (int nKyoka = 0; nKyoka < _Doc._MaxKyoka; nKyoka++)
+            {
+                for (int nKamoku = 0; nKamoku < _Doc._MaxKamoku; nKamoku++)
+                {
+                    if (Convert.ToBoolean(this.flxKamoku[nKyoka + 1, nKamoku * 2 + 2]) == true)
+                    {
+                        for (int nAbc = 0; nAbc < _Doc._MaxAbc; nAbc++)
+                        {
+                            if (_Doc.GetKamokuTanni(nKyoka, nKamoku, nKumi, nAbc) > 0)
+                            {
+                                float Left = RectX + CellWith * (nKamokuCnt * 2 + 6);
+                                int nAb = nGakki < 2 ? nAbc : 0;
+                                if (nGakki < 2)
+                                {
+                                    DrawCell(_Doc.GetKamokuName(nKyoka, nKamoku, nAbc), fntTitle2, Left, CellWith * 2, 2, 1);
+                                    DrawCell(_Doc.GetKamokuTanni(nKyoka, nKamoku, nKumi, nAbc).ToString(), fntTitle2, Left, CellWith * 2, 3, 1);
+                                }
+                                else if (nAbc == 0)
+                                {
+                                    DrawCell(_Doc.GetKamokuName(nKyoka, nKamoku), fntTitle2, Left, CellWith * 2, 2, 1);
+                                    DrawCell(_Doc.GetKamokuTanni(nKyoka, nKamoku, nKumi).ToString(), fntTitle2, Left, CellWith * 2, 3, 1);
+                                }
+                                else
+                                {
+                                    DrawCell(nAbc == 1 ? "b" : "c", fntTitle2, Left, CellWith * 2, 2, 1);
+                                }
+                                DrawCell("評", fntTitle2, Left, CellWith, 4, 1);
+                                DrawCell("欠", fntTitle2, Left + CellWith, CellWith, 4, 1);
+                                int nNin = _HyokaDoc.GetKumiGNin(nKyoka, nKamoku, nAb, nKumi, nGakki);
+                                if ((nGakki < 2 || nAbc == 0) && nNin > 0)
+                                {
+                                    for (int nStuCnt = 0; nStuCnt < 45; nStuCnt++)
+                                    {
+                                        int nId = nKumi * 45 + nStuCnt;
+                                        DrawCell(GetKisoText(_Doc.GetKamokuHyokaKiso(nKyoka, nKamoku, nAb, nGakki, nKumi, nStuCnt), () => _Doc.GetKamokuHyoka(nKyoka, nKamoku, nAb, nGakki, nId), GetHyokaMark), fntTitle2, Left, CellWith, nStuCnt + 5, 1);
+                                        DrawCell(KekkaText(t => nGakki < 2 ? _Doc.GetKamokuKekka(nKyoka, nKamoku, t, nId, nAbc) : _Doc.GetKamokuKekka(nKyoka, nKamoku, t, nId)), fntTitle2, Left + CellWith, CellWith, nStuCnt + 5, 1);
+                                    }
+                                    int nHyoka = _HyokaDoc.GetKumiGHyoka(nKyoka, nKamoku, nAb, nKumi, nGakki);
+                                    int nKozaId = nGakki < 2 ? _Doc.GetKamokuKozaId(nKyoka, nKamoku, nKumi, nAbc) : _Doc.GetKamokuKozaId(nKyoka, nKamoku, nKumi);
+                                    int nKozaNin = _HyokaDoc.GetKozaGNin(nKyoka, nKamoku, nAb, nKozaId, nGakki);
+                                    int nKozaHyoka = _HyokaDoc.GetKozaGHyoka(nKyoka, nKamoku, nAb, nKozaId, nGakki);
+                                    DrawCell(nHyoka.ToString(), fntTitle2, Left, CellWith * 2, this.printRowMax - 4, 1);
+                                    DrawCell(string.Format("{0:0.0}", (double)nHyoka / (double)nNin), fntTitle2, Left, CellWith * 2, this.printRowMax - 3, 1);
+                                    DrawCell(string.Format("{0:0.0}", (double)nKozaHyoka / (double)nKozaNin), fntTitle2, Left, CellWith * 2, this.printRowMax - 2, 1);
+                                    nSumNin += nNin;
+                                    nSumHyoka += nHyoka;
+                                    nSumKozaNin += nKozaNin;
+                                    nSumKozaHyoka += nKozaHyoka;
+                                }
+                                nKamokuCnt++;
+                            }
+                        }
+                    }
+                }
+            }
+
+            // 総合 and 言葉 follow the subjects when checkBox100 is on and the class has units.
+            if (this.checkBox100.Checked)
+            {
+                for (int nKotoba = -1; nKotoba < 3; nKotoba++)
+                {
+                    int nTanni = nKotoba < 0 ? _Doc.GetSogoTanni(nKumi) : _Doc.GetKotobaTanni(nKotoba, nKumi);
+                    if (nTanni > 0)
+                    {
+                        float Left = RectX + CellWith * (nKamokuCnt * 2 + 6);
+                        DrawCell(nKotoba < 0 ? "総合" : _Doc.GetKotobaName(nKotoba, false), fntTitle2, Left, CellWith * 2, 2, 1);
+                        DrawCell(nTanni.ToString(), fntTitle2, Left, CellWith * 2, 3, 1);
+                        DrawCell("評", fntTitle2, Left, CellWith, 4, 1);
+                        DrawCell("欠", fntTitle2, Left + CellWith, CellWith, 4, 1);
+                        for (int nStuCnt = 0; nStuCnt < 45; nStuCnt++)
+                        {
+                            if (nKotoba < 0)
+                            {
+                                DrawCell(GetKisoText(_Doc.GetSogoHyokaKiso(nKumi, nStuCnt, nGakki), () => _Doc.GetSogoHyoka(nKumi, nStuCnt, nGakki), GetSogoMark), fntTitle2, Left, CellWith, nStuCnt + 5, 1);
+                                DrawCell(KekkaText(t => _Doc.GetSogoKekka(nKumi, nStuCnt, t)), fntTitle2, Left + CellWith, CellWith, nStuCnt + 5, 1);
+                            }
+                            else
+                            {
+                                // A recorded 言葉 evaluation is free text: as much of it as fits the cell.
+                                int nKiso = _Doc.GetKotobaHyokaKiso(nKotoba, nKumi, nStuCnt, nGakki);
+                                string Message = nKiso == 1 ? _Doc.GetKotobaHyoka(nKotoba, nKumi, nStuCnt, nGakki) : GetKisoText(nKiso, null, null);
+                                while (Message.Length > 1 && e.Graphics.MeasureString(Message, fntTitle2).Width > CellWith * 1.2f) Message = Message.Substring(0, Message.Length - 1);
+                                DrawCell(Message, fntTitle2, Left, CellWith, nStuCnt + 5, 1);
+                                DrawCell(KekkaText(t => _Doc.GetKotobaKekka(nKotoba, nKumi, nStuCnt, t)), fntTitle2, Left + CellWith, CellWith, nStuCnt + 5, 1);
+                            }
+                        }
+                        nKamokuCnt++;
+                    }
+                }
+            }
+
+            // Class figures over all printed subjects, and the head counts of the rankings.
+            if (nSumNin > 0)
+            {
+                DrawCell(nSumHyoka.ToString(), fntTitle2, RectX + CellWith * nRight, CellWith * 6, this.printRowMax - 4, 1);
+                DrawCell(string.Format("{0:0.000}", (double)nSumHyoka / (double)nSumNin), fntTitle2, RectX + CellWith * nRight, CellWith * 6, this.printRowMax - 3, 1);
+                DrawCell(string.Format("{0:0.000}", (double)nSumKozaHyoka / (double)nSumKozaNin), fntTitle2, RectX + CellWith * nRight, CellWith * 6, this.printRowMax - 2, 1);
+            }
+            DrawCell("組人数", fntTitle2, RectX + CellWith * (nRight + 6), CellWith * 3, this.printRowMax - 4, 1);
+            DrawCell("類型人数", fntTitle2, RectX + CellWith * (nRight + 9), CellWith * 3, this.printRowMax - 4, 1);
+            DrawCell(_HyokaDoc.GetKumiNin(nKumi, nGakki).ToString(), fntTitle2, RectX + CellWith * (nRight + 6), CellWith * 3, this.printRowMax - 3, 1);
+            DrawCell(_HyokaDoc.GetKozaNin(nKumi, nGakki).ToString(), fntTitle2, RectX + CellWith * (nRight + 9), CellWith * 3, this.printRowMax - 3, 1);
+
+            // 印刷した日時
+            string Date = string.Format("{0:f}", DateTime.Now);
+            e.Graphics.DrawString(Date, fntPrint2, Brushes.Black, RectX + CellWith * this.printColMax - e.Graphics.MeasureString(Date, fntPrint2).Width,
+                RectY + CellHeight * (this.printRowMax - 1) + (CellHeight - e.Graphics.MeasureString(Date, fntPrint2).Height) / 2);
+
+            fntTitle.Dispose();
+            fntTitle2.Dispose();
+            fntTitle3.Dispose();
+            fntPrint2.Dispose();
+
+            // 四角
+            RectX -= 1;
+            RectY -= 2.0f;
+            Pen aPen = new Pen(Color.Black);
+            aPen.Width = 1.5f;
+            float Bottom = RectY + CellHeight * (this.printRowMax - 1);
+            e.Graphics.DrawRectangle(aPen, RectX, RectY, CellWith2 * (5 + nDays + nTeam * 2), CellHeight * 2);
+            e.Graphics.DrawRectangle(aPen, RectX + CellWith * this.printColMax - CellWith2 * 6, RectY, CellWith2 * 6, CellHeight * 2);
+            for (int nLine = 0; nLine < 4 + nDays + nTeam * 2; nLine++)
+            {
+                e.Graphics.DrawLine(aPen, RectX + CellWith2 * (nLine + 1), RectY, RectX + CellWith2 * (nLine + 1), RectY + CellHeight * 2);
+            }
+            e.Graphics.DrawLine(aPen, RectX + CellWith * this.printColMax - CellWith2 * 5, RectY, RectX + CellWith * this.printColMax - CellWith2 * 5, RectY + CellHeight * 2);
+            e.Graphics.DrawRectangle(aPen, RectX, RectY + CellHeight * 2, CellWith * this.printColMax, CellHeight * (this.printRowMax - 3));
+            // Heavy lines before every column pair, before the summary items and before the
+            // attendance; heavy rules every 5 students from row 5 to row 50.
+            for (int nLine = 0; nLine <= nKamokuCnt; nLine++)
+            {
+                e.Graphics.DrawLine(aPen, RectX + CellWith * (nLine * 2 + 6), RectY + CellHeight * 2, RectX + CellWith * (nLine * 2 + 6), Bottom);
+            }
+            e.Graphics.DrawLine(aPen, RectX + CellWith * (nRight + 18), RectY + CellHeight * 2, RectX + CellWith * (nRight + 18), Bottom);
+            for (int nLine = 0; nLine < 10; nLine++)
+            {
+                e.Graphics.DrawLine(aPen, RectX, RectY + CellHeight * (nLine * 5 + 5), RectX + CellWith * this.printColMax, RectY + CellHeight * (nLine * 5 + 5));
+            }
+            aPen.Width = 1.0f;
+            e.Graphics.DrawLine(aPen, RectX + CellWith, RectY + CellHeight * 2, RectX + CellWith, RectY + CellHeight * 50);
+            e.Graphics.DrawLine(aPen, RectX + CellWith * 2, RectY + CellHeight * 2, RectX + CellWith * 2, RectY + CellHeight * 5);
+            for (int nLine = 0; nLine < 2; nLine++)
+            {
+                e.Graphics.DrawLine(aPen, RectX + CellWith * 2, RectY + CellHeight * (nLine + 3), RectX + CellWith * nRight, RectY + CellHeight * (nLine + 3));
+                e.Graphics.DrawLine(aPen, RectX, RectY + CellHeight * (this.printRowMax - 3 + nLine), RectX + CellWith * this.printColMax, RectY + CellHeight * (this.printRowMax - 3 + nLine));
+            }
+            for (int nLine = 0; nLine < nKamokuCnt; nLine++)
+            {
+                e.Graphics.DrawLine(aPen, RectX + CellWith * (nLine * 2 + 7), RectY + CellHeight * 4, RectX + CellWith * (nLine * 2 + 7), RectY + CellHeight * 50);
+            }
+            for (int nLine = 1; nLine < 12; nLine++)
+            {
+                e.Graphics.DrawLine(aPen, RectX + CellWith * (nRight + nLine * 3), RectY + CellHeight * 2, RectX + CellWith * (nRight + nLine * 3), Bottom);
+            }
+            aPen.Dispose();
+        }
 
         /// <summary>
         /// Draws the whole report on one page with no HasMorePages handling. The page is a grid of

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using GatenLibrary;
 
 namespace ObraVio {
     public partial class frmHyokaKanten : Form {
