@@ -448,7 +448,6 @@ namespace ObraVio
                                     // 履修証明取得単位数の計算時にも使用
                                     studentShutoku[Kumi * 45 + i] += sTanni;
                                 }
-                                break;
                             }
                         }
                     }
