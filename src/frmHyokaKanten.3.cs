@@ -429,7 +429,7 @@ namespace ObraVio
                                                         case 4: // 退学
                                                             s1 = "退学";
                                                             break;
-                                                        case 6: // 転学
+                                                        case 5: // 転学
                                                             s1 = "転学";
                                                             break;
                                                         case 9:
