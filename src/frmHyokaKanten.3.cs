@@ -1,6 +1,5 @@
 using C1.Win.C1FlexGrid;
 using C1.Win.C1FlexGrid.Util;
-using GatenLibrary;
 using System;
 using System.Drawing;
 using System.Windows.Forms;
@@ -430,7 +429,7 @@ namespace ObraVio
                                                         case 4: // 退学
                                                             s1 = "退学";
                                                             break;
-                                                        case 6: // 転学
+                                                        case 5: // 転学
                                                             s1 = "転学";
                                                             break;
                                                         case 9:
