@@ -615,6 +615,7 @@ namespace ObraVio
                 try
                 {
                     // Printing errors are reported in a message box and the form stays open.
+                    this.printDoc.PrintController = new ClsPrintController();
                     this.printDoc.Print();
                 }
                 catch (Exception ex)

@@ -88,6 +88,7 @@ namespace C1.Win.C1FlexGrid
                 if ((flags & PrintGridFlags.ShowPrintDialog) != 0)
                     using (var dlg = new PrintDialog { Document = doc, UseEXDialog = true })
                         if (dlg.ShowDialog(FindForm()) != DialogResult.OK) return false;
+                doc.PrintController = new MonoPrintController();
                 doc.Print();
                 return true;
             }
@@ -101,6 +102,54 @@ namespace C1.Win.C1FlexGrid
                 doc.BeginPrint -= begin;
                 doc.PrintPage -= print;
             }
+        }
+    }
+
+    /// <summary>
+    /// The stand-in's copy of the program's ClsPrintController: set before each Print (a preview
+    /// leaves its own controller on the document). Under Mono it draws each page on a 300 dpi
+    /// image laid on the printer's page, as Mono's printer Graphics draws text 100/72 times too
+    /// far and large, and hands the job to CUPS without the landscape option (which turns every
+    /// landscape page after the first).
+    /// </summary>
+    class MonoPrintController : StandardPrintController
+    {
+        static readonly bool mono = Type.GetType("Mono.Runtime") != null;
+        Graphics printer;
+        Bitmap page;
+
+        public override Graphics OnStartPage(PrintDocument document, PrintPageEventArgs e)
+        {
+            Graphics g = base.OnStartPage(document, e);
+            if (!mono) return g;
+            printer = g;
+            Size size = e.PageSettings.Landscape ? new Size(e.PageBounds.Height, e.PageBounds.Width) : e.PageBounds.Size;
+            page = new Bitmap(size.Width * 3, size.Height * 3);
+            page.SetResolution(100, 100);   // the printer scales an image by 100/dpi
+            g = Graphics.FromImage(page);
+            g.Clear(Color.White);
+            g.ScaleTransform(3, 3);
+            return g;
+        }
+
+        public override void OnEndPage(PrintDocument document, PrintPageEventArgs e)
+        {
+            if (page != null)
+            {
+                e.Graphics.Dispose();
+                printer.DrawImage(page, 0, 0, page.Width / 3, page.Height / 3);
+                page.Dispose();
+                page = null;
+            }
+            base.OnEndPage(document, e);
+        }
+
+        public override void OnEndPrint(PrintDocument document, PrintEventArgs e)
+        {
+            bool landscape = document.DefaultPageSettings.Landscape;
+            if (mono) document.DefaultPageSettings.Landscape = false;
+            base.OnEndPrint(document, e);
+            document.DefaultPageSettings.Landscape = landscape;
         }
     }
 }
