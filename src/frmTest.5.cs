@@ -373,5 +373,170 @@ namespace ObraVio
             fontKoShibou.Dispose();
         }
 
+        //個票印刷（志望系統部分除く）：見出し・名前・印刷日（0,1行目）と成績表（2～9行目）
+        private void OnPrintKohyo(PrintPageEventArgs e, float printMarginX, float printMarginY, float printCol, float printRow, int myKumi, int myBan, Font fNom, Font fTim, Font fKanj, Font fKoShibou)
+        {
+            float x;
+            float y;
+            string s;
+            int myId = myKumi * 45 + myBan;
+            bool myName = _Doc.GetStudentName(myKumi, myBan) != "";     //非表示者以外の場合成績を印字
+            // Column 0 holds the row labels and the subjects follow it; the last 6 columns hold the
+            // totals as three pairs (label, raw score, standard score).
+            float sumX = printMarginX + printCol * (_PrintColMax - 6);
+
+            //見出し
+            s = "成績個表[" + _Doc.GetTestName(cboTest.SelectedIndex, true) + "]";
+            x = printMarginX;
+            y = printMarginY + (printRow - e.Graphics.MeasureString(s, fNom).Height) / 2;
+            e.Graphics.DrawString(s, fNom, Brushes.Black, x, y);
+            //学年・組・番・名前
+            s = Convert.ToString(_Doc.Gakunen + 1) + "年 " + Convert.ToString(myKumi + 1) + "組 " + Convert.ToString(myBan + 1).PadLeft(2) + "番 " + _Doc.GetStudentName(myKumi, myBan);
+            x = printMarginX + printCol * _PrintColMax - e.Graphics.MeasureString(s, fKanj).Width - 5;
+            y = printMarginY + (printRow - e.Graphics.MeasureString(s, fKanj).Height) / 2;
+            e.Graphics.DrawString(s, fKanj, Brushes.Black, x, y);
+            //印刷日
+            s = string.Format("{0:f}", DateTime.Now);
+            x = printMarginX + printCol * _PrintColMax - e.Graphics.MeasureString(s, fKoShibou).Width;
+            y = printMarginY + printRow + (printRow - e.Graphics.MeasureString(s, fKoShibou).Height) / 2;
+            e.Graphics.DrawString(s, fKoShibou, Brushes.Black, x, y);
+
+            //行見出し
+            string[] myRowName = { "科目", "単位", "素点", "偏差値", "順位", "人数", "組平均", (cboKoza.SelectedIndex == 0 ? "講座平均" : "類型平均") };
+            for (int k = 0; k < 8; k++)
+            {
+                x = printMarginX + (printCol - e.Graphics.MeasureString(myRowName[k], fTim).Width) / 2;
+                y = printMarginY + printRow * (k + 2) + (printRow - e.Graphics.MeasureString(myRowName[k], fTim).Height) / 2;
+                e.Graphics.DrawString(myRowName[k], fTim, Brushes.Black, x, y);
+            }
+
+            //科目別成績（チェックされ、組に受験者のいる科目のみ）
+            int myCol = 1;
+            for (int l = 0; l < _Doc._MaxKyoka; l++)
+            {
+                for (int k = 0; k < _Doc._MaxKamoku; k++)
+                {
+                    for (int i = 0; i < _Doc._MaxAbc; i++)
+                    {
+                        if ((bool)flxHijyu[l * 9 + k + 1, i * 3 + 2] == true && _TestDoc.GetKumiGNin(l, k, i, myKumi) > 0)
+                        {
+                            string[] myCell = new string[8];
+                            myCell[0] = _Doc.GetKamokuName(l, k, i);
+                            if (15 <= cboTest.SelectedIndex && cboTest.SelectedIndex <= 29 && _Doc.GetShinroName(l, k, i).Length > 0)
+                            {
+                                myCell[0] = _Doc.GetShinroName(l, k, i);
+                            }
+                            if (i > 0 || (bool)flxHijyu[l * 9 + k + 1, (i + 1) * 3 + 2] == true)
+                            {
+                                myCell[1] = Convert.ToString(_Doc.GetKamokuTanni(l, k, myKumi, i));
+                            }
+                            else
+                            {
+                                myCell[1] = Convert.ToString(_Doc.GetKamokuTanni(l, k, myKumi));
+                            }
+                            if (myName)
+                            {
+                                switch (_Doc.GetKamokuSotenKiso(l, k, i, cboTest.SelectedIndex, myKumi, myBan))
+                                {
+                                    case 0:
+                                        break;
+                                    case 1:
+                                        myCell[2] = _Doc.GetKamokuSoten(l, k, i, cboTest.SelectedIndex, myId).ToString();
+                                        myCell[3] = string.Format("{0:0.0}", _TestDoc.GetStudentHensa(l, k, i, myId));
+                                        myCell[4] = _TestDoc.GetJyunniKamoku(l, k, i, myId).ToString();
+                                        break;
+                                    case 2:
+                                        myCell[2] = "欠";
+                                        break;
+                                    case 3:
+                                        myCell[2] = "休";
+                                        break;
+                                    case 4:
+                                        myCell[2] = "退";
+                                        break;
+                                    case 5:
+                                        myCell[2] = "転";
+                                        break;
+                                    default:
+                                        myCell[2] = "-";
+                                        break;
+                                }
+                            }
+                            // The rank, the head count and the second average are taken in the
+                            // course (講座) or the class type (類型), as cboKoza chose for OnKeisan.
+                            int myKoza = cboKoza.SelectedIndex == 0 ? _Doc.GetKamokuKozaId(l, k, myKumi, i) : _Doc.GetRuikeiId(myKumi);
+                            myCell[5] = _TestDoc.GetKozaGNin(l, k, i, myKoza).ToString();
+                            myCell[6] = string.Format("{0:0.0}", (double)_TestDoc.GetKumiGTen(l, k, i, myKumi) / _TestDoc.GetKumiGNin(l, k, i, myKumi));
+                            myCell[7] = string.Format("{0:0.0}", (double)_TestDoc.GetKozaGTen(l, k, i, myKoza) / _TestDoc.GetKozaGNin(l, k, i, myKoza));
+                            for (int m = 0; m < 8; m++)
+                            {
+                                if (myCell[m] != null)
+                                {
+                                    x = printMarginX + printCol * myCol + (printCol - e.Graphics.MeasureString(myCell[m], fTim).Width) / 2;
+                                    y = printMarginY + printRow * (m + 2) + (printRow - e.Graphics.MeasureString(myCell[m], fTim).Height) / 2;
+                                    e.Graphics.DrawString(myCell[m], fTim, Brushes.Black, x, y);
+                                }
+                            }
+                            myCol++;
+                        }
+                    }
+                }
+            }
+
+            //合計・平均・順位（素点と偏差値）
+            string[,] mySum = new string[7, 3] { { "", "素点", "偏差値" }, { "合計", "", "" }, { "平均", "", "" }, { "組順位", "", "" }, { "組人数", "", "" }, { "類型順位", "", "" }, { "類型人数", "", "" } };
+            if (myName && _TestDoc.GetStudentGTenKamoku(myId) > 0)
+            {
+                mySum[1, 1] = _TestDoc.GetStudentGTen(myId).ToString();
+                mySum[2, 1] = string.Format("{0:0.0}", _TestDoc.GetStudentGTen(myId) * 100.0 / _TestDoc.GetStudentGTenKamoku(myId));
+                mySum[3, 1] = _TestDoc.GetJyunniGSotenH(myKumi, myBan).ToString();
+                mySum[5, 1] = _TestDoc.GetJyunniGSotenR(myKumi, myBan).ToString();
+            }
+            if (myName && _TestDoc.GetStudentGHensaKamoku(myId) > 0)
+            {
+                mySum[1, 2] = string.Format("{0:0.0}", _TestDoc.GetStudentGHensa(myId));
+                mySum[2, 2] = string.Format("{0:0.0}", _TestDoc.GetStudentGHensa(myId) * 100.0 / _TestDoc.GetStudentGHensaKamoku(myId));
+                mySum[3, 2] = _TestDoc.GetJyunniGHensaH(myKumi, myBan).ToString();
+                mySum[5, 2] = _TestDoc.GetJyunniGHensaR(myKumi, myBan).ToString();
+            }
+            mySum[4, 1] = mySum[4, 2] = _TestDoc.GetNinKumi(myKumi).ToString();
+            mySum[6, 1] = mySum[6, 2] = _TestDoc.GetNinRuikei(myKumi).ToString();
+            for (int k = 0; k < 7; k++)
+            {
+                for (int m = 0; m < 3; m++)
+                {
+                    x = sumX + printCol * 2 * m + (printCol * 2 - e.Graphics.MeasureString(mySum[k, m], fTim).Width) / 2;
+                    y = printMarginY + printRow * (k + 2) + (printRow - e.Graphics.MeasureString(mySum[k, m], fTim).Height) / 2;
+                    e.Graphics.DrawString(mySum[k, m], fTim, Brushes.Black, x, y);
+                }
+            }
+
+            //罫線
+            printMarginX = printMarginX - 1;
+            printMarginY = printMarginY - 1.5f;
+            sumX = sumX - 1;
+            Pen p = new Pen(Color.Black, 1.2f);
+            e.Graphics.DrawRectangle(p, printMarginX, printMarginY + printRow * 2, printCol * (_PrintColMax - 6), printRow * 8);
+            e.Graphics.DrawRectangle(p, sumX, printMarginY + printRow * 2, printCol * 6, printRow * 7);
+            p.Width = 1;
+            for (int k = 1; k < _PrintColMax - 6; k++)
+            {
+                e.Graphics.DrawLine(p, printMarginX + printCol * k, printMarginY + printRow * 2, printMarginX + printCol * k, printMarginY + printRow * 10);
+            }
+            for (int k = 1; k < 3; k++)
+            {
+                e.Graphics.DrawLine(p, sumX + printCol * 2 * k, printMarginY + printRow * 2, sumX + printCol * 2 * k, printMarginY + printRow * 9);
+            }
+            for (int k = 3; k < 10; k++)
+            {
+                e.Graphics.DrawLine(p, printMarginX, printMarginY + printRow * k, sumX, printMarginY + printRow * k);
+                if (k < 9)
+                {
+                    e.Graphics.DrawLine(p, sumX, printMarginY + printRow * k, sumX + printCol * 6, printMarginY + printRow * k);
+                }
+            }
+            p.Dispose();
+        }
+
     }
 }

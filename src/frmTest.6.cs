@@ -254,6 +254,178 @@ namespace ObraVio
         }
 
         //*******************************************************
+        // クラスシート(志望系統別記入表)印刷処理
+        //*******************************************************
+        private void OnTestPrintClassKeito(PrintPageEventArgs e)
+        {
+            Font LargeFont;
+            Font MediumFont;
+            Font SmallFont;
+            Pen LinePen;
+            String sPrintCaption;
+            float fPrintWidth;
+            float fPrintHeight;
+            float fPrintMarginLeft;
+            float fPrintMarginTop;
+            float fPrintColWidth;
+            float fPrintRowHeight;
+            float fPrintPosX;
+            float fPrintPosY;
+            int iKumi;
+            int iShibo;
+
+            fPrintWidth = e.MarginBounds.Width - 1;
+            fPrintHeight = e.MarginBounds.Height - 1;
+            fPrintMarginLeft = e.MarginBounds.Left;
+            fPrintMarginTop = e.MarginBounds.Top;
+            // _PrintColMax (55) columns: number 1, name 4, mean standard score 2, class rank 1,
+            // type rank 1, then per choice the track 6 and its three ranks 2 each (9 + 3 * 12 =
+            // 45), and 10 for notes written by hand.
+            fPrintColWidth = fPrintWidth / _PrintColMax;
+            // 50 rows: title, a blank row, two heading rows, 45 students and the note.
+            fPrintRowHeight = fPrintHeight / 50;
+            iKumi = cboKumi.SelectedIndex;
+
+            //フォント定義
+            LargeFont = new Font("游明朝", Math.Min(fPrintRowHeight * 0.9F, fPrintColWidth), FontStyle.Bold);
+            MediumFont = new Font("メイリオ", Math.Min(fPrintRowHeight * 0.6F, fPrintColWidth / 2.5F), FontStyle.Regular);
+            SmallFont = new Font(_Doc.GetFontName(), Math.Min(fPrintRowHeight * 0.6F, fPrintColWidth / 2.5F), FontStyle.Regular);
+            LinePen = new Pen(Color.Black);
+
+            //見出し文字印刷
+            sPrintCaption = "進路資料[クラスシート](" + Convert.ToString(_Doc.Gakunen + 1) + "年" + Convert.ToString(iKumi + 1) + "組)…" + _Doc.GetTestName(cboTest.SelectedIndex, true);
+            fPrintPosX = fPrintMarginLeft + 10;
+            fPrintPosY = fPrintMarginTop + ((fPrintRowHeight - e.Graphics.MeasureString(sPrintCaption, LargeFont).Height) / 2);
+            e.Graphics.DrawString(sPrintCaption, LargeFont, Brushes.Black, fPrintPosX, fPrintPosY);
+            sPrintCaption = string.Format("{0:f}", DateTime.Now);
+            fPrintPosX = fPrintMarginLeft + fPrintWidth - e.Graphics.MeasureString(sPrintCaption, MediumFont).Width;
+            fPrintPosY = fPrintMarginTop + ((fPrintRowHeight - e.Graphics.MeasureString(sPrintCaption, MediumFont).Height) / 2);
+            e.Graphics.DrawString(sPrintCaption, MediumFont, Brushes.Black, fPrintPosX, fPrintPosY);
+
+            //列見出し印刷 (左端の列, 幅, 行, 高さ)
+            float[,] fHead = new float[,] { { 0, 1, 2, 2 }, { 1, 4, 2, 2 }, { 5, 2, 2, 2 }, { 7, 2, 2, 1 }, { 7, 1, 3, 1 }, { 8, 1, 3, 1 }, { 45, 10, 2, 2 } };
+            string[] sHead = new string[] { "番", "名前", "偏差値", "順位", "組", "類型", "備考" };
+            for (int i = 0; i < 7; i++)
+            {
+                fPrintPosX = fPrintMarginLeft + (fPrintColWidth * fHead[i, 0]) + ((fPrintColWidth * fHead[i, 1] - e.Graphics.MeasureString(sHead[i], MediumFont).Width) / 2);
+                fPrintPosY = fPrintMarginTop + (fPrintRowHeight * fHead[i, 2]) + ((fPrintRowHeight * fHead[i, 3] - e.Graphics.MeasureString(sHead[i], MediumFont).Height) / 2);
+                e.Graphics.DrawString(sHead[i], MediumFont, Brushes.Black, fPrintPosX, fPrintPosY);
+            }
+            for (int k = 0; k < 3; k++)
+            {
+                sPrintCaption = "第" + Convert.ToString(k + 1) + "志望";
+                fPrintPosX = fPrintMarginLeft + (fPrintColWidth * (9 + k * 12)) + ((fPrintColWidth * 12 - e.Graphics.MeasureString(sPrintCaption, MediumFont).Width) / 2);
+                fPrintPosY = fPrintMarginTop + (fPrintRowHeight * 2) + ((fPrintRowHeight - e.Graphics.MeasureString(sPrintCaption, MediumFont).Height) / 2);
+                e.Graphics.DrawString(sPrintCaption, MediumFont, Brushes.Black, fPrintPosX, fPrintPosY);
+                sPrintCaption = "志望系統";
+                fPrintPosX = fPrintMarginLeft + (fPrintColWidth * (9 + k * 12)) + ((fPrintColWidth * 6 - e.Graphics.MeasureString(sPrintCaption, MediumFont).Width) / 2);
+                fPrintPosY = fPrintMarginTop + (fPrintRowHeight * 3) + ((fPrintRowHeight - e.Graphics.MeasureString(sPrintCaption, MediumFont).Height) / 2);
+                e.Graphics.DrawString(sPrintCaption, MediumFont, Brushes.Black, fPrintPosX, fPrintPosY);
+                for (int j = 0; j < 3; j++)
+                {
+                    sPrintCaption = (new string[] { "第１内", "第２迄", "第３迄" })[j];
+                    fPrintPosX = fPrintMarginLeft + (fPrintColWidth * (15 + k * 12 + j * 2)) + ((fPrintColWidth * 2 - e.Graphics.MeasureString(sPrintCaption, MediumFont).Width) / 2);
+                    e.Graphics.DrawString(sPrintCaption, MediumFont, Brushes.Black, fPrintPosX, fPrintPosY);
+                }
+            }
+
+            //生徒データ印刷
+            for (int iBan = 0; iBan < 45; iBan++)
+            {
+                fPrintPosY = fPrintMarginTop + (fPrintRowHeight * (iBan + 4)) + ((fPrintRowHeight - e.Graphics.MeasureString("0", MediumFont).Height) / 2);
+                sPrintCaption = Convert.ToString(iBan + 1).PadLeft(2);
+                fPrintPosX = fPrintMarginLeft + ((fPrintColWidth - e.Graphics.MeasureString(sPrintCaption, MediumFont).Width) / 2);
+                e.Graphics.DrawString(sPrintCaption, MediumFont, Brushes.Black, fPrintPosX, fPrintPosY);
+                // An empty name marks a hidden student: the row stays blank for writing.
+                if (_Doc.GetStudentName(iKumi, iBan) == "")
+                {
+                    continue;
+                }
+                sPrintCaption = _Doc.GetStudentName(iKumi, iBan);
+                fPrintPosX = fPrintMarginLeft + fPrintColWidth + 2;
+                e.Graphics.DrawString(sPrintCaption, SmallFont, Brushes.Black, fPrintPosX, fPrintPosY);
+
+                //偏差値・組順位・類型順位
+                if (_TestDoc.GetStudentGHensaKamoku(iKumi * 45 + iBan) > 0)
+                {
+                    sPrintCaption = string.Format("{0:0.0}", _TestDoc.GetStudentGHensa(iKumi * 45 + iBan) * 100 / _TestDoc.GetStudentGHensaKamoku(iKumi * 45 + iBan));
+                    fPrintPosX = fPrintMarginLeft + (fPrintColWidth * 5) + ((fPrintColWidth * 2 - e.Graphics.MeasureString(sPrintCaption, MediumFont).Width) / 2);
+                    e.Graphics.DrawString(sPrintCaption, MediumFont, Brushes.Black, fPrintPosX, fPrintPosY);
+                    sPrintCaption = _TestDoc.GetJyunniGHensaH(iKumi, iBan).ToString();
+                    fPrintPosX = fPrintMarginLeft + (fPrintColWidth * 7) + ((fPrintColWidth - e.Graphics.MeasureString(sPrintCaption, MediumFont).Width) / 2);
+                    e.Graphics.DrawString(sPrintCaption, MediumFont, Brushes.Black, fPrintPosX, fPrintPosY);
+                    sPrintCaption = _TestDoc.GetJyunniGHensaR(iKumi, iBan).ToString();
+                    fPrintPosX = fPrintMarginLeft + (fPrintColWidth * 8) + ((fPrintColWidth - e.Graphics.MeasureString(sPrintCaption, MediumFont).Width) / 2);
+                    e.Graphics.DrawString(sPrintCaption, MediumFont, Brushes.Black, fPrintPosX, fPrintPosY);
+                }
+                else
+                {
+                    sPrintCaption = "欠席";
+                    fPrintPosX = fPrintMarginLeft + (fPrintColWidth * 5) + ((fPrintColWidth * 2 - e.Graphics.MeasureString(sPrintCaption, MediumFont).Width) / 2);
+                    e.Graphics.DrawString(sPrintCaption, MediumFont, Brushes.Black, fPrintPosX, fPrintPosY);
+                }
+
+                //志望系統と系統内順位/人数 (第k志望は第k内から)
+                for (int k = 0; k < 3; k++)
+                {
+                    iShibo = _Doc.GetShinroShiboStudent(iKumi, iBan, k);
+                    sPrintCaption = iShibo == 0 ? "未定" : _Doc.GetShinroShibo(iShibo - 1);
+                    fPrintPosX = fPrintMarginLeft + (fPrintColWidth * (9 + k * 12)) + 3;
+                    e.Graphics.DrawString(sPrintCaption, MediumFont, Brushes.Black, fPrintPosX, fPrintPosY);
+                    for (int j = k; j < 3 && iShibo > 0; j++)
+                    {
+                        sPrintCaption = _TestDoc.GetKeitoStudentBan(iKumi * 45 + iBan, k, j).ToString() + "/" + _TestDoc.GetKeitoStudentNin(iShibo, j).ToString();
+                        fPrintPosX = fPrintMarginLeft + (fPrintColWidth * (15 + k * 12 + j * 2)) + ((fPrintColWidth * 2 - e.Graphics.MeasureString(sPrintCaption, MediumFont).Width) / 2);
+                        e.Graphics.DrawString(sPrintCaption, MediumFont, Brushes.Black, fPrintPosX, fPrintPosY);
+                    }
+                }
+            }
+
+            sPrintCaption = "＊偏差値平均で志望系統内順位を算出しています。";
+            fPrintPosX = fPrintMarginLeft;
+            fPrintPosY = fPrintMarginTop + (fPrintRowHeight * 49) + ((fPrintRowHeight - e.Graphics.MeasureString(sPrintCaption, MediumFont).Height) / 2);
+            e.Graphics.DrawString(sPrintCaption, MediumFont, Brushes.Black, fPrintPosX, fPrintPosY);
+
+            //罫線
+            fPrintMarginLeft -= 1;
+            fPrintMarginTop -= 1.5F;
+            e.Graphics.DrawRectangle(LinePen, fPrintMarginLeft, fPrintMarginTop + (fPrintRowHeight * 2), fPrintColWidth * _PrintColMax, fPrintRowHeight * 47);
+            for (int iRow = 4; iRow < 49; iRow++)
+            {
+                e.Graphics.DrawLine(LinePen, fPrintMarginLeft, fPrintMarginTop + (fPrintRowHeight * iRow), fPrintMarginLeft + (fPrintColWidth * _PrintColMax), fPrintMarginTop + (fPrintRowHeight * iRow));
+            }
+            // The second heading row is split only under 順位 and the three choices.
+            e.Graphics.DrawLine(LinePen, fPrintMarginLeft + (fPrintColWidth * 7), fPrintMarginTop + (fPrintRowHeight * 3), fPrintMarginLeft + (fPrintColWidth * 45), fPrintMarginTop + (fPrintRowHeight * 3));
+            foreach (int iCol in new int[] { 1, 5, 7, 9, 21, 33, 45 })
+            {
+                e.Graphics.DrawLine(LinePen, fPrintMarginLeft + (fPrintColWidth * iCol), fPrintMarginTop + (fPrintRowHeight * 2), fPrintMarginLeft + (fPrintColWidth * iCol), fPrintMarginTop + (fPrintRowHeight * 49));
+            }
+            for (int iCol = 8; iCol < 45; iCol++)
+            {
+                if (iCol == 8 || (iCol - 9) % 12 >= 6 && iCol % 2 == 1)
+                {
+                    e.Graphics.DrawLine(LinePen, fPrintMarginLeft + (fPrintColWidth * iCol), fPrintMarginTop + (fPrintRowHeight * 3), fPrintMarginLeft + (fPrintColWidth * iCol), fPrintMarginTop + (fPrintRowHeight * 49));
+                }
+            }
+            // The rank cells before a choice's own column stay empty and are struck out, as on the
+            // slip (OnPrintKeito): one cell for the second choice, two for the third.
+            for (int iRow = 4; iRow < 49; iRow++)
+            {
+                for (int k = 1; k < 3; k++)
+                {
+                    for (int j = 0; j < k; j++)
+                    {
+                        e.Graphics.DrawLine(LinePen, fPrintMarginLeft + (fPrintColWidth * (15 + k * 12 + j * 2)), fPrintMarginTop + (fPrintRowHeight * (iRow + 1)), fPrintMarginLeft + (fPrintColWidth * (17 + k * 12 + j * 2)), fPrintMarginTop + (fPrintRowHeight * iRow));
+                    }
+                }
+            }
+            LinePen.Dispose();
+            LargeFont.Dispose();
+            MediumFont.Dispose();
+            SmallFont.Dispose();
+        }
+
+        //*******************************************************
         // 成績簡易個表印刷処理
         //*******************************************************
         private void OnTestPrintKohyoKani(PrintPageEventArgs e)

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Drawing.Printing;
 using System.Windows.Forms;
-using SyvovioLibrary;
 
 namespace ObraVio
 {

@@ -6,7 +6,6 @@ using System.Drawing.Printing;
 using System.Windows.Forms;
 
 using C1.Win.C1FlexGrid;
-using SyvovioLibrary7;
 
 namespace ObraVio
 {
