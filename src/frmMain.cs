@@ -24,7 +24,9 @@ namespace ObraVio {
             settings.DropDownItems.Add("HR設定", null, (s, e) => ShowForm(new frmShokiHome(_Doc)));
             settings.DropDownItems.Add("進路志望設定", null, (s, e) => ShowForm(new frmShokiShinro(_Doc)));
             settings.DropDownItems.Add("観点別評価変換", null, (s, e) => ShowForm(new frmKantenConvert(_Doc)));
-            menu.Items.AddRange(new ToolStripItem[] { file, settings });
+            ToolStripMenuItem print = new ToolStripMenuItem("印刷(&P)");
+            print.DropDownItems.Add("考査印刷", null, (s, e) => ShowForm(new frmTest(_Doc)));
+            menu.Items.AddRange(new ToolStripItem[] { file, settings, print });
             Controls.Add(menu);
             MainMenuStrip = menu;
             ClientSize = new System.Drawing.Size(480, 120);
