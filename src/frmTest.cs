@@ -118,6 +118,21 @@ namespace ObraVio
 
 			this._TestDoc = new clsTest( this._Doc );  // クラス宣言
 
+			// Mono's preview leaves its own controller on printDoc, so later prints would not reach
+			// the printer: the first controller is put back when the preview closes.
+			PrintController myController = this.printDoc.PrintController;
+			this.dlgPreview.FormClosed += ( sender, e ) => this.printDoc.PrintController = myController;
+			// Mono's preview draws a landscape page on a bitmap of the upright paper, cutting it off:
+			// the preview gets the paper turned instead.
+			this.printDoc.QueryPageSettings += ( sender, e ) =>
+			{
+				if ( Type.GetType( "Mono.Runtime" ) != null && this.printDoc.PrintController.IsPreview && e.PageSettings.Landscape )
+				{
+					e.PageSettings.Landscape = false;
+					e.PageSettings.PaperSize = new PaperSize( e.PageSettings.PaperSize.PaperName, e.PageSettings.PaperSize.Height, e.PageSettings.PaperSize.Width );
+				}
+			};
+
 			// 配列初期化
 			int a;
             // The loop bound of 99 fits tmpHijyu's first dimension but only covers part of tmpChk
@@ -298,6 +313,13 @@ namespace ObraVio
 			// Display units are used so that drawing coordinates are given in 1/100 inch on the
 			// printer.
 			e.Graphics.PageUnit = GraphicsUnit.Display;
+			// Mono's printer (not its preview) places and sizes text in points while it draws lines
+			// in 1/100 inch: points scaled by 0.72 per unit bring both to 1/100 inch.
+			if ( Type.GetType( "Mono.Runtime" ) != null && !this.printDoc.PrintController.IsPreview )
+			{
+				e.Graphics.PageUnit = GraphicsUnit.Point;
+				e.Graphics.ScaleTransform( 0.72F, 0.72F );
+			}
 			switch ( this.cboPrint.SelectedIndex )
 			{
 				default:		// 個人票情報(簡易)
