@@ -33,6 +33,12 @@ namespace C1.Win.C1FlexGrid
             PrintPageEventHandler print = (s, e) =>
             {
                 var g = e.Graphics;
+                if (Type.GetType("Mono.Runtime") != null && !doc.PrintController.IsPreview)
+                {
+                    // Mono's printer places and sizes text in points but lines in 1/100 inch.
+                    g.PageUnit = GraphicsUnit.Point;
+                    g.ScaleTransform(0.72f, 0.72f);
+                }
                 Rectangle m = e.MarginBounds;
                 float lineH = Font.GetHeight(g) * 1.5f;
                 float hh = string.IsNullOrEmpty(header) ? 0 : lineH, fh = string.IsNullOrEmpty(footer) ? 0 : lineH;
@@ -82,7 +88,9 @@ namespace C1.Win.C1FlexGrid
             {
                 if ((flags & PrintGridFlags.ShowPreviewDialog) != 0)
                 {
+                    var controller = doc.PrintController;   // Mono's preview leaves its own controller on the document
                     using (var dlg = new PrintPreviewDialog { Document = doc, Width = 900, Height = 700 }) dlg.ShowDialog(FindForm());
+                    doc.PrintController = controller;
                     return true;
                 }
                 if ((flags & PrintGridFlags.ShowPrintDialog) != 0)
