@@ -658,6 +658,8 @@ namespace ObraVio
 								this.OnHijyu();
 								this._TestDoc.OnKeisan( this.cboTest.SelectedIndex, this.cboKoza.SelectedIndex, this.tmpChk, this.tmpHijyu );
 								this._TestDoc.OnJyunni( this.cboTest.SelectedIndex, this.cboKoza.SelectedIndex, this.tmpChk );
+								this._TestDoc.OnKeisanKeitoNin();
+								this._TestDoc.OnKeisanKeitoBan();
 								try
 								{
 									this.printDoc.Print();
@@ -684,7 +686,7 @@ namespace ObraVio
 								{
 									for ( int i = 0; i < 3; i++ )
 									{
-										if ( this._Doc.GetShinroShiboStudent( a, b, i ) >= 0 )
+										if ( this._Doc.GetShinroShiboStudent( a, b, i ) > 0 )
 										{
 											// Packs one entry as (career group × 1000 + choice
 											// slot) × 1000 + roster number, where the roster
@@ -751,6 +753,7 @@ namespace ObraVio
 									this.OnHijyu();
 									this._TestDoc.OnKeisan( this.cboTest.SelectedIndex, this.cboKoza.SelectedIndex, this.tmpChk, this.tmpHijyu );
 									this._TestDoc.OnKeisanKeitoNin();
+									this._TestDoc.OnKeisanKeitoBan();
 									// Each real entry's middle field (the choice slot) is replaced
 									// by the number GetKeitoStudentBan returns. Headers keep a
 									// middle value of 0, so they sort first within their group.
@@ -991,9 +994,6 @@ namespace ObraVio
 								{
 									for ( int i = 0; i < 3; i++ )
 									{
-										// This filter is "> 0", while the print path uses ">= 0".
-										// As a result, group 0 entries appear in print but not in
-										// preview.
 										if ( this._Doc.GetShinroShiboStudent( a, b, i ) > 0 )
 										{
 											this._List.Add( ( ( ( (long)this._Doc.GetShinroShiboStudent( a, b, i ) ) * 1000 ) + i ) * 1000 + ( a * 45 + b + 1 ) );
@@ -1023,8 +1023,7 @@ namespace ObraVio
 								}
 
 								// OnKeisanKeitoNin and OnKeisanKeitoBan run before
-								// GetKeitoStudentBan is read below. The print path calls only
-								// OnKeisanKeitoNin at this point.
+								// GetKeitoStudentBan is read below.
 								this.OnHijyu();
 								this._TestDoc.OnKeisan( cboTest.SelectedIndex, cboKoza.SelectedIndex, tmpChk, tmpHijyu );
 								this._TestDoc.OnKeisanKeitoNin();
