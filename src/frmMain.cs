@@ -33,6 +33,7 @@ namespace ObraVio {
             settings.DropDownItems.Add("観点別評価変換", null, (s, e) => ShowForm(new frmKantenConvert(_Doc)));
             ToolStripMenuItem print = new ToolStripMenuItem("印刷(&P)");
             print.DropDownItems.Add("評定印刷", null, (s, e) => ShowForm(new frmHyokaKanten(_Doc)));
+            print.DropDownItems.Add("考査印刷", null, (s, e) => ShowForm(new frmTest(_Doc)));
             menu.Items.AddRange(new ToolStripItem[] { file, settings, print });
             Controls.Add(menu);
             MainMenuStrip = menu;

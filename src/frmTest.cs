@@ -6,7 +6,6 @@ using System.Drawing.Printing;
 using System.Windows.Forms;
 
 using C1.Win.C1FlexGrid;
-using SyvovioLibrary7;
 
 namespace ObraVio
 {
@@ -448,6 +447,7 @@ namespace ObraVio
 								this._TestDoc.OnKeisan( this.cboTest.SelectedIndex, this.cboKoza.SelectedIndex, this.tmpChk, this.tmpHijyu );
 								try
 								{
+									this.printDoc.PrintController = new ClsPrintController();
 									this.printDoc.Print();
 								}
 								catch ( Exception ex )
@@ -542,6 +542,7 @@ namespace ObraVio
 								}
 								try
 								{
+									this.printDoc.PrintController = new ClsPrintController();
 									this.printDoc.Print();
 								}
 								catch ( Exception ex )
@@ -571,6 +572,7 @@ namespace ObraVio
 								this._TestDoc.OnJyunni( this.cboTest.SelectedIndex, this.cboKoza.SelectedIndex, this.tmpChk );
 								try
 								{
+									this.printDoc.PrintController = new ClsPrintController();
 									this.printDoc.Print();
 								}
 								catch ( Exception ex )
@@ -599,6 +601,7 @@ namespace ObraVio
 								this._TestDoc.OnJyunni( this.cboTest.SelectedIndex, this.cboKoza.SelectedIndex, this.tmpChk );
 								try
 								{
+									this.printDoc.PrintController = new ClsPrintController();
 									this.printDoc.Print();
 								}
 								catch ( Exception ex )
@@ -637,8 +640,11 @@ namespace ObraVio
 								this.OnHijyu();
 								this._TestDoc.OnKeisan( this.cboTest.SelectedIndex, this.cboKoza.SelectedIndex, this.tmpChk, this.tmpHijyu );
 								this._TestDoc.OnJyunni( this.cboTest.SelectedIndex, this.cboKoza.SelectedIndex, this.tmpChk );
+								this._TestDoc.OnKeisanKeitoNin();
+								this._TestDoc.OnKeisanKeitoBan();
 								try
 								{
+									this.printDoc.PrintController = new ClsPrintController();
 									this.printDoc.Print();
 								}
 								catch ( Exception ex )
@@ -663,7 +669,7 @@ namespace ObraVio
 								{
 									for ( int i = 0; i < 3; i++ )
 									{
-										if ( this._Doc.GetShinroShiboStudent( a, b, i ) >= 0 )
+										if ( this._Doc.GetShinroShiboStudent( a, b, i ) > 0 )
 										{
 											// Packs one entry as (career group × 1000 + choice
 											// slot) × 1000 + roster number, where the roster
@@ -730,6 +736,7 @@ namespace ObraVio
 									this.OnHijyu();
 									this._TestDoc.OnKeisan( this.cboTest.SelectedIndex, this.cboKoza.SelectedIndex, this.tmpChk, this.tmpHijyu );
 									this._TestDoc.OnKeisanKeitoNin();
+									this._TestDoc.OnKeisanKeitoBan();
 									// Each real entry's middle field (the choice slot) is replaced
 									// by the number GetKeitoStudentBan returns. Headers keep a
 									// middle value of 0, so they sort first within their group.
@@ -756,6 +763,7 @@ namespace ObraVio
 
 									try
 									{
+										this.printDoc.PrintController = new ClsPrintController();
 										this.printDoc.Print();
 									}
 									catch ( Exception ex )
@@ -970,9 +978,6 @@ namespace ObraVio
 								{
 									for ( int i = 0; i < 3; i++ )
 									{
-										// This filter is "> 0", while the print path uses ">= 0".
-										// As a result, group 0 entries appear in print but not in
-										// preview.
 										if ( this._Doc.GetShinroShiboStudent( a, b, i ) > 0 )
 										{
 											this._List.Add( ( ( ( (long)this._Doc.GetShinroShiboStudent( a, b, i ) ) * 1000 ) + i ) * 1000 + ( a * 45 + b + 1 ) );
@@ -1002,8 +1007,7 @@ namespace ObraVio
 								}
 
 								// OnKeisanKeitoNin and OnKeisanKeitoBan run before
-								// GetKeitoStudentBan is read below. The print path calls only
-								// OnKeisanKeitoNin at this point.
+								// GetKeitoStudentBan is read below.
 								this.OnHijyu();
 								this._TestDoc.OnKeisan( cboTest.SelectedIndex, cboKoza.SelectedIndex, tmpChk, tmpHijyu );
 								this._TestDoc.OnKeisanKeitoNin();
