@@ -1,6 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 
@@ -17,6 +19,23 @@ namespace ObraVio.Tests {
             DataGridView dgv = Find<DataGridView>(myForm, myGrid);
             BindingSource source = (BindingSource)dgv.DataSource;
             ((DataRowView)source[myRow]).Row[dgv.Columns[myCol].DataPropertyName] = myValue;
+        }
+        /// <summary>
+        /// Runs myJob while a timer hands every modal dialog it opens to myAnswer; returns their captions.
+        /// </summary>
+        public static List<string> Answer(Action myJob, Action<Form> myAnswer) {
+            List<string> captions = new List<string>();
+            using (Timer t = new Timer { Interval = 100 }) {
+                t.Tick += (s, e) => {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(x => x.Modal).ToArray()) {
+                        captions.Add(f.Text);
+                        myAnswer(f);
+                    }
+                };
+                t.Start();
+                myJob();
+            }
+            return captions;
         }
         public static void Click(Form myForm, string myButton) {
             Find<Button>(myForm, myButton).PerformClick();

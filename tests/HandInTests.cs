@@ -24,18 +24,12 @@ namespace ObraVio.Tests {
         /// typed in and opened; with no name, or for a message box, the dialog is closed.
         /// </summary>
         static void Answer(string myFileName, Action myJob) {
-            using (Timer t = new Timer { Interval = 200 }) {
-                t.Tick += (s, e) => {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(x => x.Modal).ToArray()) {
-                        ComboBox name = f.Controls.OfType<ComboBox>().FirstOrDefault(c => c.DropDownStyle == ComboBoxStyle.DropDown && c.GetType() == typeof(ComboBox));
-                        if (myFileName == null || name == null) { f.Close(); continue; }
-                        name.Text = myFileName;
-                        f.Controls.OfType<Button>().First(b => b.Text == "Open").PerformClick();
-                    }
-                };
-                t.Start();
-                myJob();
-            }
+            FormHelper.Answer(myJob, f => {
+                ComboBox name = f.Controls.OfType<ComboBox>().FirstOrDefault(c => c.DropDownStyle == ComboBoxStyle.DropDown && c.GetType() == typeof(ComboBox));
+                if (myFileName == null || name == null) { f.Close(); return; }
+                name.Text = myFileName;
+                f.Controls.OfType<Button>().First(b => b.Text == "Open").PerformClick();
+            });
         }
 
         [Fact]

@@ -143,15 +143,7 @@ namespace ObraVio.Tests {
                 printDoc.BeginPrint += (s, e) => pages = 0;
                 printDoc.PrintPage += (s, e) => pages++;
                 printDoc.EndPrint += (s, e) => done = true;
-                using (Timer t = new Timer { Interval = 200 }) {
-                    t.Tick += (s, e) => {
-                        if (done || ++ticks > 100) {
-                            foreach (Form m in Application.OpenForms.Cast<Form>().Where(x => x.Modal).ToArray()) { m.Close(); }
-                        }
-                    };
-                    t.Start();
-                    Find<ToolStrip>(f, "tsbMenu").Items["tsbPreview"].PerformClick();
-                }
+                Answer(() => Find<ToolStrip>(f, "tsbMenu").Items["tsbPreview"].PerformClick(), m => { if (done || ++ticks > 200) { m.Close(); } });
                 Assert.True(done);
                 Assert.Equal(myPages, pages);
             }

@@ -50,18 +50,7 @@ namespace ObraVio.Tests {
 
         /// <summary>Runs myJob while a timer notes the caption of each modal dialog it opens and accepts or closes it.</summary>
         static List<string> Answer(Action myJob) {
-            List<string> captions = new List<string>();
-            using (Timer t = new Timer { Interval = 100 }) {
-                t.Tick += (s, e) => {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(x => x.Modal).ToArray()) {
-                        captions.Add(f.Text);
-                        if (f.AcceptButton != null) { f.AcceptButton.PerformClick(); } else { f.Close(); }
-                    }
-                };
-                t.Start();
-                myJob();
-            }
-            return captions;
+            return FormHelper.Answer(myJob, f => { if (f.AcceptButton != null) { f.AcceptButton.PerformClick(); } else { f.Close(); } });
         }
 
         static void ClickTool(frmTest myForm, string myItem) {
