@@ -49,6 +49,22 @@ namespace ObraVio
             base.OnEndPage(document, e);
         }
 
+        /// <summary>
+        /// Mono's preview draws a landscape page on upright paper and cuts it at the right: for the
+        /// preview the paper is turned instead.
+        /// </summary>
+        public static void TurnPreviewPaper(PrintDocument myDoc)
+        {
+            myDoc.QueryPageSettings += (sender, e) =>
+            {
+                if (_Mono && myDoc.PrintController.IsPreview && e.PageSettings.Landscape)
+                {
+                    e.PageSettings.Landscape = false;
+                    e.PageSettings.PaperSize = new PaperSize(e.PageSettings.PaperSize.PaperName, e.PageSettings.PaperSize.Height, e.PageSettings.PaperSize.Width);
+                }
+            };
+        }
+
         public override void OnEndPrint(PrintDocument document, PrintEventArgs e)
         {
             // The job is handed to CUPS here, with the options read from DefaultPageSettings;

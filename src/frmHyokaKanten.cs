@@ -100,6 +100,7 @@ namespace ObraVio
             this._Doc = pDoc;
 
             this._HyokaDoc = new ClsHyoka(this._Doc);
+            ClsPrintController.TurnPreviewPaper(this.printDoc);
 
             // If the designed size is larger than the screen the form is on, the form opens
             // maximized so that all of it stays reachable.

@@ -117,6 +117,7 @@ namespace ObraVio
 			_Doc = pDoc;
 
 			this._TestDoc = new clsTest( this._Doc );  // クラス宣言
+			ClsPrintController.TurnPreviewPaper( this.printDoc );
 
 			// 配列初期化
 			int a;
