@@ -445,13 +445,15 @@ namespace ObraVio
       int j;
       i = e.Row;
       j = e.Col;
-      // Only columns 3, 4, 6 and 7 are checked. Edits in other columns pass unvalidated.
+      // The weight columns (3, 4, 6, 7, 9 and 10) are checked. Edits in other columns pass unvalidated.
       switch (j)
       {
         case 3:
         case 4:
         case 6:
         case 7:
+        case 9:
+        case 10:
           {
             // A blank, non-numeric or out-of-range entry ends the edit with its input discarded.
             if (string.IsNullOrEmpty(this.flxHijyu.Editor.Text))

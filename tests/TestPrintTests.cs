@@ -72,8 +72,9 @@ namespace ObraVio.Tests {
                 f.Show();
                 C1FlexGrid grid = Find<C1FlexGrid>(f, "flxHijyu");
                 MethodInfo keyPress = typeof(Control).GetMethod("OnKeyPress", BindingFlags.Instance | BindingFlags.NonPublic);
+                int col = 3;
                 Func<string, List<string>> type = text => Answer(() => {
-                    grid.Select(10, 3);
+                    grid.Select(10, col);
                     keyPress.Invoke(grid, new object[] { new KeyPressEventArgs('1') });
                     grid.Editor.Text = text;
                     grid.FinishEditing();
@@ -84,6 +85,8 @@ namespace ObraVio.Tests {
                 Assert.Equal(new[] { "入力における警告(ToT)/~~~" }, type("201"));
                 Assert.Equal(new[] { "不正な入力<`ヘ´>" }, type("１０"));
                 Assert.Equal(150, grid[10, 3]);
+                col = 10;
+                Assert.Equal(new[] { "入力における警告(ToT)/~~~" }, type("201"));
             }
         }
 
