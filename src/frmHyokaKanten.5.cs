@@ -196,9 +196,9 @@ namespace ObraVio
                             }
                             else
                             {
-                                // A recorded 言葉 evaluation is free text: as much of it as fits the cell.
+                                // A recorded 言葉 evaluation is free text: as much of it as fits the cell; 未提出 (2) prints nothing, as on the report card.
                                 int nKiso = _Doc.GetKotobaHyokaKiso(nKotoba, nKumi, nStuCnt, nGakki);
-                                string Message = nKiso == 1 ? _Doc.GetKotobaHyoka(nKotoba, nKumi, nStuCnt, nGakki) : GetKisoText(nKiso, null, null);
+                                string Message = nKiso == 1 ? _Doc.GetKotobaHyoka(nKotoba, nKumi, nStuCnt, nGakki) : nKiso == 2 ? "" : GetKisoText(nKiso, null, null);
                                 while (Message.Length > 1 && e.Graphics.MeasureString(Message, fntTitle2).Width > CellWith * 1.2f) Message = Message.Substring(0, Message.Length - 1);
                                 DrawCell(Message, fntTitle2, Left, CellWith, nStuCnt + 5, 1);
                                 DrawCell(KekkaText(t => _Doc.GetKotobaKekka(nKotoba, nKumi, nStuCnt, t)), fntTitle2, Left + CellWith, CellWith, nStuCnt + 5, 1);

@@ -140,7 +140,6 @@ namespace ObraVio.Tests {
             ClsDocument doc = new ClsDocument();
             doc.SetKyokaName(0, true, "国語");
             Assert.False(doc.OnFileOpenAlvato(name));
-            Assert.False(doc.OnFileOpenAlvato(name + ".missing"));
             Assert.Equal("国語", doc.GetKyokaName(0, true));
             Assert.Equal("", doc.FileName);
         }

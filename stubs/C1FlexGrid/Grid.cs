@@ -626,13 +626,6 @@ namespace C1.Win.C1FlexGrid
         /// </summary>
         public string ColumnInfo
         {
-            get
-            {
-                var specs = Cols.list.Select(c => (c.RawWidth < 0 ? "" : c.RawWidth.ToString()) + ":" + c.Caption + ":"
-                    + (c.DataType == null ? "" : TypeNames.FirstOrDefault(t => t.Value == c.DataType).Key ?? c.DataType.Name)
-                    + ":" + (c.OwnStyle?.align?.ToString() ?? ""));
-                return $"{Cols.Count},{Rows.Fixed},{Cols.Fixed},{Cols.DefaultSize},Columns:" + string.Join("|", specs.Select(s => s.TrimEnd(':')));
-            }
             set
             {
                 int k = value.IndexOf("Columns:", StringComparison.Ordinal);
@@ -670,7 +663,6 @@ namespace C1.Win.C1FlexGrid
         /// </summary>
         public string StyleInfo
         {
-            get => string.Concat(Styles.All.Select(s => s.Name + "{" + s.Info() + "}"));
             set
             {
                 foreach (Match m in Regex.Matches(value ?? "", @"([^{}\s]+)\s*\{([^}]*)\}"))

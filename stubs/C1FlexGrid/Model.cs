@@ -201,19 +201,6 @@ namespace C1.Win.C1FlexGrid
             return s;
         }
 
-        // StyleInfo text of the values set on this style itself: "Prop:Value;..."
-        internal string Info()
-        {
-            var sb = new StringBuilder();
-            void Add(string k, object v) { if (v != null) sb.Append(k).Append(':').Append(v).Append(';'); }
-            Add("BackColor", back.HasValue ? ColorText(back.Value) : null);
-            Add("ForeColor", fore.HasValue ? ColorText(fore.Value) : null);
-            Add("Font", font == null ? null : string.Format(CultureInfo.InvariantCulture, "{0},{1},{2}", font.Name, font.SizeInPoints, font.Style).Replace(", ", "|"));
-            Add("TextAlign", align); Add("WordWrap", wrap); Add("Border", border);
-            Add("BorderColor", borderColor.HasValue ? ColorText(borderColor.Value) : null);
-            return sb.ToString();
-        }
-
         internal void SetInfo(string key, string v)
         {
             switch (key)
@@ -234,7 +221,6 @@ namespace C1.Win.C1FlexGrid
             grid.Changed(true);
         }
 
-        static string ColorText(Color c) => c.IsNamedColor ? c.Name : ColorTranslator.ToHtml(Color.FromArgb(c.ToArgb()));
         static Color ParseColor(string v) => v.StartsWith("#") ? ColorTranslator.FromHtml(v) : Color.FromName(v);
     }
 
@@ -266,7 +252,6 @@ namespace C1.Win.C1FlexGrid
             if (s == null) list.Add(s = new CellStyle(grid, name, Normal));
             return s;
         }
-        internal IEnumerable<CellStyle> All => list;
     }
 
     /// <summary>A block of cells from (r1,c1) to (r2,c2), both corners included.</summary>
