@@ -217,6 +217,7 @@ namespace GatenLibrary7 {
         public Boolean OnFileOpenAlvato() {
             using (OpenFileDialog dlg = new OpenFileDialog()) {
                 dlg.Filter = FileFilter;
+                dlg.InitialDirectory = Folder;
                 if (dlg.ShowDialog() != DialogResult.OK) { return false; }
                 return OnFileOpenAlvato7(dlg.FileName);
             }
@@ -420,6 +421,7 @@ namespace GatenLibrary7 {
             if (myBln) {
                 using (OpenFileDialog dlg = new OpenFileDialog()) {
                     dlg.Filter = TextFilter;
+                    dlg.InitialDirectory = Folder;
                     if (dlg.ShowDialog() != DialogResult.OK) { return; }
                     name = dlg.FileName;
                 }
@@ -448,6 +450,7 @@ namespace GatenLibrary7 {
             DocAlvato doc;
             using (OpenFileDialog dlg = new OpenFileDialog()) {
                 dlg.Filter = FileFilter;
+                dlg.InitialDirectory = Folder;
                 if (dlg.ShowDialog() != DialogResult.OK) { return false; }
                 doc = Read(dlg.FileName);
             }
@@ -467,6 +470,8 @@ namespace GatenLibrary7 {
         /// a document with no name yet puts it in the current directory.
         /// </summary>
         private string Beside(string myKind) { return Path.ChangeExtension(_FileName, null) + "_" + myKind + ".txt"; }
+        /// <summary>The folder of the 月見草 file, where the open dialogs start.</summary>
+        private string Folder { get { return Path.GetDirectoryName(Path.GetFullPath(Beside(""))); } }
         private static string Line(params object[] myFields) { return string.Join("\t", myFields); }
         private static void WriteLines(string myFileName, List<string> myLines) {
             try {
