@@ -239,6 +239,7 @@ namespace GatenLibrary7 {
             if (myBln || name == "") {
                 using (SaveFileDialog dlg = new SaveFileDialog()) {
                     dlg.Filter = FileFilter;
+                    dlg.InitialDirectory = Folder;
                     dlg.FileName = name;
                     if (dlg.ShowDialog() != DialogResult.OK) { return false; }
                     name = dlg.FileName;
