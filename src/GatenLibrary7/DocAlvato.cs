@@ -215,12 +215,8 @@ namespace GatenLibrary7 {
 
         /// <summary>Asks for a 月見草 file and reads it; false when cancelled or unreadable.</summary>
         public Boolean OnFileOpenAlvato() {
-            using (OpenFileDialog dlg = new OpenFileDialog()) {
-                dlg.Filter = FileFilter;
-                dlg.InitialDirectory = Folder;
-                if (dlg.ShowDialog() != DialogResult.OK) { return false; }
-                return OnFileOpenAlvato7(dlg.FileName);
-            }
+            string name = AskOpen(FileFilter);
+            return name != null && OnFileOpenAlvato7(name);
         }
         /// <summary>Reads the named file; on failure the document stays as it was.</summary>
         public Boolean OnFileOpenAlvato7(string myFileName) {
@@ -420,12 +416,8 @@ namespace GatenLibrary7 {
         public void OnFileYomitori(bool myBln) {
             string name = Beside("読取");
             if (myBln) {
-                using (OpenFileDialog dlg = new OpenFileDialog()) {
-                    dlg.Filter = TextFilter;
-                    dlg.InitialDirectory = Folder;
-                    if (dlg.ShowDialog() != DialogResult.OK) { return; }
-                    name = dlg.FileName;
-                }
+                name = AskOpen(TextFilter);
+                if (name == null) { return; }
             }
             TakeLines(name, f => {
                 switch (f[0]) {
@@ -448,13 +440,8 @@ namespace GatenLibrary7 {
         /// unreadable, and then nothing changes.
         /// </summary>
         public Boolean OnFileOpenTakeover() {
-            DocAlvato doc;
-            using (OpenFileDialog dlg = new OpenFileDialog()) {
-                dlg.Filter = FileFilter;
-                dlg.InitialDirectory = Folder;
-                if (dlg.ShowDialog() != DialogResult.OK) { return false; }
-                doc = Read(dlg.FileName);
-            }
+            string name = AskOpen(FileFilter);
+            DocAlvato doc = name == null ? null : Read(name);
             if (doc == null) { return false; }
             foreach (FieldInfo f in StoredFields()) {
                 if (Array.IndexOf(TakeoverFields, f.Name) >= 0) { f.SetValue(this, f.GetValue(doc)); }
@@ -471,8 +458,16 @@ namespace GatenLibrary7 {
         /// a document with no name yet puts it in the current directory.
         /// </summary>
         private string Beside(string myKind) { return Path.ChangeExtension(_FileName, null) + "_" + myKind + ".txt"; }
-        /// <summary>The folder of the 月見草 file, where the open dialogs start.</summary>
+        /// <summary>The folder of the 月見草 file (of its hand-out files), where the file dialogs start.</summary>
         private string Folder { get { return Path.GetDirectoryName(Path.GetFullPath(Beside(""))); } }
+        /// <summary>Asks for a file to open; null when cancelled.</summary>
+        private string AskOpen(string myFilter) {
+            using (OpenFileDialog dlg = new OpenFileDialog()) {
+                dlg.Filter = myFilter;
+                dlg.InitialDirectory = Folder;
+                return dlg.ShowDialog() == DialogResult.OK ? dlg.FileName : null;
+            }
+        }
         private static string Line(params object[] myFields) { return string.Join("\t", myFields); }
         private static void WriteLines(string myFileName, List<string> myLines) {
             try {
