@@ -159,7 +159,7 @@ namespace GatenLibrary7 {
         public int GetStudentShibo(int kumi, int ban, int choice) { return _StudentShibo[kumi, ban, choice]; }
         public void SetStudentShibo(int kumi, int ban, int choice, int newShibo) { _StudentShibo[kumi, ban, choice] = newShibo; }
 
-        public int GetKamokuHyokaKiso(int k, int m, int ab, int g, int kumi, int ban) { return _HyokaKiso[k, m, ab, g, kumi * 45 + ban]; }
+        public int GetKamokuHyokaKiso(int k, int m, int ab, int g, int kumi, int ban) { return GetStudentName(kumi, ban) == "" ? 9 : _HyokaKiso[k, m, ab, g, kumi * 45 + ban]; }
         public int GetKamokuHyoka(int k, int m, int ab, int g, int id) { return _Hyoka[k, m, ab, g, id]; }
         public int GetKamokuKantenKiso(int k, int m, int ab, int g, int kanten, int kumi, int ban) { return _KantenKiso[k, m, ab, g, kanten, kumi * 45 + ban]; }
         public int GetKamokuKanten(int k, int m, int ab, int g, int kanten, int kumi, int ban) { return _Kanten[k, m, ab, g, kanten, kumi * 45 + ban]; }
