@@ -109,14 +109,15 @@ namespace ObraVio.Tests {
                 Assert.Equal("23", Find<C1FlexGrid>(f, "grdKekka")[2, 3]);
                 tab.SelectedIndex = 4;
                 C1FlexGrid akaten = Find<C1FlexGrid>(f, "grdAkaten");
-                string[] rows = Enumerable.Range(1, akaten.Rows.Count - 1).Select(r => akaten[r, 5] + ":" + akaten[r, 6]).ToArray();
+                string[] Rows() => Enumerable.Range(1, akaten.Rows.Count - 1).Select(r => akaten[r, 5] + ":" + akaten[r, 6]).ToArray();
+                string[] rows = Rows();
                 Assert.Contains("上田:保留", rows);
                 Assert.Contains("小川:1", rows);
                 Assert.DoesNotContain("井上:3", rows);
                 // An empty seat is no student: 2学期 lists the five named students of each subject as 未 and the two 総合 marks of 1.
                 gakki.SelectedIndex = 1;
                 tab.SelectedIndex = 4;
-                rows = Enumerable.Range(1, akaten.Rows.Count - 1).Select(r => akaten[r, 5] + ":" + akaten[r, 6]).ToArray();
+                rows = Rows();
                 Assert.Equal(12, rows.Length);
                 Assert.Contains("小川:未", rows);
                 C1FlexGrid takekka = Find<C1FlexGrid>(f, "grdTakekka");
