@@ -408,6 +408,7 @@ namespace ObraVio {
                     e.Graphics.MeasureString( message, fontMM4, areaSize, format, out charsFitted, out linesFilled );
                     string text = message.Substring( 0, charsFitted );
                     e.Graphics.DrawString( text, fontMM4, System.Drawing.Brushes.Black, area, format );
+                    format.Dispose();
                 }
             }
 

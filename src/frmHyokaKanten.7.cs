@@ -211,6 +211,7 @@ namespace ObraVio
                                             e.Graphics.MeasureString(svBuf, fontPrintH, size, sf, out charactersFitted, out linesFilled);
                                             printText = svBuf.Substring(0, charactersFitted);
                                             e.Graphics.DrawString(printText, fontPrintH, Brushes.Black, rect, sf);
+                                            sf.Dispose();
                                         }
                                         break;
 

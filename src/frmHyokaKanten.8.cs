@@ -646,6 +646,7 @@ namespace ObraVio
                         e.Graphics.MeasureString(comment, fS35M, area, sf, out chars, out lines);
                         str = comment.Substring(0, chars);
                         e.Graphics.DrawString(str, fS35M, Brushes.Black, rect, sf);
+                        sf.Dispose();
                     }
                 }
 

@@ -919,6 +919,7 @@ namespace ObraVio
                     e.Graphics.MeasureString(strText, fontSmt, oSise, oFormat, out cf1, out cf2);
                     strDisp = strText.Substring(0, cf1);
                     e.Graphics.DrawString(strDisp, fontSmt, Brushes.Black, oRectangle, oFormat);
+                    oFormat.Dispose();
                 }
             }
 
@@ -1089,6 +1090,7 @@ namespace ObraVio
                                         e.Graphics.MeasureString(strDisp, fontSmt, oSise, oFormat, out cf1, out cf2);
                                         strText = strDisp.Substring(0, cf1);
                                         e.Graphics.DrawString(strText, fontSmt, Brushes.Black, oRectangle, oFormat);
+                                        oFormat.Dispose();
                                         continue;
                                     }
 
