@@ -106,8 +106,10 @@ namespace ObraVio
                 printLeft = paperLeft + (dx * 4) + (dx * 12 - e.Graphics.MeasureString(printText, fontPrint).Width) / 2;
                 e.Graphics.DrawString(printText, fontPrint, Brushes.Black, printLeft, printTop);
 
-                for (int i = 0; i < count; i++)
+                for (int i = 0; i < 3; i++)
                 {
+                    // A slot without units for the class is skipped; each subject keeps its own block.
+                    if (_Doc.GetKotobaTanni(i, kumi) <= 0) continue;
                     // 科目
                     printText = _Doc.GetKotobaName(i, true);
                     printLeft = paperLeft + (dx * 2 - e.Graphics.MeasureString(printText, fontPrint).Width) / 2;

@@ -963,8 +963,7 @@ namespace ObraVio
             }
 
             // Counts how many of the three word-evaluation subjects have units for this class. The
-            // block below draws indices 0 to intCnt-1, so the count also sets how many leading
-            // subjects are printed.
+            // block below draws each of them in its own band and skips the others.
             int intCnt = 0;
             for (intYCnt = 0; intYCnt < 3; intYCnt++)
             {
@@ -991,8 +990,9 @@ namespace ObraVio
                 x = left + kotobaColWidth * 11 + (colWidth * printColMax - kotobaColWidth * 11 - e.Graphics.MeasureString(strText, fontKmk).Width) / 2;
                 e.Graphics.DrawString(strText, fontKmk, Brushes.Black, x, y);
 
-                for (intYCnt = 0; intYCnt < intCnt; intYCnt++)
+                for (intYCnt = 0; intYCnt < 3; intYCnt++)
                 {
+                    if (_Doc.GetKotobaTanni(intYCnt, intGakunen) <= 0) continue;
                     strText = _Doc.GetKotobaName(intYCnt, true);
                     x = left + (kotobaColWidth * 6 - e.Graphics.MeasureString(strText, fontKmk).Width) / 2;
                     // Each word-evaluation subject owns 6 rows starting at printRowMax-18: 2 rows

@@ -289,8 +289,8 @@ namespace ObraVio
                 }
             }
 
-            // 印刷ページ数の算出
-            if (this.dlgPrint.PrinterSettings.PrintRange == PrintRange.AllPages)
+            // 印刷ページ数の算出 (the preview shows every page, whatever range an earlier print chose)
+            if (this.printDoc.PrintController.IsPreview || this.dlgPrint.PrinterSettings.PrintRange == PrintRange.AllPages)
             {
                 this._PrintPageNow = 0;
             }

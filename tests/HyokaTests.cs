@@ -1,3 +1,4 @@
+using System.Drawing;
 using System.Drawing.Printing;
 using System.IO;
 using System.Linq;
@@ -153,6 +154,54 @@ namespace ObraVio.Tests {
                 Answer(() => Find<ToolStrip>(f, "tsbMenu").Items["tsbPreview"].PerformClick(), m => { if (done || ++ticks > 200) { m.Close(); } });
                 Assert.True(done);
                 Assert.Equal(myPages, pages);
+            }
+        }
+
+        /// <summary>
+        /// The report cards with 言葉 print each 言葉 that the class takes in its own band: 1組 takes
+        /// only the second, so the first band is blank and the second holds its name and units. A
+        /// page range printed before does not move the preview's start: it shows all three pupils.
+        /// </summary>
+        [Fact]
+        public void ReportCardsPrintTheKotobaTakenAndPreviewEveryPupilAfterARangePrint() {
+            ClsDocument doc = MakeDocument();
+            doc.SetKotobaTanni(0, 0, 0);
+            doc.SetKotobaName(1, true, "言葉二");
+            doc.SetKotobaTanni(1, 0, 1);
+            using (frmHyokaKanten f = new frmHyokaKanten(doc)) {
+                f.Show();
+                PrintDocument printDoc = (PrintDocument)typeof(frmHyokaKanten).GetField("printDoc", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f);
+                Rectangle bounds = Rectangle.Empty;
+                int pages = 0;
+                printDoc.BeginPrint += (s, e) => pages = 0;
+                printDoc.PrintPage += (s, e) => { pages++; bounds = e.MarginBounds; };
+                ToolStripItemCollection menu = Find<ToolStrip>(f, "tsbMenu").Items;
+                // The name column of band i: 評価あり has 40 rows, bands of 3 from row 31; 評価なし 39 rows, bands of 6 from row 21 and 132 wide.
+                foreach ((string print, int rows, int first, int band) in new[] { ("radPrintC", 40, 31, 3), ("radPrintD", 39, 21, 6) }) {
+                    Find<RadioButton>(f, print).Checked = true;
+                    Answer(() => menu["tsbPreview"].PerformClick(), m => m.Close());
+                    PreviewPrintController preview = new PreviewPrintController();
+                    printDoc.PrintController = preview;
+                    printDoc.Print();
+                    Bitmap page = (Bitmap)preview.GetPreviewPageInfo()[0].Image;
+                    float width = print == "radPrintC" ? bounds.Width / 8f : 132, height = bounds.Height / (float)rows;
+                    int Ink(int i) => Enumerable.Range((int)(bounds.Left + 4), (int)width - 8).Sum(x => Enumerable.Range((int)(bounds.Top + height * (first + i * band) + 4), (int)(height * band) - 8)
+                        .Count(y => page.GetPixel(x, y).GetBrightness() < 0.5f));
+                    Assert.Equal(0, Ink(0));
+                    Assert.True(Ink(1) > 0);
+                }
+                Find<RadioButton>(f, "radPrintC").Checked = true;
+                Answer(() => menu["tsbPrint"].PerformClick(), m => {
+                    Control[] all = m.Controls.Cast<Control>().SelectMany(c => c.Controls.Cast<Control>()).ToArray();
+                    all.OfType<RadioButton>().First(r => r.Text == "Pa&ges").Checked = true;
+                    all.OfType<TextBox>().First().Text = "2";
+                    m.Controls.OfType<Button>().First(b => b.Text == "OK").PerformClick();
+                });
+                Assert.Equal(2, pages);
+                bool done = false;
+                printDoc.EndPrint += (s, e) => done = true;
+                Answer(() => menu["tsbPreview"].PerformClick(), m => { if (done) { m.Close(); } });
+                Assert.Equal(3, pages);
             }
         }
     }
