@@ -695,7 +695,7 @@ namespace ObraVio
                 int sCol = 0;
                 for (j = 0; j <= cols.GetLength(0) - 1; j++) // 生名の列
                 {
-                    if (dgv.Columns[x + sCol].Name == "nameDataGridViewTextBoxColumn" && x + sCol >= 0 && x + sCol < dgv.ColumnCount && y + i >= 0 && y + i < dgv.RowCount) // nameDataGridViewTextBoxColumn
+                    if (x + sCol >= 0 && x + sCol < dgv.ColumnCount && y + i >= 0 && y + i < dgv.RowCount && dgv.Columns[x + sCol].Name == "nameDataGridViewTextBoxColumn") // nameDataGridViewTextBoxColumn
                     {
                         if (dgv[x + sCol, y + i].ReadOnly) // Not Editing
                         {
@@ -703,6 +703,7 @@ namespace ObraVio
                         }
                         else if (!dgv[x + sCol, y + i].Visible) // Not Displaing
                         {
+                            sCol += 1;
                             j -= 1;
                         }
                         else

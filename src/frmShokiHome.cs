@@ -252,16 +252,18 @@ namespace ObraVio
                     //グリッドの範囲を超える場合はNOP
                     if ((x + c >= 0) && (x + c < dgv.ColumnCount) && (y + i >= 0) && (y + i < dgv.RowCount))
                     {
-                        // A read-only cell moves to the next column, and the clipboard value meant
-                        // for it is dropped.
+                        // A read-only or hidden cell moves to the next column, and the clipboard
+                        // value is kept for the next cell.
                         if (dgv[x + c, y + i].ReadOnly)
                         {
                             //読み取り専用のセルは無視する
                             c = c + 1;
+                            j = j - 1;
                         }
                         else if (!dgv[x + c, y + i].Visible)
                         {
                             //非表示のセルは無視する
+                            c = c + 1;
                             j = j - 1;
                         }
                         else

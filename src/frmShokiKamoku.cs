@@ -347,10 +347,10 @@ namespace ObraVio
                     // next row.
                     if (x + colCnt >= 0 && x + colCnt < nowSender.ColumnCount && y + rowCnt >= 0 && y + rowCnt < nowSender.RowCount)
                     {
-                        // A read-only cell is skipped. The field is not used there, and the next
-                        // field goes to the next column.
-                        if (nowSender[x + colCnt, y + rowCnt].ReadOnly) { colCnt++; }
-                        else if (nowSender[x + colCnt, y + rowCnt].Visible == false) { dgvCol--; }
+                        // A read-only or hidden cell is skipped. The field is kept and goes to the
+                        // next column.
+                        if (nowSender[x + colCnt, y + rowCnt].ReadOnly) { colCnt++; dgvCol--; }
+                        else if (nowSender[x + colCnt, y + rowCnt].Visible == false) { colCnt++; dgvCol--; }
                         else
                         {
                             string paste = "";

@@ -340,9 +340,11 @@ namespace ObraVio
                         if (dgv[x + colIndex, y + rowIndex].ReadOnly)
                         {
                             colIndex += 1;
+                            colIndex2 -= 1;
                         }
                         else if (!dgv[x + colIndex, y + rowIndex].Visible)
                         {
+                            colIndex += 1;
                             colIndex2 -= 1;
                         }
                         else

@@ -37,6 +37,23 @@ namespace ObraVio.Tests {
             }
             return captions;
         }
+        /// <summary>
+        /// Pastes myText through the form's context menu item myMenu; a paste still running after
+        /// 10 s (a hung loop) is stopped and fails the test.
+        /// </summary>
+        public static void Paste(Form myForm, string myMenu, string myText) {
+            Clipboard.SetText(myText);
+            ToolStripMenuItem item = (ToolStripMenuItem)myForm.GetType().GetField(myMenu, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(myForm);
+            System.Threading.Thread test = System.Threading.Thread.CurrentThread;
+            try {
+                using (new System.Threading.Timer(s => test.Abort(), null, 10000, System.Threading.Timeout.Infinite)) {
+                    item.PerformClick();
+                }
+            } catch (System.Threading.ThreadAbortException) {
+                System.Threading.Thread.ResetAbort();
+                throw new TimeoutException(myMenu + " did not end");
+            }
+        }
         public static void Click(Form myForm, string myButton) {
             Find<Button>(myForm, myButton).PerformClick();
         }

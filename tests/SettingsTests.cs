@@ -1,5 +1,4 @@
 using System.IO;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 using static ObraVio.Tests.FormHelper;
@@ -30,14 +29,24 @@ namespace ObraVio.Tests {
                 f.Show();
                 DataGridView dgv = Find<DataGridView>(f, "dgvKyoka");
                 dgv.CurrentCell = dgv[1, 4];
-                Clipboard.SetText("国語\t国\r\n数学\t数\r\n");
-                ((ToolStripMenuItem)typeof(frmShokiShoki).GetField("cntMenuKyokaPaste", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f)).PerformClick();
+                Paste(f, "cntMenuKyokaPaste", "国語\t国\r\n数学\t数\r\n");
+                // From the read-only ID column the fields go on to the next columns; a hidden
+                // column is passed over.
+                dgv.CurrentCell = dgv[0, 7];
+                Paste(f, "cntMenuKyokaPaste", "英語\t英");
+                dgv.Columns[1].Visible = false;
+                dgv.CurrentCell = dgv[0, 8];
+                Paste(f, "cntMenuKyokaPaste", "理");
                 Click(f, "btnOk");
             }
             Assert.Equal("国語", doc.GetKyokaName(4, true));
             Assert.Equal("国", doc.GetKyokaName(4, false));
             Assert.Equal("数", doc.GetKyokaName(5, false));
             Assert.Equal("", doc.GetKyokaName(6, true));
+            Assert.Equal("英語", doc.GetKyokaName(7, true));
+            Assert.Equal("英", doc.GetKyokaName(7, false));
+            Assert.Equal("", doc.GetKyokaName(8, true));
+            Assert.Equal("理", doc.GetKyokaName(8, false));
         }
 
         [Fact]
@@ -83,8 +92,15 @@ namespace ObraVio.Tests {
                 SetCell(f, "dgvKamokuData", 4, 2, 2);
                 SetCell(f, "dgvKamokuData", 4, 3, 1);
                 SetCell(f, "dgvKamokuData", 4, 6, 3);
+                // A pasted field passes over the read-only ID and a hidden column.
+                DataGridView names = Find<DataGridView>(f, "dgvKamokuName");
+                names.Columns[1].Visible = false;
+                names.CurrentCell = names[0, 1];
+                Paste(f, "cntMenuKamokuNamePaste", "数Ⅰa\t数Ⅰb");
                 Click(f, "btnOk");
             }
+            Assert.Equal("数Ⅰa", doc.GetShinroName(1, 2, 0));
+            Assert.Equal("数Ⅰb", doc.GetShinroName(1, 2, 1));
             Assert.Equal("数学Ⅰ", doc.GetKamokuName(1, 2));
             Assert.Equal(2, doc.GetKamokuTanni(1, 2, 4, 0));
             Assert.Equal(3, doc.GetKamokuTanni(1, 2, 4));
@@ -98,9 +114,18 @@ namespace ObraVio.Tests {
             using (frmShokiHome f = new frmShokiHome(doc)) {
                 f.Show();
                 SetCell(f, "dgvKetuRiyu", 0, 1, "病気");
+                DataGridView dgv = Find<DataGridView>(f, "dgvKetuRiyu");
+                dgv.CurrentCell = dgv[0, 1];
+                Paste(f, "cntMenuRiyuPaste", "怪我\r\n忌引\r\n");
+                dgv.Columns[1].Visible = false;
+                dgv.CurrentCell = dgv[0, 3];
+                Paste(f, "cntMenuRiyuPaste", "公欠");
                 Click(f, "btnOk");
             }
             Assert.Equal("病気", doc.GetKetuRiyu(0));
+            Assert.Equal("怪我", doc.GetKetuRiyu(1));
+            Assert.Equal("忌引", doc.GetKetuRiyu(2));
+            Assert.Equal("理由4", doc.GetKetuRiyu(3));
             Assert.Equal("理由5", doc.GetKetuRiyu(4));
         }
 
