@@ -173,11 +173,10 @@ namespace ObraVio
                     }
                     else
                     {
-                        // The new total is computed from the stored document values, not from the
-                        // grid cells. The grid column index minus 2 gives the document slot
-                        // (tanniA, column 2, is slot 0). For example, a stored total of 5, a
-                        // stored b of 2 and a new entry of 4 give 5 - 2 + 4 = 7.
-                        int iGokei = _Doc.GetKamokuTanni(_KyokaId, _KamokuId, e.RowIndex) - _Doc.GetKamokuTanni(_KyokaId, _KamokuId, e.RowIndex, e.ColumnIndex - 2) + iTanni;
+                        // The new total is computed from the grid cells, so earlier unsaved edits of
+                        // the row count. For example, a shown total of 5, a b of 2 and a new entry
+                        // of 4 give 5 - 2 + 4 = 7.
+                        int iGokei = Convert.ToInt32(aDgv["tanniGokeiDataGridViewTextBoxColumn", e.RowIndex].Value) - Convert.ToInt32(aDgv[e.ColumnIndex, e.RowIndex].Value) + iTanni;
                         // A total of 10 or more is rejected, so the row total stays between 0 and
                         // 9, matching the tooltip on the total column.
                         if (iGokei >= 10)

@@ -97,10 +97,20 @@ namespace ObraVio.Tests {
                 names.Columns[1].Visible = false;
                 names.CurrentCell = names[0, 1];
                 Paste(f, "cntMenuKamokuNamePaste", "数Ⅰa\t数Ⅰb");
+                // The total checks the row as shown, with a credit typed before in the same row.
+                DataGridView data = Find<DataGridView>(f, "dgvKamokuData");
+                data.CurrentCell = data[2, 5];
+                data.BeginEdit(true);
+                data.EditingControl.Text = "5";
+                data.CurrentCell = data[3, 5];
+                data.BeginEdit(true);
+                data.EditingControl.Text = "6";
+                Assert.Equal(new[] { "単位数合計の警告(ToT)/~~~" }, Answer(() => data.CurrentCell = data[4, 5], w => w.Close()));
                 Click(f, "btnOk");
             }
             Assert.Equal("数Ⅰa", doc.GetShinroName(1, 2, 0));
             Assert.Equal("数Ⅰb", doc.GetShinroName(1, 2, 1));
+            Assert.Equal(5, doc.GetKamokuTanni(1, 2, 5));
             Assert.Equal("数学Ⅰ", doc.GetKamokuName(1, 2));
             Assert.Equal(2, doc.GetKamokuTanni(1, 2, 4, 0));
             Assert.Equal(3, doc.GetKamokuTanni(1, 2, 4));
