@@ -185,6 +185,7 @@ namespace ObraVio
                 Pen p = new Pen(Color.Black, 1); ;
 
                 e.Graphics.DrawLine(p, rcBounds.Left, rcBounds.Bottom - 1, rcBounds.Right, rcBounds.Bottom - 1);
+                p.Dispose();
             }
         }
 

@@ -168,7 +168,7 @@ namespace ObraVio
                 }
                 else
                 {
-                    _Doc.SetKantenName(i, 0, "観点1");
+                    _Doc.SetKantenName(i, 0, "観点" + Convert.ToString(i + 1));
                 }
                 if (!dsShokiShoki.dtKanten[i].IsNameSubNull())
                 {
@@ -176,7 +176,7 @@ namespace ObraVio
                 }
                 else
                 {
-                    _Doc.SetKantenName(i, 1, "観1");
+                    _Doc.SetKantenName(i, 1, "観" + Convert.ToString(i + 1));
                 }
                 if (!dsShokiShoki.dtKanten[i].IsRow1Null())
                 {
