@@ -127,7 +127,7 @@ namespace ObraVio
         }
 
         /// <summary>
-        /// Copies the grid into tmpChk/tmpHijyu. Grid row i+1 maps to index i, for 99 rows. Column
+        /// Copies the grid into tmpChk/tmpHijyu. Grid row i+1 maps to index i, for 171 rows. Column
         /// j*3+2 is the check, and j*3+3 and j*3+4 are the two weights.
         /// </summary>
         private void OnHijyu()
@@ -135,7 +135,7 @@ namespace ObraVio
             int i;
             int j;
 
-            for (i = 0; i <= 99 - 1; i++)
+            for (i = 0; i <= 171 - 1; i++)
             {
                 for (j = 0; j <= _Doc._MaxAbc - 1; j++)
                 {

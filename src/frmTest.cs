@@ -24,7 +24,7 @@ namespace ObraVio
 		private int _PrintPageNow;
 		private int _PrintPageLast;
 		private bool[ , ] tmpChk = new bool[171, 3];
-		private int[,,] tmpHijyu = new int[99, 3, 2];
+		private int[,,] tmpHijyu = new int[171, 3, 2];
 		private CheckBox[] chkKumi;
 		private bool _DrawFlag;
 		private IContainer components;
@@ -121,9 +121,9 @@ namespace ObraVio
 
 			// 配列初期化
 			int a;
-            // The loop bound of 99 fits tmpHijyu's first dimension but only covers part of tmpChk
-            // (171 rows). The second index assumes _Doc._MaxAbc is at most 3.
-            for ( a = 0; a < 99; a++ )
+            // The loop covers all 171 rows (19 kyoka × 9) of tmpChk and tmpHijyu. The second index
+            // assumes _Doc._MaxAbc is at most 3.
+            for ( a = 0; a < 171; a++ )
             {
                 for ( int i = 0; i < _Doc._MaxAbc; i++ )
                 {

@@ -13,17 +13,17 @@ namespace ObraVio.Tests {
     /// <summary>考査印刷 (frmTest) and clsTest on a document whose scores and choices came in through the hand-in files.</summary>
     public class TestPrintTests {
         /// <summary>
-        /// 数学Ⅰ (教科 2, 科目 1) and 英語 (教科 3, 科目 1) in 1組 and 2組, test 1 中間. Scores through the
+        /// 数学Ⅰ (教科 2, 科目 1) and 英語 (教科 english + 1, by default 3; 科目 1) in 1組 and 2組, test 1 中間. Scores through the
         /// 紫陽花 files: 数学Ⅰ A 70, B 50, C 50, D 70, E 欠席; 英語 A 65, B 35, C 55, D 45, E 50 (A, B, E in
         /// 1組, C, D in 2組). Tracks 1 理系, 2 文系 through the 向日葵 files: A 1 2, B 2, C 1, D 1 2.
         /// </summary>
-        static ClsDocument MakeDocument() {
+        static ClsDocument MakeDocument(int english = 2) {
             ClsDocument doc = new ClsDocument();
             string name = Path.ChangeExtension(NameDocument(doc), null);
             doc.SetKamokuName(1, 0, "数学Ⅰ");
             doc.SetKamokuName(1, 0, 0, "数学Ⅰ");
-            doc.SetKamokuName(2, 0, "英語");
-            doc.SetKamokuName(2, 0, 0, "英語");
+            doc.SetKamokuName(english, 0, "英語");
+            doc.SetKamokuName(english, 0, 0, "英語");
             doc.SetTestName(0, true, "中間");
             doc.SetShinroShibo(0, "理系");
             doc.SetShinroShibo(1, "文系");
@@ -33,11 +33,12 @@ namespace ObraVio.Tests {
                 doc.SetStudentName(int.Parse(f[0]) - 1, int.Parse(f[1]) - 1, f[2]);
             }
             int[][] score = { new[] { 70, 50, -1, 50, 70 }, new[] { 65, 35, 50, 55, 45 } };
+            int[] kyoka = { 1, english };
             for (int k = 0; k < 2; k++) {
-                for (int kumi = 0; kumi < 2; kumi++) { doc.SetKamokuTanni(k + 1, 0, kumi, 0, 2); }
-                doc.OnFileSaveAjisai(k + 1, 0);
-                File.AppendAllLines(name + "_紫陽花" + (k + 2) + "-1.txt", student.Select((s, i) => "素点\t" + s.Substring(0, s.LastIndexOf('\t')) + "\t1\t1\t" + (score[k][i] < 0 ? "2\t0" : "1\t" + score[k][i])));
-                doc.OnFileOpenAjisai(k + 1, 0);
+                for (int kumi = 0; kumi < 2; kumi++) { doc.SetKamokuTanni(kyoka[k], 0, kumi, 0, 2); }
+                doc.OnFileSaveAjisai(kyoka[k], 0);
+                File.AppendAllLines(name + "_紫陽花" + (kyoka[k] + 1) + "-1.txt", student.Select((s, i) => "素点\t" + s.Substring(0, s.LastIndexOf('\t')) + "\t1\t1\t" + (score[k][i] < 0 ? "2\t0" : "1\t" + score[k][i])));
+                doc.OnFileOpenAjisai(kyoka[k], 0);
             }
             string[][] shibo = { new[] { "志望\t1\tA\t1\t2\t0", "志望\t2\tB\t2\t0\t0" }, new[] { "志望\t1\tC\t1\t0\t0", "志望\t2\tD\t1\t2\t0" } };
             for (int kumi = 0; kumi < 2; kumi++) {
@@ -92,7 +93,8 @@ namespace ObraVio.Tests {
 
         [Fact]
         public void TabsShowRawAndStandardScoresAndEachSortOfTheTopList() {
-            using (frmTest f = new frmTest(MakeDocument())) {
+            // 英語 in 教科 13: the weights of every 教科 count, not only those of the first 11.
+            using (frmTest f = new frmTest(MakeDocument(12))) {
                 f.Show();
                 TabControl tab = Find<TabControl>(f, "tabTest");
                 tab.SelectedIndex = 1;
