@@ -657,13 +657,13 @@ namespace ObraVio
                                             {
                                                 if (this._Doc.GetShinroShiboStudent(i, j, k) == this._Doc.GetShinroShiboStudent(p, q, r))
                                                 {
-                                                    // With a weight total of 0, every matching student
-                                                    // is counted, the student included.
-                                                    if (GetStudentGTenKamoku(i * _MaxStudent / _MaxKumi + j) == 0)
+                                                    // With a standard-score weight total of 0, every
+                                                    // matching student is counted, the student included.
+                                                    if (GetStudentGHensaKamoku(i * _MaxStudent / _MaxKumi + j) == 0)
                                                     {
                                                         this._KeitoBan[i * _MaxStudent / _MaxKumi + j, k, m]++;
                                                     }
-                                                    else if (GetStudentGTenKamoku(p * _MaxStudent / _MaxKumi + q) > 0 && GetStudentGHensa(i * _MaxStudent / _MaxKumi + j) / GetStudentGTenKamoku(i * _MaxStudent / _MaxKumi + j) < GetStudentGHensa(p * _MaxStudent / _MaxKumi + q) / GetStudentGTenKamoku(p * _MaxStudent / _MaxKumi + q))
+                                                    else if (GetStudentGHensaKamoku(p * _MaxStudent / _MaxKumi + q) > 0 && GetStudentGHensa(i * _MaxStudent / _MaxKumi + j) / GetStudentGHensaKamoku(i * _MaxStudent / _MaxKumi + j) < GetStudentGHensa(p * _MaxStudent / _MaxKumi + q) / GetStudentGHensaKamoku(p * _MaxStudent / _MaxKumi + q))
                                                     {
                                                         this._KeitoBan[i * _MaxStudent / _MaxKumi + j, k, m]++;
                                                     }

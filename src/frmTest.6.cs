@@ -136,9 +136,9 @@ namespace ObraVio
                                 {
                                     double dblHensa;
                                     // Scales the summed deviation to a per-100 basis using the
-                                    // raw-score subject count as the divisor. For example, a total
-                                    // of 1500 over 30 subjects prints as 5000.0.
-                                    dblHensa = (double)_TestDoc.GetStudentGHensa(iShibo - 1) * 100 / _TestDoc.GetStudentGTenKamoku(iShibo - 1);
+                                    // standard-score weight total as the divisor. For example, a
+                                    // total of 150 over weights of 300 prints as 50.0.
+                                    dblHensa = (double)_TestDoc.GetStudentGHensa(iShibo - 1) * 100 / _TestDoc.GetStudentGHensaKamoku(iShibo - 1);
                                     sPrintCaption = string.Format("{0:0.0}", dblHensa).PadLeft(4);
                                     fPrintPosX = fPrintMarginLeft + (fPrintColWidth * (iCol * 6 + 5)) + ((fPrintColWidth - e.Graphics.MeasureString(sPrintCaption, MediumFont).Width) / 2);
                                     e.Graphics.DrawString(sPrintCaption, MediumFont, Brushes.Black, fPrintPosX, fPrintPosY);
@@ -871,10 +871,9 @@ namespace ObraVio
                     {
                         for (int j = 0; j < 45; j++)
                         {
-                            // This checks the raw-score subject count but divides by the deviation
-                            // subject count, so the two counts are assumed to agree whenever the
-                            // first is nonzero.
-                            if (_TestDoc.GetStudentGTenKamoku(i * 45 + j) > 0)
+                            // The guard checks the standard-score weight total that the key is
+                            // divided by.
+                            if (_TestDoc.GetStudentGHensaKamoku(i * 45 + j) > 0)
                             {
                                 double dTemp = _TestDoc.GetStudentGHensa(i * 45 + j);
                                 if (dTemp * 100 / _TestDoc.GetStudentGHensaKamoku(i * 45 + j) >= dHensaPoint)

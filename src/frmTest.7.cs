@@ -447,13 +447,13 @@ namespace ObraVio
                     {
                         for (tmp3 = 0; tmp3 < 45; tmp3++)
                         {
-                            if (_TestDoc.GetStudentGTenKamoku(tmp2 * 45 + tmp3) > 0)
+                            if (_TestDoc.GetStudentGHensaKamoku(tmp2 * 45 + tmp3) > 0)
                             {
                                 double tmp4 = _TestDoc.GetStudentGHensa(tmp2 * 45 + tmp3);
                                 tmpIndex[tmpCount] = tmp2 * 45 + tmp3;
                                 // For the overall category, the key is the overall standard score
-                                // times 100 divided by GetStudentGHensaKamoku. The guard checks
-                                // GetStudentGTenKamoku, not this divisor.
+                                // times 100 divided by GetStudentGHensaKamoku, which the guard
+                                // keeps non-zero.
                                 tmpSoten[tmpIndex[tmpCount]] = tmp4 * 100.0d / _TestDoc.GetStudentGHensaKamoku(tmp2 * 45 + tmp3);
                                 tmpCount++;
                             }

@@ -120,6 +120,12 @@ namespace ObraVio.Tests {
                 Assert.Equal(new[] { "1 101 135", "2 202 115" }, sort("radSort3", 2));
                 Find<NumericUpDown>(f, "nudNinHensa").Value = 50;
                 Assert.Equal(new[] { "1 101 70", "1 202 70" }, sort("radSort4", 0));
+                // Raw-score weights 0: the standard-score totals still rank (A 62.5, D 52.5).
+                tab.SelectedIndex = 0;
+                Find<C1FlexGrid>(f, "flxHijyu")[10, 3] = Find<C1FlexGrid>(f, "flxHijyu")[109, 3] = 0;
+                tab.SelectedIndex = 3;
+                Assert.Equal(new[] { "1 101 0" }, sort("radSort2", 2));
+                Assert.Equal(new[] { "1 101 0", "2 202 0" }, sort("radSort4", 2));
             }
         }
 
@@ -180,6 +186,11 @@ namespace ObraVio.Tests {
             Assert.Equal(new[] { 1, 2, 2, 1, 0 }, id.Select(i => test.GetJyunniKamoku(1, 0, 0, i)));
             Assert.Equal(new[] { 1, 2, 2, 1 }, id.Take(4).Select(i => test.GetJyunniGSotenR(i / 45, i % 45)));
             Assert.Equal(new[] { 2, 2 }, new[] { test.GetNinRuikei(0), test.GetNinRuikei(1) });
+            // Track ranks by the standard-score mean also with raw-score weights 0: A 125, C 95, D 105 name 理系 first.
+            foreach (int row in new[] { 9, 18 }) { hijyu[row, 0, 0] = 0; }
+            test.OnKeisan(0, 0, chk, hijyu);
+            test.OnKeisanKeitoBan();
+            Assert.Equal(new[] { 1, 3, 2 }, new[] { 0, 45, 46 }.Select(i => test.GetKeitoStudentBan(i, 0, 0)));
         }
     }
 }
