@@ -608,8 +608,8 @@ namespace ObraVio
         }
 
         /// <summary>
-        /// Prints slips with a rank graph, using two slip heights of the page (pageheight is half
-        /// the page). It still loops over three slips, but only seats below 45 are printed.
+        /// Prints two slips with a rank graph on one sheet, each half the page high, for the seats
+        /// at _PrintPageNow and +23; the last sheet holds only the first.
         /// </summary>
         private void OnTestPrintKohyoGraphKeito(PrintPageEventArgs e)
         {
@@ -687,10 +687,10 @@ namespace ObraVio
             e.Graphics.DrawString(str, mfont, Brushes.Black, x, y);
             x = originX + e.MarginBounds.Width - e.Graphics.MeasureString(str, mfont).Width;
             e.Graphics.DrawString(str, mfont, Brushes.Black, x, y);
-            // For the third slip, pageheight * 2 puts it at the bottom edge of the page.
-            for (int npage = 0; npage < 3; npage++)
+            // One sheet prints seats n and n+23, so 23 sheets cover all 45 seats.
+            for (int npage = 0; npage < 2; npage++)
             {
-                int pagenow = _PrintPageNow + (npage * 15);
+                int pagenow = _PrintPageNow + (npage * 23);
 
                 if (pagenow < 45)
                 {

@@ -132,7 +132,7 @@ namespace ObraVio
                     e.Graphics.DrawString(myStr, fTim, Brushes.Black, x, y);
                     // Only tests up to the selected test's display position are plotted. Later
                     // tests still get their name under the axis but no point.
-                    if (k <= _Doc.GetTestStart(cboTest.SelectedIndex))
+                    if (_Doc.GetTestStart(myTestId[k]) <= _Doc.GetTestStart(cboTest.SelectedIndex))
                     {
                         int myStudentTestRank = _Doc.GetTestData(myKumi * 45 + myBan, myTestId[k]);
                         if (myStudentTestRank > 0)

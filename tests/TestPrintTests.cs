@@ -1,9 +1,12 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
+using System.Drawing.Imaging;
 using System.Drawing.Printing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using C1.Win.C1FlexGrid;
 using Xunit;
@@ -131,7 +134,8 @@ namespace ObraVio.Tests {
 
         [Fact]
         public void EveryPrintTypeRendersItsPagesAndTheTopListPrints() {
-            using (frmTest f = new frmTest(MakeDocument())) {
+            ClsDocument data = MakeDocument();
+            using (frmTest f = new frmTest(data)) {
                 f.Show();
                 PrintDocument doc = (PrintDocument)typeof(frmTest).GetField("printDoc", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f);
                 Func<PrintDocument, int> print = myDoc => {
@@ -151,6 +155,36 @@ namespace ObraVio.Tests {
                     Find<ComboBox>(f, "cboKibo").SelectedIndex = l[2];
                     Assert.Equal(l[3], print(doc));
                 }
+                // 成績個表 with tracks and graph, page 1 drawn on an image twice the page's height: nothing lies past
+                // the page's foot, and the first slip's graph (rows 275-550) plots no rank of 期末, which follows the
+                // chosen 中間 (中間 itself follows a hidden test).
+                data.SetTestStart(0, 1);
+                data.SetTestStart(1, 0);
+                data.SetTestView(0, true);
+                data.SetTestView(2, true);
+                Find<ComboBox>(f, "cboPrint").SelectedIndex = Find<ComboBox>(f, "cboGraph").SelectedIndex = Find<ComboBox>(f, "cboKibo").SelectedIndex = 1;
+                print(doc);
+                Func<byte[]> render = () => {
+                    using (Bitmap page = new Bitmap(850, 2200)) {
+                        page.SetResolution(100, 100);
+                        using (Graphics g = Graphics.FromImage(page)) {
+                            g.Clear(Color.White);
+                            typeof(frmTest).GetField("_PrintPageNow", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(f, 0);
+                            typeof(frmTest).GetMethod("printDoc_PrintPage", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { doc, new PrintPageEventArgs(g, new Rectangle(100, 100, 650, 900), new Rectangle(0, 0, 850, 1100), doc.DefaultPageSettings) });
+                        }
+                        BitmapData bits = page.LockBits(new Rectangle(0, 0, 850, 2200), ImageLockMode.ReadOnly, PixelFormat.Format32bppArgb);
+                        byte[] bytes = new byte[bits.Stride * bits.Height];
+                        Marshal.Copy(bits.Scan0, bytes, 0, bytes.Length);
+                        page.UnlockBits(bits);
+                        return bytes;
+                    }
+                };
+                int row = 850 * 4;
+                byte[] first = render();
+                data.SetTestData(0, 2, 4);
+                byte[] sheet = render();
+                Assert.True(sheet.Skip(1100 * row).All(b => b == 255));
+                Assert.True(sheet.Skip(275 * row).Take(275 * row).SequenceEqual(first.Skip(275 * row).Take(275 * row)));
                 Find<TabControl>(f, "tabTest").SelectedIndex = 3;
                 Click(f, "btnSort");
                 Assert.Equal(1, print(Find<C1FlexGrid>(f, "flxSort").PrintParameters.PrintDocument));
