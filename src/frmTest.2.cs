@@ -493,6 +493,7 @@ namespace ObraVio
         var rect = e.Bounds;
         var pen = new Pen(Color.Black, 1f);
         e.Graphics.DrawLine(pen, rect.Left, rect.Bottom - 1, rect.Right, rect.Bottom - 1);
+        pen.Dispose();
       }
     }
 

@@ -494,6 +494,13 @@ namespace ObraVio
 									this.dlgPrint.PrinterSettings.ToPage = 15;       // 印刷ページ数に終わりの値
 									this.dlgPrint.AllowSomePages = true;             // ページ指定印刷を許可する
 								}
+								else
+								{
+									this.dlgPrint.PrinterSettings.MaximumPage = 23;  // 印刷ページ数範囲の最大値
+									this.dlgPrint.PrinterSettings.FromPage = 1;      // 印刷ページ数にはじめの値
+									this.dlgPrint.PrinterSettings.ToPage = 23;       // 印刷ページ数に終わりの値
+									this.dlgPrint.AllowSomePages = true;             // ページ指定印刷を許可する
+								}
 							}
 
 							// 印刷ダイアログを表示する
