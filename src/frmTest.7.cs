@@ -127,7 +127,7 @@ namespace ObraVio
         }
 
         /// <summary>
-        /// Copies the grid into tmpChk/tmpHijyu. Grid row i+1 maps to index i, for 99 rows. Column
+        /// Copies the grid into tmpChk/tmpHijyu. Grid row i+1 maps to index i, for 171 rows. Column
         /// j*3+2 is the check, and j*3+3 and j*3+4 are the two weights.
         /// </summary>
         private void OnHijyu()
@@ -135,7 +135,7 @@ namespace ObraVio
             int i;
             int j;
 
-            for (i = 0; i <= 99 - 1; i++)
+            for (i = 0; i <= 171 - 1; i++)
             {
                 for (j = 0; j <= _Doc._MaxAbc - 1; j++)
                 {
@@ -447,13 +447,13 @@ namespace ObraVio
                     {
                         for (tmp3 = 0; tmp3 < 45; tmp3++)
                         {
-                            if (_TestDoc.GetStudentGTenKamoku(tmp2 * 45 + tmp3) > 0)
+                            if (_TestDoc.GetStudentGHensaKamoku(tmp2 * 45 + tmp3) > 0)
                             {
                                 double tmp4 = _TestDoc.GetStudentGHensa(tmp2 * 45 + tmp3);
                                 tmpIndex[tmpCount] = tmp2 * 45 + tmp3;
                                 // For the overall category, the key is the overall standard score
-                                // times 100 divided by GetStudentGHensaKamoku. The guard checks
-                                // GetStudentGTenKamoku, not this divisor.
+                                // times 100 divided by GetStudentGHensaKamoku, which the guard
+                                // keeps non-zero.
                                 tmpSoten[tmpIndex[tmpCount]] = tmp4 * 100.0d / _TestDoc.GetStudentGHensaKamoku(tmp2 * 45 + tmp3);
                                 tmpCount++;
                             }

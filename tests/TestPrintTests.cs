@@ -1,9 +1,12 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
+using System.Drawing.Imaging;
 using System.Drawing.Printing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using C1.Win.C1FlexGrid;
 using Xunit;
@@ -13,17 +16,17 @@ namespace ObraVio.Tests {
     /// <summary>考査印刷 (frmTest) and clsTest on a document whose scores and choices came in through the hand-in files.</summary>
     public class TestPrintTests {
         /// <summary>
-        /// 数学Ⅰ (教科 2, 科目 1) and 英語 (教科 3, 科目 1) in 1組 and 2組, test 1 中間. Scores through the
+        /// 数学Ⅰ (教科 2, 科目 1) and 英語 (教科 english + 1, by default 3; 科目 1) in 1組 and 2組, test 1 中間. Scores through the
         /// 紫陽花 files: 数学Ⅰ A 70, B 50, C 50, D 70, E 欠席; 英語 A 65, B 35, C 55, D 45, E 50 (A, B, E in
         /// 1組, C, D in 2組). Tracks 1 理系, 2 文系 through the 向日葵 files: A 1 2, B 2, C 1, D 1 2.
         /// </summary>
-        static ClsDocument MakeDocument() {
+        static ClsDocument MakeDocument(int english = 2) {
             ClsDocument doc = new ClsDocument();
             string name = Path.ChangeExtension(NameDocument(doc), null);
             doc.SetKamokuName(1, 0, "数学Ⅰ");
             doc.SetKamokuName(1, 0, 0, "数学Ⅰ");
-            doc.SetKamokuName(2, 0, "英語");
-            doc.SetKamokuName(2, 0, 0, "英語");
+            doc.SetKamokuName(english, 0, "英語");
+            doc.SetKamokuName(english, 0, 0, "英語");
             doc.SetTestName(0, true, "中間");
             doc.SetShinroShibo(0, "理系");
             doc.SetShinroShibo(1, "文系");
@@ -33,11 +36,12 @@ namespace ObraVio.Tests {
                 doc.SetStudentName(int.Parse(f[0]) - 1, int.Parse(f[1]) - 1, f[2]);
             }
             int[][] score = { new[] { 70, 50, -1, 50, 70 }, new[] { 65, 35, 50, 55, 45 } };
+            int[] kyoka = { 1, english };
             for (int k = 0; k < 2; k++) {
-                for (int kumi = 0; kumi < 2; kumi++) { doc.SetKamokuTanni(k + 1, 0, kumi, 0, 2); }
-                doc.OnFileSaveAjisai(k + 1, 0);
-                File.AppendAllLines(name + "_紫陽花" + (k + 2) + "-1.txt", student.Select((s, i) => "素点\t" + s.Substring(0, s.LastIndexOf('\t')) + "\t1\t1\t" + (score[k][i] < 0 ? "2\t0" : "1\t" + score[k][i])));
-                doc.OnFileOpenAjisai(k + 1, 0);
+                for (int kumi = 0; kumi < 2; kumi++) { doc.SetKamokuTanni(kyoka[k], 0, kumi, 0, 2); }
+                doc.OnFileSaveAjisai(kyoka[k], 0);
+                File.AppendAllLines(name + "_紫陽花" + (kyoka[k] + 1) + "-1.txt", student.Select((s, i) => "素点\t" + s.Substring(0, s.LastIndexOf('\t')) + "\t1\t1\t" + (score[k][i] < 0 ? "2\t0" : "1\t" + score[k][i])));
+                doc.OnFileOpenAjisai(kyoka[k], 0);
             }
             string[][] shibo = { new[] { "志望\t1\tA\t1\t2\t0", "志望\t2\tB\t2\t0\t0" }, new[] { "志望\t1\tC\t1\t0\t0", "志望\t2\tD\t1\t2\t0" } };
             for (int kumi = 0; kumi < 2; kumi++) {
@@ -92,7 +96,8 @@ namespace ObraVio.Tests {
 
         [Fact]
         public void TabsShowRawAndStandardScoresAndEachSortOfTheTopList() {
-            using (frmTest f = new frmTest(MakeDocument())) {
+            // 英語 in 教科 13: the weights of every 教科 count, not only those of the first 11.
+            using (frmTest f = new frmTest(MakeDocument(12))) {
                 f.Show();
                 TabControl tab = Find<TabControl>(f, "tabTest");
                 tab.SelectedIndex = 1;
@@ -118,12 +123,19 @@ namespace ObraVio.Tests {
                 Assert.Equal(new[] { "1 101 135", "2 202 115" }, sort("radSort3", 2));
                 Find<NumericUpDown>(f, "nudNinHensa").Value = 50;
                 Assert.Equal(new[] { "1 101 70", "1 202 70" }, sort("radSort4", 0));
+                // Raw-score weights 0: the standard-score totals still rank (A 62.5, D 52.5).
+                tab.SelectedIndex = 0;
+                Find<C1FlexGrid>(f, "flxHijyu")[10, 3] = Find<C1FlexGrid>(f, "flxHijyu")[109, 3] = 0;
+                tab.SelectedIndex = 3;
+                Assert.Equal(new[] { "1 101 0" }, sort("radSort2", 2));
+                Assert.Equal(new[] { "1 101 0", "2 202 0" }, sort("radSort4", 2));
             }
         }
 
         [Fact]
         public void EveryPrintTypeRendersItsPagesAndTheTopListPrints() {
-            using (frmTest f = new frmTest(MakeDocument())) {
+            ClsDocument data = MakeDocument();
+            using (frmTest f = new frmTest(data)) {
                 f.Show();
                 PrintDocument doc = (PrintDocument)typeof(frmTest).GetField("printDoc", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f);
                 Func<PrintDocument, int> print = myDoc => {
@@ -143,6 +155,36 @@ namespace ObraVio.Tests {
                     Find<ComboBox>(f, "cboKibo").SelectedIndex = l[2];
                     Assert.Equal(l[3], print(doc));
                 }
+                // 成績個表 with tracks and graph, page 1 drawn on an image twice the page's height: nothing lies past
+                // the page's foot, and the first slip's graph (rows 275-550) plots no rank of 期末, which follows the
+                // chosen 中間 (中間 itself follows a hidden test).
+                data.SetTestStart(0, 1);
+                data.SetTestStart(1, 0);
+                data.SetTestView(0, true);
+                data.SetTestView(2, true);
+                Find<ComboBox>(f, "cboPrint").SelectedIndex = Find<ComboBox>(f, "cboGraph").SelectedIndex = Find<ComboBox>(f, "cboKibo").SelectedIndex = 1;
+                print(doc);
+                Func<byte[]> render = () => {
+                    using (Bitmap page = new Bitmap(850, 2200)) {
+                        page.SetResolution(100, 100);
+                        using (Graphics g = Graphics.FromImage(page)) {
+                            g.Clear(Color.White);
+                            typeof(frmTest).GetField("_PrintPageNow", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(f, 0);
+                            typeof(frmTest).GetMethod("printDoc_PrintPage", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { doc, new PrintPageEventArgs(g, new Rectangle(100, 100, 650, 900), new Rectangle(0, 0, 850, 1100), doc.DefaultPageSettings) });
+                        }
+                        BitmapData bits = page.LockBits(new Rectangle(0, 0, 850, 2200), ImageLockMode.ReadOnly, PixelFormat.Format32bppArgb);
+                        byte[] bytes = new byte[bits.Stride * bits.Height];
+                        Marshal.Copy(bits.Scan0, bytes, 0, bytes.Length);
+                        page.UnlockBits(bits);
+                        return bytes;
+                    }
+                };
+                int row = 850 * 4;
+                byte[] first = render();
+                data.SetTestData(0, 2, 4);
+                byte[] sheet = render();
+                Assert.True(sheet.Skip(1100 * row).All(b => b == 255));
+                Assert.True(sheet.Skip(275 * row).Take(275 * row).SequenceEqual(first.Skip(275 * row).Take(275 * row)));
                 Find<TabControl>(f, "tabTest").SelectedIndex = 3;
                 Click(f, "btnSort");
                 Assert.Equal(1, print(Find<C1FlexGrid>(f, "flxSort").PrintParameters.PrintDocument));
@@ -178,6 +220,11 @@ namespace ObraVio.Tests {
             Assert.Equal(new[] { 1, 2, 2, 1, 0 }, id.Select(i => test.GetJyunniKamoku(1, 0, 0, i)));
             Assert.Equal(new[] { 1, 2, 2, 1 }, id.Take(4).Select(i => test.GetJyunniGSotenR(i / 45, i % 45)));
             Assert.Equal(new[] { 2, 2 }, new[] { test.GetNinRuikei(0), test.GetNinRuikei(1) });
+            // Track ranks by the standard-score mean also with raw-score weights 0: A 125, C 95, D 105 name 理系 first.
+            foreach (int row in new[] { 9, 18 }) { hijyu[row, 0, 0] = 0; }
+            test.OnKeisan(0, 0, chk, hijyu);
+            test.OnKeisanKeitoBan();
+            Assert.Equal(new[] { 1, 3, 2 }, new[] { 0, 45, 46 }.Select(i => test.GetKeitoStudentBan(i, 0, 0)));
         }
     }
 }
