@@ -348,8 +348,7 @@ namespace ObraVio
                     {
                         // A read-only or hidden cell is skipped. The field is kept and goes to the
                         // next column.
-                        if (nowSender[x + colCnt, y + rowCnt].ReadOnly) { colCnt++; dgvCol--; }
-                        else if (nowSender[x + colCnt, y + rowCnt].Visible == false) { colCnt++; dgvCol--; }
+                        if (nowSender[x + colCnt, y + rowCnt].ReadOnly || nowSender[x + colCnt, y + rowCnt].Visible == false) { colCnt++; dgvCol--; }
                         else
                         {
                             string paste = "";
