@@ -255,12 +255,8 @@ namespace ObraVio {
         public int GetKetuStudentRiyuId(int myKumi, int myBan, int myNichi) { return _Doc.GetKetuStudentRiyuId(myKumi, myBan, myNichi); }
         public string GetKetuStudentAnother(int myKumi, int myBan, int myNichi) { return _Doc.GetKetuStudentAnother(myKumi, myBan, myNichi); }
         public Boolean OnFileOpenTakeover() { return _Doc.OnFileOpenTakeover(); }
-        /// <summary>
-        /// Calls through the DocDocument type, so the font name is read and written by that type's
-        /// members rather than by any same-named member DocAlvato may declare.
-        /// </summary>
-        public  string GetFontName() { return ((GatenLibrary7.DocDocument)_Doc).GetFontName(); }
-        public  void SetFontName(string newFontName) { ((GatenLibrary7.DocDocument)_Doc).SetFontName(newFontName); }
+        public  string GetFontName() { return _Doc.GetFontName(); }
+        public  void SetFontName(string newFontName) { _Doc.SetFontName(newFontName); }
         /// <summary>
         /// Both registration strings pass straight through to the document's RegPassSchool and
         /// RegPassWord without being changed here.
