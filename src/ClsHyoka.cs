@@ -524,8 +524,8 @@ namespace ObraVio
                                     {
                                         // The casts to double matter, because integer division
                                         // would make averages such as 3.5 and 3.9 equal.
-                                        if ((double)studentGHyoka[i * 45 + j, Gakki, k] / (double)studentGKamoku[i * 45 + j, Gakki, k]
-                                            < (double)studentGHyoka[i * 45 + kk, Gakki, k] / (double)studentGKamoku[i * 45 + kk, Gakki, k])
+                                        if ((double)studentGHyoka[i * 45 + j, Gakki, k] / studentGKamoku[i * 45 + j, Gakki, k]
+                                            < (double)studentGHyoka[i * 45 + kk, Gakki, k] / studentGKamoku[i * 45 + kk, Gakki, k])
                                         {
                                             kumiJyunni[i * 45 + j, Gakki, k] += 1;
                                         }
@@ -548,8 +548,8 @@ namespace ObraVio
                                             // 漏れても困るので学期少ない時の悪さは目を瞑っている
                                             if (studentGKamoku[kk * 45 + kkk, Gakki, k] > 0)
                                             {
-                                                if ((double)studentGHyoka[i * 45 + j, Gakki, k] / (double)studentGKamoku[i * 45 + j, Gakki, k]
-                                                    < (double)studentGHyoka[kk * 45 + kkk, Gakki, k] / (double)studentGKamoku[kk * 45 + kkk, Gakki, k])
+                                                if ((double)studentGHyoka[i * 45 + j, Gakki, k] / studentGKamoku[i * 45 + j, Gakki, k]
+                                                    < (double)studentGHyoka[kk * 45 + kkk, Gakki, k] / studentGKamoku[kk * 45 + kkk, Gakki, k])
                                                 {
                                                     kozaJyunni[i * 45 + j, Gakki, k] += 1;
                                                 }
