@@ -91,20 +91,20 @@ namespace ObraVio
             {
                 for (int j = 0; j < _Doc._MaxKamoku; j++)
                 {
-                    for (int shibo = 0; shibo < _Doc._MaxAbc; shibo++)
+                    for (int ab = 0; ab < _Doc._MaxAbc; ab++)
                     {
                         for (int k = 0; k < _MaxKumi; k++)
                         {
                             for (int m = 0; m < _MaxSex; m++)
                             {
-                                this._KozaGNin[i, j, shibo, k, m] = 0;
-                                this._KozaGTen[i, j, shibo, k, m] = 0;
-                                this._KozaGHensa[i, j, shibo, k, m] = 0;
-                                this._KumiGNin[i, j, shibo, k, m] = 0;
-                                this._KumiGTen[i, j, shibo, k, m] = 0;
-                                this._KumiGHensa[i, j, shibo, k, m] = 0;
+                                this._KozaGNin[i, j, ab, k, m] = 0;
+                                this._KozaGTen[i, j, ab, k, m] = 0;
+                                this._KozaGHensa[i, j, ab, k, m] = 0;
+                                this._KumiGNin[i, j, ab, k, m] = 0;
+                                this._KumiGTen[i, j, ab, k, m] = 0;
+                                this._KumiGHensa[i, j, ab, k, m] = 0;
                             }
-                            this._KumiRNin[i, j, shibo, k] = 0;
+                            this._KumiRNin[i, j, ab, k] = 0;
                         }
                     }
                 }
@@ -116,16 +116,16 @@ namespace ObraVio
             {
                 for (int j = 0; j < _Doc._MaxKamoku; j++)
                 {
-                    for (int shibo = 0; shibo < _Doc._MaxAbc; shibo++)
+                    for (int ab = 0; ab < _Doc._MaxAbc; ab++)
                     {
-                        if (tmpChk[i * _MaxKamoku + j, shibo])
+                        if (tmpChk[i * _MaxKamoku + j, ab])
                         {
                             for (int k = 0; k < _Doc._MaxKumi; k++)
                             {
                                 int memKozaId, hijyu;
                                 if (tmpFlag == 0)
                                 {
-                                    memKozaId = this._Doc.GetKamokuKozaId(i, j, k, shibo);
+                                    memKozaId = this._Doc.GetKamokuKozaId(i, j, k, ab);
                                 }
                                 else
                                 {
@@ -135,8 +135,8 @@ namespace ObraVio
                                 // * 45 used as the flat index below.
                                 for (int m = 0; m < _MaxStudent / _MaxKumi; m++)
                                 {
-                                    hijyu = tmpHijyu[i * _MaxKamoku + j, shibo, 0];
-                                    switch (_Doc.GetKamokuSotenKiso(i, j, shibo, myTest, k, m))
+                                    hijyu = tmpHijyu[i * _MaxKamoku + j, ab, 0];
+                                    switch (_Doc.GetKamokuSotenKiso(i, j, ab, myTest, k, m))
                                     {
                                         //本人受験
                                         case 1:
@@ -146,19 +146,19 @@ namespace ObraVio
                                                 // The weighted score is rounded to a whole number
                                                 // before adding. For example, a score of 73 with
                                                 // weight 40 gives 29.2, which adds 29.
-                                                _StudentGTen[k * 45 + m] += Convert.ToInt32(string.Format("{0:0}", _Doc.GetKamokuSoten(i, j, shibo, myTest, k * _MaxStudent / _MaxKumi + m) * hijyu / 100.0));
+                                                _StudentGTen[k * 45 + m] += Convert.ToInt32(string.Format("{0:0}", _Doc.GetKamokuSoten(i, j, ab, myTest, k * _MaxStudent / _MaxKumi + m) * hijyu / 100.0));
                                             }
-                                            _KozaGNin[i, j, shibo, memKozaId, _Doc.GetStudentSexInt(k, m)]++;
-                                            _KozaGTen[i, j, shibo, memKozaId, _Doc.GetStudentSexInt(k, m)] += _Doc.GetKamokuSoten(i, j, shibo, myTest, k * _MaxStudent / _MaxKumi + m);
+                                            _KozaGNin[i, j, ab, memKozaId, _Doc.GetStudentSexInt(k, m)]++;
+                                            _KozaGTen[i, j, ab, memKozaId, _Doc.GetStudentSexInt(k, m)] += _Doc.GetKamokuSoten(i, j, ab, myTest, k * _MaxStudent / _MaxKumi + m);
                                             // Squares are kept so that the deviation can later be
                                             // found as sqrt(mean of squares - square of mean).
-                                            Sysum[i, j, shibo, memKozaId] += Math.Pow(_Doc.GetKamokuSoten(i, j, shibo, myTest, k * _MaxStudent / _MaxKumi + m), 2);
-                                            _KumiGNin[i, j, shibo, k, _Doc.GetStudentSexInt(k, m)]++;
-                                            _KumiGTen[i, j, shibo, k, _Doc.GetStudentSexInt(k, m)] += _Doc.GetKamokuSoten(i, j, shibo, myTest, k * _MaxStudent / _MaxKumi + m);
+                                            Sysum[i, j, ab, memKozaId] += Math.Pow(_Doc.GetKamokuSoten(i, j, ab, myTest, k * _MaxStudent / _MaxKumi + m), 2);
+                                            _KumiGNin[i, j, ab, k, _Doc.GetStudentSexInt(k, m)]++;
+                                            _KumiGTen[i, j, ab, k, _Doc.GetStudentSexInt(k, m)] += _Doc.GetKamokuSoten(i, j, ab, myTest, k * _MaxStudent / _MaxKumi + m);
                                             // _KumiRNin counts every student with status 1 to 4,
                                             // takers and non-takers alike. _KumiGNin counts only
                                             // takers.
-                                            _KumiRNin[i, j, shibo, k]++;
+                                            _KumiRNin[i, j, ab, k]++;
                                             break;
                                         //欠席
                                         case 2:
@@ -167,7 +167,7 @@ namespace ObraVio
                                                 _StudentGTenKamoku[k * 45 + m] = -1;
                                                 _StudentGHensaKamoku[k * 45 + m] = -1;
                                             }
-                                            _KumiRNin[i, j, shibo, k]++;
+                                            _KumiRNin[i, j, ab, k]++;
                                             break;
                                         //数値等
                                         case 3:
@@ -176,7 +176,7 @@ namespace ObraVio
                                                 _StudentGTenKamoku[k * 45 + m] = -2;
                                                 _StudentGHensaKamoku[k * 45 + m] = -2;
                                             }
-                                            _KumiRNin[i, j, shibo, k]++;
+                                            _KumiRNin[i, j, ab, k]++;
                                             break;
                                         //「－」「＊」
                                         case 4:
@@ -185,7 +185,7 @@ namespace ObraVio
                                                 _StudentGTenKamoku[k * 45 + m] = -3;
                                                 _StudentGHensaKamoku[k * 45 + m] = -3;
                                             }
-                                            _KumiRNin[i, j, shibo, k]++;
+                                            _KumiRNin[i, j, ab, k]++;
                                             break;
                                     }
                                 }
@@ -195,12 +195,12 @@ namespace ObraVio
                                 // Skips classes with no takers. When a class has takers, its koza
                                 // group has at least one member too, so the division below has a
                                 // nonzero count.
-                                if (GetKumiGNin(i, j, shibo, k) > 0)
+                                if (GetKumiGNin(i, j, ab, k) > 0)
                                 {
                                     int memKozaId;
                                     if (tmpFlag == 0)
                                     {
-                                        memKozaId = this._Doc.GetKamokuKozaId(i, j, k, shibo);
+                                        memKozaId = this._Doc.GetKamokuKozaId(i, j, k, ab);
                                     }
                                     else
                                     {
@@ -209,36 +209,36 @@ namespace ObraVio
                                     // Population standard deviation of the koza group. For
                                     // example, scores 60 and 80 give 10000 - 4900 = 100, so the
                                     // deviation is 10.
-                                    double memS2 = Math.Sqrt(Sysum[i, j, shibo, memKozaId] / GetKozaGNin(i, j, shibo, memKozaId) - Math.Pow(GetKozaGTen(i, j, shibo, memKozaId) / (double)GetKozaGNin(i, j, shibo, memKozaId), 2));
+                                    double memS2 = Math.Sqrt(Sysum[i, j, ab, memKozaId] / GetKozaGNin(i, j, ab, memKozaId) - Math.Pow(GetKozaGTen(i, j, ab, memKozaId) / (double)GetKozaGNin(i, j, ab, memKozaId), 2));
                                     int hijyu;
                                     for (int m = 0; m < _MaxStudent / _MaxKumi; m++)
                                     {
-                                        hijyu = tmpHijyu[i * _MaxKamoku + j, shibo, 1];
-                                        if (_Doc.GetKamokuSotenKiso(i, j, shibo, myTest, k, m) == 1)
+                                        hijyu = tmpHijyu[i * _MaxKamoku + j, ab, 1];
+                                        if (_Doc.GetKamokuSotenKiso(i, j, ab, myTest, k, m) == 1)
                                         {
                                             // If every score in the group is equal, the deviation
                                             // is 0. Each taker then gets 50 instead of a division
                                             // by zero.
                                             if (memS2 == 0)
                                             {
-                                                _StudentHensa[i, j, shibo, k * 45 + m] = 50;
+                                                _StudentHensa[i, j, ab, k * 45 + m] = 50;
                                             }
                                             else
                                             {
                                                 // Standard score = (score - mean) * 10 / deviation +
                                                 // 50. With the group above, a score of 80 gives (80
                                                 // - 70) * 10 / 10 + 50 = 60.
-                                                _StudentHensa[i, j, shibo, k * 45 + m] = (_Doc.GetKamokuSoten(i, j, shibo, myTest, k * _MaxStudent / _MaxKumi + m) - GetKozaGTen(i, j, shibo, memKozaId) / (double)GetKozaGNin(i, j, shibo, memKozaId)) * 10 / memS2 + 50;
+                                                _StudentHensa[i, j, ab, k * 45 + m] = (_Doc.GetKamokuSoten(i, j, ab, myTest, k * _MaxStudent / _MaxKumi + m) - GetKozaGTen(i, j, ab, memKozaId) / (double)GetKozaGNin(i, j, ab, memKozaId)) * 10 / memS2 + 50;
                                             }
                                             if (_StudentGHensaKamoku[k * 45 + m] >= 0)
                                             {
                                                 _StudentGHensaKamoku[k * 45 + m] += hijyu;
                                                 // Like the raw total, this stops growing once the
                                                 // status is negative.
-                                                _StudentGHensa[k * 45 + m] += _StudentHensa[i, j, shibo, k * 45 + m] * hijyu / 100.0;
+                                                _StudentGHensa[k * 45 + m] += _StudentHensa[i, j, ab, k * 45 + m] * hijyu / 100.0;
                                             }
-                                            _KozaGHensa[i, j, shibo, memKozaId, _Doc.GetStudentSexInt(k, m)] += _StudentHensa[i, j, shibo, k * 45 + m];
-                                            _KumiGHensa[i, j, shibo, k, _Doc.GetStudentSexInt(k, m)] += _StudentHensa[i, j, shibo, k * 45 + m];
+                                            _KozaGHensa[i, j, ab, memKozaId, _Doc.GetStudentSexInt(k, m)] += _StudentHensa[i, j, ab, k * 45 + m];
+                                            _KumiGHensa[i, j, ab, k, _Doc.GetStudentSexInt(k, m)] += _StudentHensa[i, j, ab, k * 45 + m];
                                         }
                                     }
                                 }
