@@ -56,13 +56,13 @@ namespace ObraVio
         /// </summary>
         private int[,] _ninRuikei = new int[_MaxKumi, _MaxSex];
 
-        private int[,] _KeitoNin = new int[_MaxKeito, _MaxSex + 1];
+        private int[,] _KeitoNin = new int[_MaxKeito, _MaxShibo];
         /// <summary>
         /// [student, choice k, through choice m]: the student's position for choice k among
         /// everyone whose choices 0..m name the same track.
         /// </summary>
         private int[,,] _KeitoBan = new int[_MaxStudent, _MaxShibo, _MaxShibo];
-        private int[,,] _KeitoCls = new int[_MaxKeito, _MaxKumi, _MaxSex + 1];
+        private int[,,] _KeitoCls = new int[_MaxKeito, _MaxKumi, _MaxShibo];
 
         public clsTest(ClsDocument pDoc)
         {
@@ -574,7 +574,7 @@ namespace ObraVio
         {
             for (int i = 0; i < _MaxKeito; i++)
             {
-                for (int j = 0; j < _MaxSex + 1; j++)
+                for (int j = 0; j < _MaxShibo; j++)
                 {
                     this._KeitoNin[i, j] = 0;
                     for (int k = 0; k < _Doc._MaxKumi; k++)
@@ -588,9 +588,7 @@ namespace ObraVio
             {
                 for (int j = 0; j < _MaxStudent / _MaxKumi; j++)
                 {
-                    // The bound _MaxSex + 1 equals _MaxShibo (3), and here it walks choice
-                    // positions, not sexes.
-                    for (int k = 0; k < _MaxSex + 1; k++)
+                    for (int k = 0; k < _MaxShibo; k++)
                     {
                         //進路志望
                         this._KeitoNin[this._Doc.GetShinroShiboStudent(i, j, k), k]++;
