@@ -306,19 +306,19 @@ namespace ObraVio
                                                     }
 
                                                     // 認定テスト履修確認
-                                                    int TestHyoka = 0;
+                                                    int Kekka = 0;
                                                     for (int k = 0; k < 3; k++)
                                                     {
-                                                        // Sums the three test results for this subject and
-                                                        // student. For example, with sTanni 2 the limit is
+                                                        // Sums the absence hours of the three terms for this
+                                                        // subject and student. For example, with sTanni 2 the limit is
                                                         // 22, so a sum of 22 counts the credits and a sum of
                                                         // 23 does not.
-                                                        TestHyoka = TestHyoka + _Doc.GetKamokuKekka(Kyoka, Kamoku, k, Kumi * 45 + i);
+                                                        Kekka = Kekka + _Doc.GetKamokuKekka(Kyoka, Kamoku, k, Kumi * 45 + i);
                                                     }
 
                                                     // If the sum is over the limit, the subject still
                                                     // adds to the mark totals but to no credits.
-                                                    if (TestHyoka <= sTanni * 11)       // 単位数の試験科目は今後は5を想定している為。仮に11で分けておく。
+                                                    if (Kekka <= sTanni * 11)       // 単位数の試験科目は今後は5を想定している為。仮に11で分けておく。
                                                     {
                                                         studentRishu[Kumi * 45 + i] += sTanni;      // 履修証明取得単位数の計算時に使用
 
@@ -431,15 +431,15 @@ namespace ObraVio
                         {
                             // 観点評価も履修してない講座だとヤバイので
                             // 試験科目としてのチェックも一応入れておく
-                            int TestHyoka = 0;
-                            // Sums the results from term 0 through the current term, so later
+                            int Kekka = 0;
+                            // Sums the absences from term 0 through the current term, so later
                             // terms test a larger total against the same sTanni * 11 limit.
                             for (int j = 0; j < Gakki + 1; j++)
                             {
-                                TestHyoka = TestHyoka + _Doc.GetSogoKekka(Kumi, i, j);
+                                Kekka = Kekka + _Doc.GetSogoKekka(Kumi, i, j);
                             }
 
-                            if (TestHyoka <= sTanni * 11 && _Doc.GetSogoHyokaKiso(Kumi, i, Gakki) == 1)       // 単位数の試験科目は今後は5を想定している為。仮に11で分けておく。
+                            if (Kekka <= sTanni * 11 && _Doc.GetSogoHyokaKiso(Kumi, i, Gakki) == 1)       // 単位数の試験科目は今後は5を想定している為。仮に11で分けておく。
                             {
                                 studentRishu[Kumi * 45 + i] += sTanni;      // 履修証明取得単位数の計算時に使用
 
@@ -463,15 +463,15 @@ namespace ObraVio
                             {
                                 // 観点評価も履修してない講座だとヤバイので
                                 // 試験科目としてのチェックも一応入れておく
-                                int TestHyoka = 0;
+                                int Kekka = 0;
                                 // Like integrated study, this is summed over terms 0 through the
                                 // current one.
                                 for (int j = 0; j <= Gakki; j++)
                                 {
-                                    TestHyoka = TestHyoka + _Doc.GetKotobaKekka(Rui, Kumi, i, j);
+                                    Kekka = Kekka + _Doc.GetKotobaKekka(Rui, Kumi, i, j);
                                 }
 
-                                if (TestHyoka <= sTanni * 11)       // 単位数の試験科目は今後は5を想定している為。仮に11で分けておく。
+                                if (Kekka <= sTanni * 11)       // 単位数の試験科目は今後は5を想定している為。仮に11で分けておく。
                                 {
                                     int iHyoka = _Doc.GetKotobaHyokaKiso(Rui, Kumi, i, Gakki);
 
