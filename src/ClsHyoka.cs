@@ -453,9 +453,9 @@ namespace ObraVio
                     }
 
                     // Three language groups per class, each with its own credit count.
-                    for (int Rui = 0; Rui < 3; Rui++)
+                    for (int Kotoba = 0; Kotoba < 3; Kotoba++)
                     {
-                        sTanni = _Doc.GetKotobaTanni(Rui, Kumi);
+                        sTanni = _Doc.GetKotobaTanni(Kotoba, Kumi);
 
                         if (sTanni > 0)
                         {
@@ -468,12 +468,12 @@ namespace ObraVio
                                 // current one.
                                 for (int j = 0; j <= Gakki; j++)
                                 {
-                                    Kekka = Kekka + _Doc.GetKotobaKekka(Rui, Kumi, i, j);
+                                    Kekka = Kekka + _Doc.GetKotobaKekka(Kotoba, Kumi, i, j);
                                 }
 
                                 if (Kekka <= sTanni * 11)       // 単位数の試験科目は今後は5を想定している為。仮に11で分けておく。
                                 {
-                                    int iHyoka = _Doc.GetKotobaHyokaKiso(Rui, Kumi, i, Gakki);
+                                    int iHyoka = _Doc.GetKotobaHyokaKiso(Kotoba, Kumi, i, Gakki);
 
                                     // Status 0 counts the credits as taken only, and status 1
                                     // counts them as taken and earned. Any other status adds
