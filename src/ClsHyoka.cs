@@ -284,17 +284,13 @@ namespace ObraVio
                                                     break;
                                                 case 1:
 
-                                                    // This uses the class as the class-total index for
-                                                    // the year term.
-                                                    int KumiGId = Kumi;
-
                                                     // 学年評価の場合　学期数の値が＋１になっている
                                                     // 後学年最終評価では無い。通知表に書く観点別評価
                                                     iHyoka = _Doc.GetKamokuHyoka(Kyoka, Kamoku, 0, Gakki, Kumi * 45 + i);
 
 
-                                                    kumiGNin[Kyoka, Kamoku, 0, KumiGId, Gakki, 0] += 1;
-                                                    kumiGHyoka[Kyoka, Kamoku, 0, KumiGId, Gakki, 0] += iHyoka;
+                                                    kumiGNin[Kyoka, Kamoku, 0, Kumi, Gakki, 0] += 1;
+                                                    kumiGHyoka[Kyoka, Kamoku, 0, Kumi, Gakki, 0] += iHyoka;
 
                                                     kozaGNin[Kyoka, Kamoku, 0, KozaId, Gakki, 0] += 1;
                                                     kozaGHyoka[Kyoka, Kamoku, 0, KozaId, Gakki, 0] += iHyoka;
@@ -333,8 +329,8 @@ namespace ObraVio
                                                     for (int k = 0; k < 3; k++)
                                                     {
                                                         iHyoka = _Doc.GetKamokuKanten(Kyoka, Kamoku, 0, Gakki, k, Kumi, i);
-                                                        kumiGNin[Kyoka, Kamoku, 0, KumiGId, Gakki, k + 1] += 1;
-                                                        kumiGHyoka[Kyoka, Kamoku, 0, KumiGId, Gakki, k + 1] += iHyoka;
+                                                        kumiGNin[Kyoka, Kamoku, 0, Kumi, Gakki, k + 1] += 1;
+                                                        kumiGHyoka[Kyoka, Kamoku, 0, Kumi, Gakki, k + 1] += iHyoka;
                                                         kozaGNin[Kyoka, Kamoku, 0, KozaId, Gakki, k + 1] += 1;
                                                         kozaGHyoka[Kyoka, Kamoku, 0, KozaId, Gakki, k + 1] += iHyoka;
                                                         if (studentGKamoku[Kumi * 45 + i, Gakki, k + 1] >= 0)
