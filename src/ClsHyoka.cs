@@ -50,7 +50,7 @@ namespace ObraVio
         /// This rank is taken over every class whose GetRuikeiId equals the student's class value,
         /// not over one course.
         /// </summary>
-        int[,,] kozaJyunni = new int[405, 3, 4];               // 講座の順位
+        int[,,] ruikeiJyunni = new int[405, 3, 4];             // 類型の順位
 
         public ClsHyoka(ClsDocument pDoc)
         {
@@ -528,8 +528,8 @@ namespace ObraVio
                                     }
                                 }
 
-                                kozaJyunni[i * 45 + j, Gakki, k] = 1;
-                                // Peers for kozaJyunni are every ranked student in any class with
+                                ruikeiJyunni[i * 45 + j, Gakki, k] = 1;
+                                // Peers for ruikeiJyunni are every ranked student in any class with
                                 // the same GetRuikeiId value, including this student's own class.
                                 int RuiId = _Doc.GetRuikeiId(i);
                                 for (int kk = 0; kk < _Doc._MaxKumi; kk++)
@@ -547,7 +547,7 @@ namespace ObraVio
                                                 if ((double)studentGHyoka[i * 45 + j, Gakki, k] / studentGKamoku[i * 45 + j, Gakki, k]
                                                     < (double)studentGHyoka[kk * 45 + kkk, Gakki, k] / studentGKamoku[kk * 45 + kkk, Gakki, k])
                                                 {
-                                                    kozaJyunni[i * 45 + j, Gakki, k] += 1;
+                                                    ruikeiJyunni[i * 45 + j, Gakki, k] += 1;
                                                 }
                                             }
                                         }
@@ -559,7 +559,7 @@ namespace ObraVio
                                 // Students who are locked out, or who have no status-1 subject,
                                 // get rank 0 instead of a place.
                                 kumiJyunni[i * 45 + j, Gakki, k] = 0;
-                                kozaJyunni[i * 45 + j, Gakki, k] = 0;
+                                ruikeiJyunni[i * 45 + j, Gakki, k] = 0;
                             }
                         }
                     }
@@ -663,12 +663,12 @@ namespace ObraVio
         }
         public int GetKozaJyunni(int myId, int myGakki)
         {
-            return kozaJyunni[myId, myGakki, 0];
+            return ruikeiJyunni[myId, myGakki, 0];
         }
 
         public int GetKozaJyunni(int myId, int myGakki, int myKanten)
         {
-            return kozaJyunni[myId, myGakki, myKanten + 1];
+            return ruikeiJyunni[myId, myGakki, myKanten + 1];
         }
 
         /// <summary>
@@ -702,7 +702,7 @@ namespace ObraVio
         }
 
         /// <summary>
-        /// Counts the same pool as kozaJyunni: students with a positive count in every class whose
+        /// Counts the same pool as ruikeiJyunni: students with a positive count in every class whose
         /// GetRuikeiId equals that of myKumi. myKumi is a class index here, not a course id.
         /// </summary>
         public int GetKozaNin(int myKumi, int myGakki)
