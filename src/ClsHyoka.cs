@@ -469,12 +469,12 @@ namespace ObraVio
 
                                 if (Kekka <= sTanni * 11)       // 単位数の試験科目は今後は5を想定している為。仮に11で分けておく。
                                 {
-                                    int iHyoka = _Doc.GetKotobaHyokaKiso(Kotoba, Kumi, i, Gakki);
+                                    int kiso = _Doc.GetKotobaHyokaKiso(Kotoba, Kumi, i, Gakki);
 
                                     // Status 0 counts the credits as taken only, and status 1
                                     // counts them as taken and earned. Any other status adds
                                     // nothing.
-                                    switch (iHyoka)
+                                    switch (kiso)
                                     {
                                         case 0:
                                             studentRishu[Kumi * 45 + i] += sTanni;      // 履修証明取得単位数の計算時に使用
