@@ -50,7 +50,7 @@ namespace ObraVio
         /// This rank is taken over every class whose GetRuikeiId equals the student's class value,
         /// not over one course.
         /// </summary>
-        int[,,] kozaJyunni = new int[405, 3, 4];               // 講座の順位
+        int[,,] ruikeiJyunni = new int[405, 3, 4];             // 類型の順位
 
         public ClsHyoka(ClsDocument pDoc)
         {
@@ -284,17 +284,13 @@ namespace ObraVio
                                                     break;
                                                 case 1:
 
-                                                    // This uses the class as the class-total index for
-                                                    // the year term.
-                                                    int KumiGId = Kumi;
-
                                                     // 学年評価の場合　学期数の値が＋１になっている
                                                     // 後学年最終評価では無い。通知表に書く観点別評価
                                                     iHyoka = _Doc.GetKamokuHyoka(Kyoka, Kamoku, 0, Gakki, Kumi * 45 + i);
 
 
-                                                    kumiGNin[Kyoka, Kamoku, 0, KumiGId, Gakki, 0] += 1;
-                                                    kumiGHyoka[Kyoka, Kamoku, 0, KumiGId, Gakki, 0] += iHyoka;
+                                                    kumiGNin[Kyoka, Kamoku, 0, Kumi, Gakki, 0] += 1;
+                                                    kumiGHyoka[Kyoka, Kamoku, 0, Kumi, Gakki, 0] += iHyoka;
 
                                                     kozaGNin[Kyoka, Kamoku, 0, KozaId, Gakki, 0] += 1;
                                                     kozaGHyoka[Kyoka, Kamoku, 0, KozaId, Gakki, 0] += iHyoka;
@@ -306,19 +302,19 @@ namespace ObraVio
                                                     }
 
                                                     // 認定テスト履修確認
-                                                    int TestHyoka = 0;
+                                                    int Kekka = 0;
                                                     for (int k = 0; k < 3; k++)
                                                     {
-                                                        // Sums the three test results for this subject and
-                                                        // student. For example, with sTanni 2 the limit is
+                                                        // Sums the absence hours of the three terms for this
+                                                        // subject and student. For example, with sTanni 2 the limit is
                                                         // 22, so a sum of 22 counts the credits and a sum of
                                                         // 23 does not.
-                                                        TestHyoka = TestHyoka + _Doc.GetKamokuKekka(Kyoka, Kamoku, k, Kumi * 45 + i);
+                                                        Kekka = Kekka + _Doc.GetKamokuKekka(Kyoka, Kamoku, k, Kumi * 45 + i);
                                                     }
 
                                                     // If the sum is over the limit, the subject still
                                                     // adds to the mark totals but to no credits.
-                                                    if (TestHyoka <= sTanni * 11)       // 単位数の試験科目は今後は5を想定している為。仮に11で分けておく。
+                                                    if (Kekka <= sTanni * 11)       // 単位数の試験科目は今後は5を想定している為。仮に11で分けておく。
                                                     {
                                                         studentRishu[Kumi * 45 + i] += sTanni;      // 履修証明取得単位数の計算時に使用
 
@@ -333,8 +329,8 @@ namespace ObraVio
                                                     for (int k = 0; k < 3; k++)
                                                     {
                                                         iHyoka = _Doc.GetKamokuKanten(Kyoka, Kamoku, 0, Gakki, k, Kumi, i);
-                                                        kumiGNin[Kyoka, Kamoku, 0, KumiGId, Gakki, k + 1] += 1;
-                                                        kumiGHyoka[Kyoka, Kamoku, 0, KumiGId, Gakki, k + 1] += iHyoka;
+                                                        kumiGNin[Kyoka, Kamoku, 0, Kumi, Gakki, k + 1] += 1;
+                                                        kumiGHyoka[Kyoka, Kamoku, 0, Kumi, Gakki, k + 1] += iHyoka;
                                                         kozaGNin[Kyoka, Kamoku, 0, KozaId, Gakki, k + 1] += 1;
                                                         kozaGHyoka[Kyoka, Kamoku, 0, KozaId, Gakki, k + 1] += iHyoka;
                                                         if (studentGKamoku[Kumi * 45 + i, Gakki, k + 1] >= 0)
@@ -431,15 +427,15 @@ namespace ObraVio
                         {
                             // 観点評価も履修してない講座だとヤバイので
                             // 試験科目としてのチェックも一応入れておく
-                            int TestHyoka = 0;
-                            // Sums the results from term 0 through the current term, so later
+                            int Kekka = 0;
+                            // Sums the absences from term 0 through the current term, so later
                             // terms test a larger total against the same sTanni * 11 limit.
                             for (int j = 0; j < Gakki + 1; j++)
                             {
-                                TestHyoka = TestHyoka + _Doc.GetSogoKekka(Kumi, i, j);
+                                Kekka = Kekka + _Doc.GetSogoKekka(Kumi, i, j);
                             }
 
-                            if (TestHyoka <= sTanni * 11 && _Doc.GetSogoHyokaKiso(Kumi, i, Gakki) == 1)       // 単位数の試験科目は今後は5を想定している為。仮に11で分けておく。
+                            if (Kekka <= sTanni * 11 && _Doc.GetSogoHyokaKiso(Kumi, i, Gakki) == 1)       // 単位数の試験科目は今後は5を想定している為。仮に11で分けておく。
                             {
                                 studentRishu[Kumi * 45 + i] += sTanni;      // 履修証明取得単位数の計算時に使用
 
@@ -453,9 +449,9 @@ namespace ObraVio
                     }
 
                     // Three language groups per class, each with its own credit count.
-                    for (int Rui = 0; Rui < 3; Rui++)
+                    for (int Kotoba = 0; Kotoba < 3; Kotoba++)
                     {
-                        sTanni = _Doc.GetKotobaTanni(Rui, Kumi);
+                        sTanni = _Doc.GetKotobaTanni(Kotoba, Kumi);
 
                         if (sTanni > 0)
                         {
@@ -463,22 +459,22 @@ namespace ObraVio
                             {
                                 // 観点評価も履修してない講座だとヤバイので
                                 // 試験科目としてのチェックも一応入れておく
-                                int TestHyoka = 0;
+                                int Kekka = 0;
                                 // Like integrated study, this is summed over terms 0 through the
                                 // current one.
                                 for (int j = 0; j <= Gakki; j++)
                                 {
-                                    TestHyoka = TestHyoka + _Doc.GetKotobaKekka(Rui, Kumi, i, j);
+                                    Kekka = Kekka + _Doc.GetKotobaKekka(Kotoba, Kumi, i, j);
                                 }
 
-                                if (TestHyoka <= sTanni * 11)       // 単位数の試験科目は今後は5を想定している為。仮に11で分けておく。
+                                if (Kekka <= sTanni * 11)       // 単位数の試験科目は今後は5を想定している為。仮に11で分けておく。
                                 {
-                                    int iHyoka = _Doc.GetKotobaHyokaKiso(Rui, Kumi, i, Gakki);
+                                    int kiso = _Doc.GetKotobaHyokaKiso(Kotoba, Kumi, i, Gakki);
 
                                     // Status 0 counts the credits as taken only, and status 1
                                     // counts them as taken and earned. Any other status adds
                                     // nothing.
-                                    switch (iHyoka)
+                                    switch (kiso)
                                     {
                                         case 0:
                                             studentRishu[Kumi * 45 + i] += sTanni;      // 履修証明取得単位数の計算時に使用
@@ -524,16 +520,16 @@ namespace ObraVio
                                     {
                                         // The casts to double matter, because integer division
                                         // would make averages such as 3.5 and 3.9 equal.
-                                        if ((double)studentGHyoka[i * 45 + j, Gakki, k] / (double)studentGKamoku[i * 45 + j, Gakki, k]
-                                            < (double)studentGHyoka[i * 45 + kk, Gakki, k] / (double)studentGKamoku[i * 45 + kk, Gakki, k])
+                                        if ((double)studentGHyoka[i * 45 + j, Gakki, k] / studentGKamoku[i * 45 + j, Gakki, k]
+                                            < (double)studentGHyoka[i * 45 + kk, Gakki, k] / studentGKamoku[i * 45 + kk, Gakki, k])
                                         {
                                             kumiJyunni[i * 45 + j, Gakki, k] += 1;
                                         }
                                     }
                                 }
 
-                                kozaJyunni[i * 45 + j, Gakki, k] = 1;
-                                // Peers for kozaJyunni are every ranked student in any class with
+                                ruikeiJyunni[i * 45 + j, Gakki, k] = 1;
+                                // Peers for ruikeiJyunni are every ranked student in any class with
                                 // the same GetRuikeiId value, including this student's own class.
                                 int RuiId = _Doc.GetRuikeiId(i);
                                 for (int kk = 0; kk < _Doc._MaxKumi; kk++)
@@ -548,10 +544,10 @@ namespace ObraVio
                                             // 漏れても困るので学期少ない時の悪さは目を瞑っている
                                             if (studentGKamoku[kk * 45 + kkk, Gakki, k] > 0)
                                             {
-                                                if ((double)studentGHyoka[i * 45 + j, Gakki, k] / (double)studentGKamoku[i * 45 + j, Gakki, k]
-                                                    < (double)studentGHyoka[kk * 45 + kkk, Gakki, k] / (double)studentGKamoku[kk * 45 + kkk, Gakki, k])
+                                                if ((double)studentGHyoka[i * 45 + j, Gakki, k] / studentGKamoku[i * 45 + j, Gakki, k]
+                                                    < (double)studentGHyoka[kk * 45 + kkk, Gakki, k] / studentGKamoku[kk * 45 + kkk, Gakki, k])
                                                 {
-                                                    kozaJyunni[i * 45 + j, Gakki, k] += 1;
+                                                    ruikeiJyunni[i * 45 + j, Gakki, k] += 1;
                                                 }
                                             }
                                         }
@@ -563,7 +559,7 @@ namespace ObraVio
                                 // Students who are locked out, or who have no status-1 subject,
                                 // get rank 0 instead of a place.
                                 kumiJyunni[i * 45 + j, Gakki, k] = 0;
-                                kozaJyunni[i * 45 + j, Gakki, k] = 0;
+                                ruikeiJyunni[i * 45 + j, Gakki, k] = 0;
                             }
                         }
                     }
@@ -667,12 +663,12 @@ namespace ObraVio
         }
         public int GetKozaJyunni(int myId, int myGakki)
         {
-            return kozaJyunni[myId, myGakki, 0];
+            return ruikeiJyunni[myId, myGakki, 0];
         }
 
         public int GetKozaJyunni(int myId, int myGakki, int myKanten)
         {
-            return kozaJyunni[myId, myGakki, myKanten + 1];
+            return ruikeiJyunni[myId, myGakki, myKanten + 1];
         }
 
         /// <summary>
@@ -706,7 +702,7 @@ namespace ObraVio
         }
 
         /// <summary>
-        /// Counts the same pool as kozaJyunni: students with a positive count in every class whose
+        /// Counts the same pool as ruikeiJyunni: students with a positive count in every class whose
         /// GetRuikeiId equals that of myKumi. myKumi is a class index here, not a course id.
         /// </summary>
         public int GetKozaNin(int myKumi, int myGakki)
