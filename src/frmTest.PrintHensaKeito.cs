@@ -1,9 +1,5 @@
 using GatenLibrary7;
 using System;
-//=============================================================================
-//      frmTest
-//      テスト情報管理表示フォーム
-//=============================================================================
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Drawing.Printing;
@@ -15,7 +11,7 @@ namespace ObraVio
 {
     public partial class frmTest : Form
     {
-        #region 印刷内容の取得
+        #region 偏差値一覧・成績個表(志望系統)の印刷
         /// <summary>
         /// Prints one A-layout sheet of standard scores for the class selected in cboKumi. The page
         /// is a grid of _PrintColMax columns by 58 rows, all measured from the margin bounds; rows

@@ -8,7 +8,7 @@ namespace ObraVio
 {
     public partial class frmTest : Form
     {
-        //企画（成績・順位推移画面印刷：志望系統）
+        //成績・順位推移画面印刷：志望系統
         private void OnPrintKeito(PrintPageEventArgs e,float printMarginX, float printMarginY, float printRow, float printKohyoRow, float shiboWidth, int myKumi, int h, int myBan, Font fNom)
         {
             float x;
@@ -87,7 +87,7 @@ namespace ObraVio
             p.Dispose();
         }
 
-        //企画（成績・順位推移画面印刷：グラフ）
+        //成績・順位推移画面印刷：グラフ
         private void OnPrintGraph(PrintPageEventArgs e, float printMarginX, float printMarginY, float printCol, float printRow, float printKohyoRow, int myKumi, string myStr, int myGraphCnt, int[] myTestId, float printGraphCol, float printGraphRow, int h, int myBan, Font fNom, Font fTim)
         {
             float x;
