@@ -229,7 +229,7 @@ namespace ObraVio
 
 					break;
 
-				case 2:         // 個人様式(偏差値)
+				case 2:         // 個人様式(素点)
 
 					// This sets a base of 8 fixed columns, plus one for each checked subject that
 					// has students.
@@ -254,7 +254,7 @@ namespace ObraVio
 
 					break;
 
-				case 3:         // 個人様式(素点)
+				case 3:         // 個人様式(偏差値)
 
 					this._PrintColMax = 8;
 
@@ -337,14 +337,12 @@ namespace ObraVio
 
 					break;
 
-				case 2:		// 個人様式(偏差値)
+				case 2:		// 個人様式(素点)
 
-					// Index 2 calls OnTestPrintSoten and index 3 calls OnTestPrintHensa. The calls
-					// follow the code as written, not the labels.
 					this.OnTestPrintSoten( e );
 					break;
 
-				case 3:		// 個人様式(素点)
+				case 3:		// 個人様式(偏差値)
 
 					this.OnTestPrintHensa( e );
 
@@ -561,7 +559,7 @@ namespace ObraVio
 
 							break;
 
-						case 2:		// 個人様式(偏差値)
+						case 2:		// 個人様式(素点)
 
 							this.printDoc.DefaultPageSettings.Landscape = true;
 							this.printDoc.DocumentName = cboPrint.Text;
@@ -591,7 +589,7 @@ namespace ObraVio
 
 							break;
 
-						case 3:		// 個人様式(素点)
+						case 3:		// 個人様式(偏差値)
 
 							this.printDoc.DefaultPageSettings.Landscape = true;
 							this.printDoc.DocumentName = cboPrint.Text;
@@ -903,7 +901,7 @@ namespace ObraVio
 
 							break;
 
-						case 2:		// 個人様式(偏差値)
+						case 2:		// 個人様式(素点)
 
 							this.printDoc.DefaultPageSettings.Landscape = true;
 							this.printDoc.DocumentName = this.cboPrint.Text;
@@ -926,7 +924,7 @@ namespace ObraVio
 
 							break;
 
-						case 3:		// 個人様式(素点)
+						case 3:		// 個人様式(偏差値)
 
 							this.printDoc.DefaultPageSettings.Landscape = true;
 							this.printDoc.DocumentName = this.cboPrint.Text;
