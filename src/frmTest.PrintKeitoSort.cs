@@ -138,7 +138,7 @@ namespace ObraVio
                                     // Scales the summed deviation to a per-100 basis using the
                                     // standard-score weight total as the divisor. For example, a
                                     // total of 150 over weights of 300 prints as 50.0.
-                                    dblHensa = (double)_TestDoc.GetStudentGHensa(iShibo - 1) * 100 / _TestDoc.GetStudentGHensaKamoku(iShibo - 1);
+                                    dblHensa = _TestDoc.GetStudentGHensa(iShibo - 1) * 100 / _TestDoc.GetStudentGHensaKamoku(iShibo - 1);
                                     sPrintCaption = string.Format("{0:0.0}", dblHensa).PadLeft(4);
                                     fPrintPosX = fPrintMarginLeft + (fPrintColWidth * (iCol * 6 + 5)) + ((fPrintColWidth - e.Graphics.MeasureString(sPrintCaption, MediumFont).Width) / 2);
                                     e.Graphics.DrawString(sPrintCaption, MediumFont, Brushes.Black, fPrintPosX, fPrintPosY);

@@ -198,7 +198,7 @@ namespace ObraVio
             float myPrintMarginX = e.MarginBounds.Left;
             float myPrintMarginY = e.MarginBounds.Top;
 
-            float myPrintCol = (float)e.MarginBounds.Width / (float)_PrintColMax;
+            float myPrintCol = (float)e.MarginBounds.Width / _PrintColMax;
             // Row height leaves six top margins of space and divides the rest into 72 rows. This
             // feeds the font sizes below.
             float myPrintRow = (e.MarginBounds.Height - myPrintMarginY * 6.0f) / 72.0f;
@@ -327,7 +327,7 @@ namespace ObraVio
             float myPrintMarginX = e.MarginBounds.Left;
             float myPrintMarginY = e.MarginBounds.Top;
 
-            float myPrintCol = PrintWidth / (float)_PrintColMax;
+            float myPrintCol = PrintWidth / _PrintColMax;
             // This layout packs five sheets per page, so rows are smaller: ten top margins are
             // reserved and the rest is split into 60 rows.
             float myPrintRow = (e.MarginBounds.Height - myPrintMarginY * 10.0f) / 60.0f;

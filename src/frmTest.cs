@@ -759,7 +759,7 @@ namespace ObraVio
 											// zero-based student index, and num is the slot
 											// decoded before the entry is overwritten. The group
 											// and the roster number stay in the new value.
-											this._List[ i ] = ( ( kumi * 1000 ) + ( (long)this._TestDoc.GetKeitoStudentBan( Convert.ToInt32( ( this._List[ i ] % 1000 ) - 1 ), num, 2 ) ) ) * 1000 + ( this._List[ i ] % 1000 );
+											this._List[ i ] = ( ( kumi * 1000 ) + this._TestDoc.GetKeitoStudentBan( Convert.ToInt32( ( this._List[ i ] % 1000 ) - 1 ), num, 2 ) ) * 1000 + ( this._List[ i ] % 1000 );
 										}
 									}
 									// The list is sorted again so that, within each group,
@@ -1024,7 +1024,7 @@ namespace ObraVio
 									{
 										kumi = this._List[ i ] / 1000000;
 										int num = Convert.ToInt32( ( this._List[ i ] / 1000 ) % 1000 );
-										this._List[ i ] = ( ( kumi * 1000 ) + (long)this._TestDoc.GetKeitoStudentBan( Convert.ToInt32( ( this._List[ i ] % 1000 ) - 1 ), num, 2 ) ) * 1000 + ( this._List[ i ] % 1000 );
+										this._List[ i ] = ( ( kumi * 1000 ) + this._TestDoc.GetKeitoStudentBan( Convert.ToInt32( ( this._List[ i ] % 1000 ) - 1 ), num, 2 ) ) * 1000 + ( this._List[ i ] % 1000 );
 									}
 								}
 								this._List.Sort();
