@@ -31,9 +31,9 @@ namespace ObraVio
             float fPrintPosY;
             int iCol;
             int iRow;
-            int iShiboKumi;
-            int iKamoku;
-            int iShibo;
+            int iKeito;
+            int iJyunni;
+            int iStudentNo;
 
             //余白をフォントの大きさ測るのに必要なので先取する
             fPrintWidth = e.MarginBounds.Width - 1;
@@ -98,21 +98,21 @@ namespace ObraVio
                             // Each _List entry packs three fields: track number times 1,000,000,
                             // rank times 1,000, and a 1-based student slot. For example, 3012087
                             // gives track 3, rank 12 and slot 87.
-                            iShiboKumi = Convert.ToInt32(_List[_PrintPageNow * 250 + iCol * 50 + iRow] / 1000000);
-                            iKamoku = Convert.ToInt32((_List[_PrintPageNow * 250 + iCol * 50 + iRow] / 1000) % 1000);
-                            iShibo = Convert.ToInt32(_List[_PrintPageNow * 250 + iCol * 50 + iRow] % 1000);
+                            iKeito = Convert.ToInt32(_List[_PrintPageNow * 250 + iCol * 50 + iRow] / 1000000);
+                            iJyunni = Convert.ToInt32((_List[_PrintPageNow * 250 + iCol * 50 + iRow] / 1000) % 1000);
+                            iStudentNo = Convert.ToInt32(_List[_PrintPageNow * 250 + iCol * 50 + iRow] % 1000);
                             // A slot of zero marks a track heading row rather than a student, so
                             // the heading branch below prints the track name instead of a rank.
-                            if (iShibo > 0)
+                            if (iStudentNo > 0)
                             {
                                 //順位
-                                sPrintCaption = iKamoku.ToString().PadLeft(3);
+                                sPrintCaption = iJyunni.ToString().PadLeft(3);
                                 fPrintPosX = fPrintMarginLeft + (fPrintColWidth * (iCol * 6)) + ((fPrintColWidth - e.Graphics.MeasureString(sPrintCaption, MediumFont).Width) / 2);
                                 fPrintPosY = fPrintMarginTop + (fPrintRowHeight * (iRow + 1)) + ((fPrintRowHeight - e.Graphics.MeasureString(sPrintCaption, MediumFont).Height) / 2);
                                 e.Graphics.DrawString(sPrintCaption, MediumFont, Brushes.Black, fPrintPosX, fPrintPosY);
 
                                 //ID・名前
-                                sPrintCaption = Convert.ToString(((iShibo - 1) / 45) * 100 + (iShibo - 1) % 45 + 101) + " " + _Doc.GetStudentName((iShibo - 1) / 45, (iShibo - 1) % 45);
+                                sPrintCaption = Convert.ToString(((iStudentNo - 1) / 45) * 100 + (iStudentNo - 1) % 45 + 101) + " " + _Doc.GetStudentName((iStudentNo - 1) / 45, (iStudentNo - 1) % 45);
                                 fPrintPosX = fPrintMarginLeft + (fPrintColWidth * (iCol * 6 + 1)) + 2;
                                 e.Graphics.DrawString(sPrintCaption, SmallFont, Brushes.Black, fPrintPosX, fPrintPosY);
 
@@ -123,7 +123,7 @@ namespace ObraVio
                                     // track appears among the student's three choices. If none
                                     // matches, sPrintCaption still holds the previous text, which
                                     // is the ID and name.
-                                    if (iShiboKumi == _Doc.GetShinroShiboStudent((iShibo - 1) / 45, (iShibo - 1) % 45, i))
+                                    if (iKeito == _Doc.GetShinroShiboStudent((iStudentNo - 1) / 45, (iStudentNo - 1) % 45, i))
                                     {
                                         sPrintCaption = Convert.ToString(i + 1);
                                     }
@@ -132,13 +132,13 @@ namespace ObraVio
                                 e.Graphics.DrawString(sPrintCaption, MediumFont, Brushes.Black, fPrintPosX, fPrintPosY);
 
                                 //偏差値
-                                if (_TestDoc.GetStudentGHensaKamoku(iShibo - 1) > 0)
+                                if (_TestDoc.GetStudentGHensaKamoku(iStudentNo - 1) > 0)
                                 {
                                     double dblHensa;
                                     // Scales the summed deviation to a per-100 basis using the
                                     // standard-score weight total as the divisor. For example, a
                                     // total of 150 over weights of 300 prints as 50.0.
-                                    dblHensa = _TestDoc.GetStudentGHensa(iShibo - 1) * 100 / _TestDoc.GetStudentGHensaKamoku(iShibo - 1);
+                                    dblHensa = _TestDoc.GetStudentGHensa(iStudentNo - 1) * 100 / _TestDoc.GetStudentGHensaKamoku(iStudentNo - 1);
                                     sPrintCaption = string.Format("{0:0.0}", dblHensa).PadLeft(4);
                                     fPrintPosX = fPrintMarginLeft + (fPrintColWidth * (iCol * 6 + 5)) + ((fPrintColWidth - e.Graphics.MeasureString(sPrintCaption, MediumFont).Width) / 2);
                                     e.Graphics.DrawString(sPrintCaption, MediumFont, Brushes.Black, fPrintPosX, fPrintPosY);
@@ -166,7 +166,7 @@ namespace ObraVio
                             else
                             {
                                 //志望見出し部分で入る
-                                sPrintCaption = _Doc.GetShinroShibo(iShiboKumi - 1);
+                                sPrintCaption = _Doc.GetShinroShibo(iKeito - 1);
                                 fPrintPosX = fPrintMarginLeft + (fPrintColWidth * iCol * 6) + 3;
                                 fPrintPosY = fPrintMarginTop + (fPrintRowHeight * (iRow + 1)) + ((fPrintRowHeight - e.Graphics.MeasureString(sPrintCaption, MediumFont).Height) / 2);
                                 e.Graphics.DrawString(sPrintCaption, MediumFont, Brushes.Black, fPrintPosX, fPrintPosY);

@@ -694,15 +694,15 @@ namespace ObraVio
 								this._List.Sort();
 
 								int c = this._List.Count;
-								long kumi;
+								long keito;
 								// After sorting, the first entry holds the lowest group. A header
 								// entry equal to group × 1000000 is appended for it, with its last
 								// three digits at zero.
-								kumi = this._List[ 0 ] / 1000000;
+								keito = this._List[ 0 ] / 1000000;
 								// Header entries end in 000 and real entries never do, because the
 								// roster number starts at 1. The check "% 1000 > 0" relies on this
 								// to tell them apart.
-								this._List.Add( kumi * 1000000 );
+								this._List.Add( keito * 1000000 );
 
 								// The loop uses c, the count taken before headers were appended,
 								// so it only compares real entries. One header is added each time
@@ -711,8 +711,8 @@ namespace ObraVio
 								{
 									if ( ( this._List[ i - 1 ] / 1000000 ) != ( this._List[ i ] / 1000000 ) )
 									{
-										kumi = this._List[ i ] / 1000000;
-										this._List.Add( kumi * 1000000 );
+										keito = this._List[ i ] / 1000000;
+										this._List.Add( keito * 1000000 );
 									}
 								}
 
@@ -753,13 +753,13 @@ namespace ObraVio
 										// head of the group.
 										if ( this._List[ i ] % 1000 > 0 )
 										{
-											kumi = this._List[ i ] / 1000000;
+											keito = this._List[ i ] / 1000000;
 											int num = Convert.ToInt32( ( ( this._List[ i ] / 1000 ) % 1000 ) );
 											// The roster number minus 1 is passed as the
 											// zero-based student index, and num is the slot
 											// decoded before the entry is overwritten. The group
 											// and the roster number stay in the new value.
-											this._List[ i ] = ( ( kumi * 1000 ) + this._TestDoc.GetKeitoStudentBan( Convert.ToInt32( ( this._List[ i ] % 1000 ) - 1 ), num, 2 ) ) * 1000 + ( this._List[ i ] % 1000 );
+											this._List[ i ] = ( ( keito * 1000 ) + this._TestDoc.GetKeitoStudentBan( Convert.ToInt32( ( this._List[ i ] % 1000 ) - 1 ), num, 2 ) ) * 1000 + ( this._List[ i ] % 1000 );
 										}
 									}
 									// The list is sorted again so that, within each group,
@@ -998,17 +998,17 @@ namespace ObraVio
 
 								// This holds the count of real entries before headers are
 								// appended. The loop below must not read the headers it adds.
-								int a = this._List.Count;
-								long kumi;
-								kumi = this._List[ 0 ] / 1000000;
-								this._List.Add( kumi * 1000000 );
+								int c = this._List.Count;
+								long keito;
+								keito = this._List[ 0 ] / 1000000;
+								this._List.Add( keito * 1000000 );
 
-								for ( int i = 1; i < a; i++ )
+								for ( int i = 1; i < c; i++ )
 								{
 									if ( ( this._List[ i - 1 ] / 1000000 ) != ( this._List[ i ] / 1000000 ) )
 									{
-										kumi = this._List[ i ] / 1000000;
-										this._List.Add( kumi * 1000000 );
+										keito = this._List[ i ] / 1000000;
+										this._List.Add( keito * 1000000 );
 									}
 								}
 
@@ -1022,9 +1022,9 @@ namespace ObraVio
 								{
 									if ( this._List[ i ] % 1000 > 0 )
 									{
-										kumi = this._List[ i ] / 1000000;
+										keito = this._List[ i ] / 1000000;
 										int num = Convert.ToInt32( ( this._List[ i ] / 1000 ) % 1000 );
-										this._List[ i ] = ( ( kumi * 1000 ) + this._TestDoc.GetKeitoStudentBan( Convert.ToInt32( ( this._List[ i ] % 1000 ) - 1 ), num, 2 ) ) * 1000 + ( this._List[ i ] % 1000 );
+										this._List[ i ] = ( ( keito * 1000 ) + this._TestDoc.GetKeitoStudentBan( Convert.ToInt32( ( this._List[ i ] % 1000 ) - 1 ), num, 2 ) ) * 1000 + ( this._List[ i ] % 1000 );
 									}
 								}
 								this._List.Sort();
