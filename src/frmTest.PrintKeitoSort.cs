@@ -446,7 +446,7 @@ namespace ObraVio
             float fPrintPosY;
             int iPrintCol;
             int iPrintPos;
-            int iStudentPosX;
+            int iKumi;
             float fBoxTop;
 
             //余白をフォントの大きさ測るのに必要なので先取する
@@ -459,7 +459,7 @@ namespace ObraVio
             // The slip row height reserves 10 margins' worth of vertical space and divides the
             // rest into 50 rows.
             fPrintRowHeight = (e.MarginBounds.Height - (fPrintMarginTop * 10)) / (6 * 8 + 2);
-            iStudentPosX = cboKumi.SelectedIndex;
+            iKumi = cboKumi.SelectedIndex;
             // The slip strips are a fifth of the page height. The cut marks below sit just above
             // each of the 4 inner boundaries.
             fBoxTop = e.PageBounds.Height / 5F;
@@ -498,7 +498,7 @@ namespace ObraVio
                 fPrintPosY = fPrintPageTopY + ((fPrintRowHeight - e.Graphics.MeasureString(sPrintCaption, LargeFont).Height) / 2);
                 e.Graphics.DrawString(sPrintCaption, LargeFont, Brushes.Black, fPrintPosX, fPrintPosY);
 
-                sPrintCaption = Convert.ToString(_Doc.Gakunen + 1) + "年 " + Convert.ToString(iStudentPosX + 1) + "組 " + Convert.ToString(iPrintPos + 1).PadLeft(2) + "番 " + _Doc.GetStudentName(iStudentPosX, iPrintPos);
+                sPrintCaption = Convert.ToString(_Doc.Gakunen + 1) + "年 " + Convert.ToString(iKumi + 1) + "組 " + Convert.ToString(iPrintPos + 1).PadLeft(2) + "番 " + _Doc.GetStudentName(iKumi, iPrintPos);
                 fPrintPosX = fPrintPageTopX + (fPrintColWidth * _PrintColMax) - e.Graphics.MeasureString(sPrintCaption, LargeFont).Width - 5;
                 fPrintPosY = fPrintPageTopY + (fPrintRowHeight * 1) + ((fPrintRowHeight * 2 - e.Graphics.MeasureString(sPrintCaption, LargeFont).Height) / 2);
                 e.Graphics.DrawString(sPrintCaption, SmallFont, Brushes.Black, fPrintPosX, fPrintPosY);
@@ -535,7 +535,7 @@ namespace ObraVio
                             // the subject, and row l*9+k+1 maps subject group l and subject k. A
                             // subject is printed only when it is checked and someone in the class
                             // took it.
-                            if ((bool)flxHijyu[l * 9 + k + 1, i * 3 + 2] == true && _TestDoc.GetKumiGNin(l, k, i, iStudentPosX) > 0)
+                            if ((bool)flxHijyu[l * 9 + k + 1, i * 3 + 2] == true && _TestDoc.GetKumiGNin(l, k, i, iKumi) > 0)
                             {
                                 //科目名
                                 if (cboTest.SelectedIndex < 15 || 29 < cboTest.SelectedIndex)
@@ -560,27 +560,27 @@ namespace ObraVio
                                 //科目単位
                                 if (i > 0)
                                 {
-                                    sPrintCaption = Convert.ToString(_Doc.GetKamokuTanni(l, k, iStudentPosX, i));
+                                    sPrintCaption = Convert.ToString(_Doc.GetKamokuTanni(l, k, iKumi, i));
                                 }
                                 else if ((bool)flxHijyu[l * 9 + k + 1, (i + 1) * 3 + 2] == true)
                                 {
-                                    sPrintCaption = Convert.ToString(_Doc.GetKamokuTanni(l, k, iStudentPosX, i));
+                                    sPrintCaption = Convert.ToString(_Doc.GetKamokuTanni(l, k, iKumi, i));
                                 }
                                 else
                                 {
-                                    sPrintCaption = Convert.ToString(_Doc.GetKamokuTanni(l, k, iStudentPosX));
+                                    sPrintCaption = Convert.ToString(_Doc.GetKamokuTanni(l, k, iKumi));
                                 }
                                 fPrintPosX = fPrintPageTopX + (fPrintColWidth * ((iPrintCol % (_PrintColMax - 1)) + 1)) + ((fPrintColWidth - e.Graphics.MeasureString(sPrintCaption, MediumFont).Width) / 2);
                                 fPrintPosY = fPrintPageTopY + (fPrintRowHeight * ((iPrintCol / (_PrintColMax - 1) * 3) + 4)) + ((fPrintRowHeight - e.Graphics.MeasureString(sPrintCaption, MediumFont).Height) / 2);
                                 e.Graphics.DrawString(sPrintCaption, MediumFont, Brushes.Black, fPrintPosX, fPrintPosY);
 
                                 //科目素点
-                                if (_Doc.GetStudentName(iStudentPosX, iPrintPos) != "" && _TestDoc.GetKumiRNin(l, k, i, iStudentPosX) > 0)
+                                if (_Doc.GetStudentName(iKumi, iPrintPos) != "" && _TestDoc.GetKumiRNin(l, k, i, iKumi) > 0)
                                 {
                                     // Score status codes: 1 prints the score and 2 to 5 print an
                                     // absence or status mark. Code 0 prints blank, and any other
                                     // code prints a dash.
-                                    switch (_Doc.GetKamokuSotenKiso(l, k, i, cboTest.SelectedIndex, iStudentPosX, iPrintPos))
+                                    switch (_Doc.GetKamokuSotenKiso(l, k, i, cboTest.SelectedIndex, iKumi, iPrintPos))
                                     {
                                         case 0:
                                             sPrintCaption = "";
@@ -588,7 +588,7 @@ namespace ObraVio
                                         case 1:
                                             // The score getter takes a flat student index of
                                             // class*45 + seat.
-                                            sPrintCaption = _Doc.GetKamokuSoten(l, k, i, cboTest.SelectedIndex, iStudentPosX * 45 + iPrintPos).ToString().PadLeft(4);
+                                            sPrintCaption = _Doc.GetKamokuSoten(l, k, i, cboTest.SelectedIndex, iKumi * 45 + iPrintPos).ToString().PadLeft(4);
                                             break;
                                         case 2:
                                             sPrintCaption = "  欠";
@@ -693,7 +693,7 @@ namespace ObraVio
         //*******************************************************
         private void OnSortSoten()
         {
-            int iHensaPoint;
+            int iSotenPoint;
             int iCode;
             int iKyoka;
             int iKamoku;
@@ -706,7 +706,7 @@ namespace ObraVio
             int iMinValue;
             int iStudentNin;
 
-            iHensaPoint = Convert.ToInt32(nudSoten.Value);
+            iSotenPoint = Convert.ToInt32(nudSoten.Value);
             iStudentNin = 0;
 
             flxSort.Rows.Count = 1;
@@ -740,7 +740,7 @@ namespace ObraVio
                         {
                             for (int j = 0; j < 45; j++)
                             {
-                                if (_Doc.GetKamokuSotenKiso(iKyoka, iKamoku, iAbc, cboTest.SelectedIndex, i, j) == 1 && _Doc.GetKamokuSoten(iKyoka, iKamoku, iAbc, cboTest.SelectedIndex, i * 45 + j) >= iHensaPoint)
+                                if (_Doc.GetKamokuSotenKiso(iKyoka, iKamoku, iAbc, cboTest.SelectedIndex, i, j) == 1 && _Doc.GetKamokuSoten(iKyoka, iKamoku, iAbc, cboTest.SelectedIndex, i * 45 + j) >= iSotenPoint)
                                 {
                                     Hairetu[iStudentNin] = i * 45 + j;
                                     TempHairetu[Hairetu[iStudentNin]] = _Doc.GetKamokuSoten(iKyoka, iKamoku, iAbc, cboTest.SelectedIndex, i * 45 + j);
@@ -756,7 +756,7 @@ namespace ObraVio
                             // The total average is kept as an integer scaled by 100, so the
                             // threshold is scaled the same way. For example, 780 points over 10
                             // subjects gives 7800 and passes a threshold of 75 (7500).
-                            if (_TestDoc.GetStudentGTenKamoku(i * 45 + j) > 0 && (_TestDoc.GetStudentGTen(i * 45 + j) * 10000 / _TestDoc.GetStudentGTenKamoku(i * 45 + j) >= iHensaPoint * 100))
+                            if (_TestDoc.GetStudentGTenKamoku(i * 45 + j) > 0 && (_TestDoc.GetStudentGTen(i * 45 + j) * 10000 / _TestDoc.GetStudentGTenKamoku(i * 45 + j) >= iSotenPoint * 100))
                             {
                                 Hairetu[iStudentNin] = i * 45 + j;
                                 TempHairetu[Hairetu[iStudentNin]] = _TestDoc.GetStudentGTen(i * 45 + j) * 10000 / _TestDoc.GetStudentGTenKamoku(i * 45 + j);
