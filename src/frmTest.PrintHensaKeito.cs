@@ -30,7 +30,7 @@ namespace ObraVio
             float cellheight = height / 58;
             // The approval boxes are sized from the page width rather than from cellwidth, so they
             // stay the same size whatever the subject count.
-            float titleheight = width / 40;
+            float stampwidth = width / 40;
             int kumi = cboKumi.SelectedIndex;
 
             // rlevel widens the middle approval box: it holds one stamp column when radPrintKyoto1
@@ -64,19 +64,19 @@ namespace ObraVio
             e.Graphics.DrawString(str, tfont, Brushes.Black, x, y);
             //校長
             str = "校長";
-            x = originX + (titleheight - e.Graphics.MeasureString(str, sfont).Width) / 2;
+            x = originX + (stampwidth - e.Graphics.MeasureString(str, sfont).Width) / 2;
             y = originY + (cellheight * 2 - e.Graphics.MeasureString(str, sfont).Height) / 2;
             e.Graphics.DrawString(str, sfont, Brushes.Black, x, y);
             //教頭
             str = "教頭";
-            x = originX + titleheight * 2 + (titleheight - e.Graphics.MeasureString(str, sfont).Width) / 2;
+            x = originX + stampwidth * 2 + (stampwidth - e.Graphics.MeasureString(str, sfont).Width) / 2;
             y = originY + (cellheight * 2 - e.Graphics.MeasureString(str, sfont).Height) / 2;
             e.Graphics.DrawString(str, sfont, Brushes.Black, x, y);
             //教務
             str = "教務";
             // The heading for the first of the rlevel stamp columns starts at column 3 of the
             // approval strip.
-            x = originX + titleheight * (3 + rlevel) + (titleheight - e.Graphics.MeasureString(str, sfont).Width) / 2;
+            x = originX + stampwidth * (3 + rlevel) + (stampwidth - e.Graphics.MeasureString(str, sfont).Width) / 2;
             y = originY + (cellheight - e.Graphics.MeasureString(str, sfont).Height) / 2;
             e.Graphics.DrawString(str, sfont, Brushes.Black, x, y);
             //主任
@@ -88,7 +88,7 @@ namespace ObraVio
             if (gmode > 0)
             {
                 //学年主任
-                x = originX + titleheight * (5 + rlevel) + (titleheight - e.Graphics.MeasureString(str, sfont).Width) / 2;
+                x = originX + stampwidth * (5 + rlevel) + (stampwidth - e.Graphics.MeasureString(str, sfont).Width) / 2;
                 y = originY + cellheight + (cellheight - e.Graphics.MeasureString(str, sfont).Height) / 2;
                 e.Graphics.DrawString(str, sfont, Brushes.Black, x, y);
                 str = "学年";
@@ -97,7 +97,7 @@ namespace ObraVio
             }
             //担任
             str = "担任";
-            x = originX + width - titleheight * 7 + (titleheight - e.Graphics.MeasureString(str, sfont).Width) / 2;
+            x = originX + width - stampwidth * 7 + (stampwidth - e.Graphics.MeasureString(str, sfont).Width) / 2;
             y = originY + (cellheight - e.Graphics.MeasureString(str, sfont).Height) / 2;
             e.Graphics.DrawString(str, sfont, Brushes.Black, x, y);
             str = "氏名";
@@ -105,7 +105,7 @@ namespace ObraVio
             e.Graphics.DrawString(str, sfont, Brushes.Black, x, y);
             //印
             str = "印";
-            x = originX + width - titleheight + (titleheight - e.Graphics.MeasureString(str, sfont).Width) / 2;
+            x = originX + width - stampwidth + (stampwidth - e.Graphics.MeasureString(str, sfont).Width) / 2;
             y = originY + (cellheight * 2 - e.Graphics.MeasureString(str, sfont).Height) / 2;
             e.Graphics.DrawString(str, sfont, Brushes.Black, x, y);
             //クラス
@@ -510,15 +510,15 @@ namespace ObraVio
             Pen p = new Pen(Color.Black);
             // The left approval box spans 5 + rlevel + gmode * 2 heading widths; the right box is
             // 7 wide (a 6-wide name area plus the stamp).
-            e.Graphics.DrawRectangle(p, originX, originY, titleheight * (5 + rlevel + (gmode * 2)), cellheight * 2);
-            e.Graphics.DrawRectangle(p, originX + (cellwidth * _PrintColMax) - (titleheight * 7), originY, titleheight * 7, cellheight * 2);
+            e.Graphics.DrawRectangle(p, originX, originY, stampwidth * (5 + rlevel + (gmode * 2)), cellheight * 2);
+            e.Graphics.DrawRectangle(p, originX + (cellwidth * _PrintColMax) - (stampwidth * 7), originY, stampwidth * 7, cellheight * 2);
             e.Graphics.DrawRectangle(p, originX, originY + (cellheight * 3), cellwidth * _PrintColMax, cellheight * 54);
             for (int nhosen = 0; nhosen < 4 + rlevel + (gmode * 2); nhosen++)
             {
-                e.Graphics.DrawLine(p, originX + (titleheight * (nhosen + 1)), originY, originX + (titleheight * (nhosen + 1)), originY + (cellheight * 2));
+                e.Graphics.DrawLine(p, originX + (stampwidth * (nhosen + 1)), originY, originX + (stampwidth * (nhosen + 1)), originY + (cellheight * 2));
             }
 
-            e.Graphics.DrawLine(p, originX + (cellwidth * _PrintColMax) - (titleheight * 6), originY, originX + (cellwidth * _PrintColMax) - (titleheight * 6), originY + (cellheight * 2));
+            e.Graphics.DrawLine(p, originX + (cellwidth * _PrintColMax) - (stampwidth * 6), originY, originX + (cellwidth * _PrintColMax) - (stampwidth * 6), originY + (cellheight * 2));
 
             // Draws a vertical line for each column from 3 up to _PrintColMax - 6. The total and
             // average columns get their own lines below.
@@ -563,7 +563,7 @@ namespace ObraVio
             // rows.
             float cellheight = (e.MarginBounds.Height - (originY * 6f)) / 45f;
             float pageheight = e.PageBounds.Height / 3f;
-            float titleheight = e.MarginBounds.Width / 27f;
+            float shibowidth = e.MarginBounds.Width / 27f;
             float x;
             float y;
             int kumi = cboKumi.SelectedIndex;
@@ -590,7 +590,7 @@ namespace ObraVio
                 int pagenow = _PrintPageNow + (npage * 15);
 
                 OnPrintKohyo(e, originX, pageheight * npage + originY, cellwidth, cellheight, kumi, pagenow, tfont, sfont, kfont, mfont);
-                OnPrintKeito(e, originX, originY + (cellheight * 11), cellheight, pageheight, titleheight, kumi, npage, pagenow, sfont);
+                OnPrintKeito(e, originX, originY + (cellheight * 11), cellheight, pageheight, shibowidth, kumi, npage, pagenow, sfont);
                 str = "＊偏差値平均で志望系統内順位を算出しています。";
                 x = originX + (cellwidth * _PrintColMax) - e.Graphics.MeasureString(str, mfont).Width;
                 y = (pageheight * npage) + (originY + (cellheight * 14) + (cellheight - e.Graphics.MeasureString(str, mfont).Height));
@@ -614,7 +614,7 @@ namespace ObraVio
             float cellwidth = e.MarginBounds.Width / (float)_PrintColMax;
             float cellheight = (e.MarginBounds.Height - (originY * 4f)) / 56f;
             float pageheight = e.PageBounds.Height / 2f;
-            float titleheight = e.MarginBounds.Width / 27f;
+            float shibowidth = e.MarginBounds.Width / 27f;
             float x;
             float y;
 
@@ -692,7 +692,7 @@ namespace ObraVio
                 {
 
                     OnPrintKohyo(e, originX, pageheight * npage + originY, cellwidth, cellheight, kumi, pagenow, tfont, sfont, kfont, mfont);
-                    OnPrintKeito(e, originX, originY + (cellheight * 11), cellheight, pageheight, titleheight, kumi, npage, pagenow, sfont);
+                    OnPrintKeito(e, originX, originY + (cellheight * 11), cellheight, pageheight, shibowidth, kumi, npage, pagenow, sfont);
                     OnPrintGraph(e, originX, originY + (cellheight * 15), cellwidth, cellheight, pageheight, kumi, str, ntest, npoc, twidth, theight, npage, pagenow, sfont, mfont);
                     str = "＊偏差値平均で志望系統内順位を算出しています。";
                     x = originX + (cellwidth * _PrintColMax) - e.Graphics.MeasureString(str, mfont).Width;
