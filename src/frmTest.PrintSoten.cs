@@ -181,7 +181,7 @@ namespace ObraVio
             wKozaNin = new int[3];
             wKozaTen = new int[3];
 
-            double wKTani = 0;
+            double wKozaHeikin = 0;
             // wColCounter moves on only for subjects that are printed. This keeps the printed
             // columns packed with no gaps for skipped subjects.
             for (wKyokaCounter = 0; wKyokaCounter < _Doc._MaxKyoka; wKyokaCounter++)
@@ -291,8 +291,8 @@ namespace ObraVio
                                         wTen = _TestDoc.GetKozaGTen(wKyokaCounter, wKamokuCounter, wAbc, wKozaId, wCounter);
                                         wKozaNin[wCounter] += wNin;
                                         wKozaTen[wCounter] += wTen;
-                                        wKTani = wTen / (double)wNin;
-                                        wString = string.Format("{0:0.0}", wKTani).PadLeft(5);
+                                        wKozaHeikin = wTen / (double)wNin;
+                                        wString = string.Format("{0:0.0}", wKozaHeikin).PadLeft(5);
                                         wPointX = wPageX + wColWidth * (wColCounter + 3) + (wColWidth - e.Graphics.MeasureString(wString, wFont1).Width) / 2;
                                         wPointY = wPageY + wRowHeight * (58 + wCounter - 4) + (wRowHeight - e.Graphics.MeasureString(wString, wFont1).Height) / 2;
                                         e.Graphics.DrawString(wString, wFont1, System.Drawing.Brushes.Black, wPointX, wPointY);
@@ -307,8 +307,8 @@ namespace ObraVio
                                         wTen = _TestDoc.GetKozaGTen(wKyokaCounter, wKamokuCounter, wAbc, wKozaId, wCounter);
                                         wKozaNin[wCounter] += wNin;
                                         wKozaTen[wCounter] += wTen;
-                                        wKTani = wTen / (double)wNin;
-                                        wString = string.Format("{0:0.0}", wKTani).PadLeft(5);
+                                        wKozaHeikin = wTen / (double)wNin;
+                                        wString = string.Format("{0:0.0}", wKozaHeikin).PadLeft(5);
                                         wPointX = wPageX + wColWidth * (wColCounter + 3) + (wColWidth - e.Graphics.MeasureString(wString, wFont1).Width) / 2;
                                         wPointY = wPageY + wRowHeight * (58 + wCounter - 4) + (wRowHeight - e.Graphics.MeasureString(wString, wFont1).Height) / 2;
                                         e.Graphics.DrawString(wString, wFont1, System.Drawing.Brushes.Black, wPointX, wPointY);
@@ -319,10 +319,10 @@ namespace ObraVio
                                 wTen = _TestDoc.GetKozaGTen(wKyokaCounter, wKamokuCounter, wAbc, wKozaId);
                                 wKozaNin[2] += wNin;
                                 wKozaTen[2] += wTen;
-                                // wKTani ends as the all-student course average for this subject.
+                                // wKozaHeikin ends as the all-student course average for this subject.
                                 // The student rows below compare scores against this value.
-                                wKTani = wTen / (double)wNin;
-                                wString = string.Format("{0:0.0}", wKTani).PadLeft(5);
+                                wKozaHeikin = wTen / (double)wNin;
+                                wString = string.Format("{0:0.0}", wKozaHeikin).PadLeft(5);
                                 wPointX = wPageX + wColWidth * (wColCounter + 3) + (wColWidth - e.Graphics.MeasureString(wString, wFont1).Width) / 2;
                                 wPointY = wPageY + wRowHeight * 56 + (wRowHeight - e.Graphics.MeasureString(wString, wFont1).Height) / 2;
                                 e.Graphics.DrawString(wString, wFont1, System.Drawing.Brushes.Black, wPointX, wPointY);
@@ -333,11 +333,11 @@ namespace ObraVio
                                 {
                                     if (_Doc.GetStudentName(wKumiNom, wStudentCounter).Length > 0)
                                     {
-                                        int wTen0 = _Doc.GetKamokuSotenKiso(wKyokaCounter, wKamokuCounter, wAbc, cboTest.SelectedIndex, wKumiNom, wStudentCounter);
+                                        int wSotenKiso = _Doc.GetKamokuSotenKiso(wKyokaCounter, wKamokuCounter, wAbc, cboTest.SelectedIndex, wKumiNom, wStudentCounter);
                                         // Status codes: 0 is blank, 1 is a score, 2 is absent with
                                         // an expected score, 3 is 休, 4 is 退, and any other code is
                                         // a dash.
-                                        switch (wTen0)
+                                        switch (wSotenKiso)
                                         {
                                             case 0:
                                                 wString = "";
@@ -347,7 +347,7 @@ namespace ObraVio
                                                 // A score is marked * when it is below half the
                                                 // course average. Example: with an average of 62.0,
                                                 // a score of 30 (60 < 62) is marked but 31 is not.
-                                                if (wTen * 2 < wKTani)
+                                                if (wTen * 2 < wKozaHeikin)
                                                 {
                                                     wString = "*" + wTen.ToString().PadLeft(4);
                                                 }
