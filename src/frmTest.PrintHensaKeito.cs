@@ -33,21 +33,21 @@ namespace ObraVio
             float stampwidth = width / 40;
             int kumi = cboKumi.SelectedIndex;
 
-            // rlevel widens the middle approval box: it holds one stamp column when radPrintKyoto1
+            // printKyoto widens the middle approval box: it holds one stamp column when radPrintKyoto1
             // is checked and two otherwise. It shifts the x positions of the later boxes and sets
             // the border widths at the end.
-            int rlevel = 2;
+            int printKyoto = 2;
             if (radPrintKyoto1.Checked)
             {
-                rlevel = 1;
+                printKyoto = 1;
             }
 
-            // gmode 0 leaves out the two-column grade-head box; the border widths at the end add
-            // gmode * 2 columns to match.
-            int gmode = 1;
+            // printGakushu 0 leaves out the two-column grade-head box; the border widths at the end add
+            // printGakushu * 2 columns to match.
+            int printGakushu = 1;
             if (radPrintGakushu0.Checked)
             {
-                gmode = 0;
+                printGakushu = 0;
             }
 
             // Each font is capped by both the row height and the column width, so text fits
@@ -74,9 +74,9 @@ namespace ObraVio
             e.Graphics.DrawString(str, sfont, Brushes.Black, x, y);
             //教務
             str = "教務";
-            // The heading for the first of the rlevel stamp columns starts at column 3 of the
+            // The heading for the first of the printKyoto stamp columns starts at column 3 of the
             // approval strip.
-            x = originX + stampwidth * (3 + rlevel) + (stampwidth - e.Graphics.MeasureString(str, sfont).Width) / 2;
+            x = originX + stampwidth * (3 + printKyoto) + (stampwidth - e.Graphics.MeasureString(str, sfont).Width) / 2;
             y = originY + (cellheight - e.Graphics.MeasureString(str, sfont).Height) / 2;
             e.Graphics.DrawString(str, sfont, Brushes.Black, x, y);
             //主任
@@ -85,10 +85,10 @@ namespace ObraVio
             e.Graphics.DrawString(str, sfont, Brushes.Black, x, y);
             // The grade-head heading is split over two rows. Its x is measured with the previous
             // string, and the two strings are the same width.
-            if (gmode > 0)
+            if (printGakushu > 0)
             {
                 //学年主任
-                x = originX + stampwidth * (5 + rlevel) + (stampwidth - e.Graphics.MeasureString(str, sfont).Width) / 2;
+                x = originX + stampwidth * (5 + printKyoto) + (stampwidth - e.Graphics.MeasureString(str, sfont).Width) / 2;
                 y = originY + cellheight + (cellheight - e.Graphics.MeasureString(str, sfont).Height) / 2;
                 e.Graphics.DrawString(str, sfont, Brushes.Black, x, y);
                 str = "学年";
@@ -267,22 +267,22 @@ namespace ObraVio
                                             y = originY + cellheight * (58 + gtype - 7) + (cellheight - e.Graphics.MeasureString(str, sfont).Height) / 2;
                                             e.Graphics.DrawString(str, sfont, Brushes.Black, x, y);
                                         }
-                                        int khencd;
+                                        int kozaIdG;
                                         // In course mode the comparison group is the student's
                                         // course id; otherwise it is the class's track id. The
                                         // same choice is made again below for the all-student row.
                                         if (cboKoza.SelectedIndex == 0)
                                         {
-                                            khencd = _Doc.GetKamokuKozaId(nkyoka, nkamoku, kumi, nabc);
+                                            kozaIdG = _Doc.GetKamokuKozaId(nkyoka, nkamoku, kumi, nabc);
                                         }
                                         else
                                         {
-                                            khencd = _Doc.GetRuikeiId(kumi);
+                                            kozaIdG = _Doc.GetRuikeiId(kumi);
                                         }
-                                        int kninG = _TestDoc.GetKozaGNin(nkyoka, nkamoku, nabc, khencd, gtype);
+                                        int kninG = _TestDoc.GetKozaGNin(nkyoka, nkamoku, nabc, kozaIdG, gtype);
                                         if (kninG > 0)
                                         {
-                                            double khenG = _TestDoc.GetKozaGHensa(nkyoka, nkamoku, nabc, khencd, gtype);
+                                            double khenG = _TestDoc.GetKozaGHensa(nkyoka, nkamoku, nabc, kozaIdG, gtype);
                                             knin[gtype] = knin[gtype] + kninG;
                                             khensa[gtype] = khensa[gtype] + khenG;
                                             double khennow = khenG / kninG;
@@ -347,19 +347,19 @@ namespace ObraVio
                                                     break;
                                                 case 1:
                                                     {
-                                                        double stqdh = _TestDoc.GetStudentHensa(nkyoka, nkamoku, nabc, (kumi * 45) + nst);
+                                                        double sthensa = _TestDoc.GetStudentHensa(nkyoka, nkamoku, nabc, (kumi * 45) + nst);
                                                         // Marks a score with "*" when it is less than half
                                                         // the group average. Example: with a group average
                                                         // of 50.0, a score of 24.5 prints "*24.5". The
                                                         // padding is one narrower, so the width still comes
                                                         // to 5.
-                                                        if ((stqdh * 2) < hensaKoza)
+                                                        if ((sthensa * 2) < hensaKoza)
                                                         {
-                                                            str = "*" + string.Format("{0:0.0}", stqdh).PadLeft(4);
+                                                            str = "*" + string.Format("{0:0.0}", sthensa).PadLeft(4);
                                                         }
                                                         else
                                                         {
-                                                            str = string.Format("{0:0.0}", stqdh).PadLeft(5);
+                                                            str = string.Format("{0:0.0}", sthensa).PadLeft(5);
                                                         }
 
                                                         break;
@@ -508,12 +508,12 @@ namespace ObraVio
             originX -= 1f;
             originY -= 2f;
             Pen p = new Pen(Color.Black);
-            // The left approval box spans 5 + rlevel + gmode * 2 heading widths; the right box is
+            // The left approval box spans 5 + printKyoto + printGakushu * 2 heading widths; the right box is
             // 7 wide (a 6-wide name area plus the stamp).
-            e.Graphics.DrawRectangle(p, originX, originY, stampwidth * (5 + rlevel + (gmode * 2)), cellheight * 2);
+            e.Graphics.DrawRectangle(p, originX, originY, stampwidth * (5 + printKyoto + (printGakushu * 2)), cellheight * 2);
             e.Graphics.DrawRectangle(p, originX + (cellwidth * _PrintColMax) - (stampwidth * 7), originY, stampwidth * 7, cellheight * 2);
             e.Graphics.DrawRectangle(p, originX, originY + (cellheight * 3), cellwidth * _PrintColMax, cellheight * 54);
-            for (int nhosen = 0; nhosen < 4 + rlevel + (gmode * 2); nhosen++)
+            for (int nhosen = 0; nhosen < 4 + printKyoto + (printGakushu * 2); nhosen++)
             {
                 e.Graphics.DrawLine(p, originX + (stampwidth * (nhosen + 1)), originY, originX + (stampwidth * (nhosen + 1)), originY + (cellheight * 2));
             }

@@ -39,8 +39,8 @@ namespace ObraVio
                 {
                     // 0 means no choice entered, which prints "未定". Any other value is a 1-based
                     // index into the choice list, hence the minus one when fetching its name.
-                    int myDenseiMubi = _Doc.GetShinroShiboStudent(myKumi, myBan, k);
-                    if (myDenseiMubi == 0)
+                    int myShibo = _Doc.GetShinroShiboStudent(myKumi, myBan, k);
+                    if (myShibo == 0)
                     {
                         s = "未定";
                         x = printMarginX + shiboWidth * 2 + 3;
@@ -48,7 +48,7 @@ namespace ObraVio
                     }
                     else
                     {
-                        s = _Doc.GetShinroShibo(myDenseiMubi - 1);
+                        s = _Doc.GetShinroShibo(myShibo - 1);
                         x = printMarginX + shiboWidth * 2 + 3;
                         e.Graphics.DrawString(s, fNom, Brushes.Black, x, y);
                         // Ranks are filled only from column k onward. A second choice has no "第１内"
@@ -59,7 +59,7 @@ namespace ObraVio
                             // Students are addressed as class times 45 plus seat number, so each
                             // class spans 45 slots. The rank counts the student within choice k,
                             // measured against column k2's group size.
-                            s = _TestDoc.GetKeitoStudentBan(myKumi * 45 + myBan, k, k2).ToString() + "/" + _TestDoc.GetKeitoStudentNin(myDenseiMubi, k2).ToString();
+                            s = _TestDoc.GetKeitoStudentBan(myKumi * 45 + myBan, k, k2).ToString() + "/" + _TestDoc.GetKeitoStudentNin(myShibo, k2).ToString();
                             x = printMarginX + shiboWidth * (k2 * 2 + 5) + (shiboWidth * 2 - e.Graphics.MeasureString(s, fNom).Width) / 2;
                             e.Graphics.DrawString(s, fNom, Brushes.Black, x, y);
                         }
