@@ -237,10 +237,10 @@ namespace ObraVio
             // The first four characters of cboKamoku.Text must be digits. They split as
             // category*100 + subject*10 + group. For example, 1023 gives category 10, subject 2
             // and group 3. The name starts at character 5.
-            int tmp0 = Convert.ToInt32(cboKamoku.Text.Remove(4));
-            int tmpBunrui = tmp0 / 100;
-            int tmpKamoku = tmp0 / 10 % 10;
-            int tmpAbc = tmp0 % 10;
+            int tmpCode = Convert.ToInt32(cboKamoku.Text.Remove(4));
+            int tmpBunrui = tmpCode / 100;
+            int tmpKamoku = tmpCode / 10 % 10;
+            int tmpAbc = tmpCode % 10;
             // Student key = class*45 + seat. 405 covers 9 classes of 45. tmpSoten is indexed by
             // this key, not by sort position.
             int[] tmpIndex = new int[405];
@@ -260,26 +260,26 @@ namespace ObraVio
                 flxSort[0, 4] = "平均";
             }
 
-            for (int tmp2 = 0; tmp2 < _Doc._MaxKumi; tmp2++)
+            for (int tmpKumi = 0; tmpKumi < _Doc._MaxKumi; tmpKumi++)
             {
-                if (chkKumi[tmp2].Checked)
+                if (chkKumi[tmpKumi].Checked)
                 {
                     if (tmpBunrui < 99)
                     {
                         // A class is used only when both of its counts for this subject are above
                         // zero.
-                        if (_TestDoc.GetKumiGNin(tmpBunrui, tmpKamoku, tmpAbc, tmp2) > 0 &&
-                            _TestDoc.GetKumiRNin(tmpBunrui, tmpKamoku, tmpAbc, tmp2) > 0)
+                        if (_TestDoc.GetKumiGNin(tmpBunrui, tmpKamoku, tmpAbc, tmpKumi) > 0 &&
+                            _TestDoc.GetKumiRNin(tmpBunrui, tmpKamoku, tmpAbc, tmpKumi) > 0)
                         {
                             for (tmp3 = 0; tmp3 < 45; tmp3++)
                             {
                                 // Only seats whose flag equals 1 are ranked.
-                                if (_Doc.GetKamokuSotenKiso(tmpBunrui, tmpKamoku, tmpAbc, cboTest.SelectedIndex, tmp2, tmp3) ==
+                                if (_Doc.GetKamokuSotenKiso(tmpBunrui, tmpKamoku, tmpAbc, cboTest.SelectedIndex, tmpKumi, tmp3) ==
                                     1)
                                 {
-                                    tmpIndex[tmpCount] = tmp2 * 45 + tmp3;
+                                    tmpIndex[tmpCount] = tmpKumi * 45 + tmp3;
                                     tmpSoten[tmpIndex[tmpCount]] = _Doc.GetKamokuSoten(tmpBunrui, tmpKamoku, tmpAbc,
-                                        cboTest.SelectedIndex, tmp2 * 45 + tmp3);
+                                        cboTest.SelectedIndex, tmpKumi * 45 + tmp3);
                                     tmpCount++;
                                 }
                             }
@@ -289,14 +289,14 @@ namespace ObraVio
                     {
                         for (tmp3 = 0; tmp3 < 45; tmp3++)
                         {
-                            if (_TestDoc.GetStudentGTenKamoku(tmp2 * 45 + tmp3) > 0)
+                            if (_TestDoc.GetStudentGTenKamoku(tmpKumi * 45 + tmp3) > 0)
                             {
-                                tmpIndex[tmpCount] = tmp2 * 45 + tmp3;
+                                tmpIndex[tmpCount] = tmpKumi * 45 + tmp3;
                                 // The sort key is scaled by 10000 before the integer division so
                                 // that close averages still order apart. For example, 455*10000/6
                                 // = 758333. The guard above keeps the divisor non-zero.
-                                tmpSoten[tmpIndex[tmpCount]] = _TestDoc.GetStudentGTen(tmp2 * 45 + tmp3) * 10000 /
-                                                               _TestDoc.GetStudentGTenKamoku(tmp2 * 45 + tmp3);
+                                tmpSoten[tmpIndex[tmpCount]] = _TestDoc.GetStudentGTen(tmpKumi * 45 + tmp3) * 10000 /
+                                                               _TestDoc.GetStudentGTenKamoku(tmpKumi * 45 + tmp3);
                                 tmpCount++;
                             }
                         }
@@ -306,8 +306,8 @@ namespace ObraVio
 
             // Convert.ToInt32 rounds half to even. For example, 7 students at 50% gives 3.5, which
             // becomes 4 rows, while 5 at 50% gives 2.5, which becomes 2.
-            int tmp6 = Convert.ToInt32(tmpCount * Convert.ToDouble(nudNinSoten.Value) / 100.0d);
-            flxSort.Rows.Count = tmp6 + 1;
+            int tmpNin = Convert.ToInt32(tmpCount * Convert.ToDouble(nudNinSoten.Value) / 100.0d);
+            flxSort.Rows.Count = tmpNin + 1;
             // An exchange sort ordered by descending score. Equal scores keep the lower student
             // key first, so the order is deterministic.
             for (tmp3 = 0; tmp3 < tmpCount - 1; tmp3++)
@@ -324,7 +324,7 @@ namespace ObraVio
                 }
             }
 
-            for (tmp3 = 0; tmp3 < tmp6; tmp3++)
+            for (tmp3 = 0; tmp3 < tmpNin; tmp3++)
             {
                 // A tie copies the previous row's rank and a new score takes position+1. For
                 // example, 90, 90, 80 gives ranks 1, 1, 3.
@@ -408,10 +408,10 @@ namespace ObraVio
         private void OnSortNinHensa()
         {
             flxSort.Rows.Count = 1;
-            int tmp0 = Convert.ToInt32(cboKamoku.Text.Remove(4));
-            int tmpBunrui = tmp0 / 100;
-            int tmpKamoku = tmp0 / 10 % 10;
-            int tmpAbc = tmp0 % 10;
+            int tmpCode = Convert.ToInt32(cboKamoku.Text.Remove(4));
+            int tmpBunrui = tmpCode / 100;
+            int tmpKamoku = tmpCode / 10 % 10;
+            int tmpAbc = tmpCode % 10;
             int[] tmpIndex = new int[405];
             // Standard scores are fractional, so the keys are double. Ties are detected by exact
             // equality.
@@ -421,23 +421,23 @@ namespace ObraVio
 
             flxSort[0, 2] = cboKamoku.Text.Remove(0, 5);
             flxSort[0, 4] = "偏差値";
-            for (int tmp2 = 0; tmp2 < _Doc._MaxKumi; tmp2++)
+            for (int tmpKumi = 0; tmpKumi < _Doc._MaxKumi; tmpKumi++)
             {
-                if (chkKumi[tmp2].Checked)
+                if (chkKumi[tmpKumi].Checked)
                 {
                     if (tmpBunrui < 99)
                     {
-                        if (_TestDoc.GetKumiGNin(tmpBunrui, tmpKamoku, tmpAbc, tmp2) > 0 &&
-                            _TestDoc.GetKumiRNin(tmpBunrui, tmpKamoku, tmpAbc, tmp2) > 0)
+                        if (_TestDoc.GetKumiGNin(tmpBunrui, tmpKamoku, tmpAbc, tmpKumi) > 0 &&
+                            _TestDoc.GetKumiRNin(tmpBunrui, tmpKamoku, tmpAbc, tmpKumi) > 0)
                         {
                             for (tmp3 = 0; tmp3 < 45; tmp3++)
                             {
-                                if (_Doc.GetKamokuSotenKiso(tmpBunrui, tmpKamoku, tmpAbc, cboTest.SelectedIndex, tmp2, tmp3) ==
+                                if (_Doc.GetKamokuSotenKiso(tmpBunrui, tmpKamoku, tmpAbc, cboTest.SelectedIndex, tmpKumi, tmp3) ==
                                     1)
                                 {
-                                    tmpIndex[tmpCount] = tmp2 * 45 + tmp3;
+                                    tmpIndex[tmpCount] = tmpKumi * 45 + tmp3;
                                     tmpSoten[tmpIndex[tmpCount]] = _TestDoc.GetStudentHensa(tmpBunrui, tmpKamoku, tmpAbc,
-                                        tmp2 * 45 + tmp3);
+                                        tmpKumi * 45 + tmp3);
                                     tmpCount++;
                                 }
                             }
@@ -447,14 +447,14 @@ namespace ObraVio
                     {
                         for (tmp3 = 0; tmp3 < 45; tmp3++)
                         {
-                            if (_TestDoc.GetStudentGHensaKamoku(tmp2 * 45 + tmp3) > 0)
+                            if (_TestDoc.GetStudentGHensaKamoku(tmpKumi * 45 + tmp3) > 0)
                             {
-                                double tmp4 = _TestDoc.GetStudentGHensa(tmp2 * 45 + tmp3);
-                                tmpIndex[tmpCount] = tmp2 * 45 + tmp3;
+                                double tmp4 = _TestDoc.GetStudentGHensa(tmpKumi * 45 + tmp3);
+                                tmpIndex[tmpCount] = tmpKumi * 45 + tmp3;
                                 // For the overall category, the key is the overall standard score
                                 // times 100 divided by GetStudentGHensaKamoku, which the guard
                                 // keeps non-zero.
-                                tmpSoten[tmpIndex[tmpCount]] = tmp4 * 100.0d / _TestDoc.GetStudentGHensaKamoku(tmp2 * 45 + tmp3);
+                                tmpSoten[tmpIndex[tmpCount]] = tmp4 * 100.0d / _TestDoc.GetStudentGHensaKamoku(tmpKumi * 45 + tmp3);
                                 tmpCount++;
                             }
                         }
@@ -462,8 +462,8 @@ namespace ObraVio
                 }
             }
 
-            int tmp6 = Convert.ToInt32(tmpCount * Convert.ToDouble(nudNinHensa.Value) / 100);
-            flxSort.Rows.Count = tmp6 + 1;
+            int tmpNin = Convert.ToInt32(tmpCount * Convert.ToDouble(nudNinHensa.Value) / 100);
+            flxSort.Rows.Count = tmpNin + 1;
             for (tmp3 = 0; tmp3 < tmpCount - 1; tmp3++)
             {
                 for (int tmp4 = tmp3 + 1; tmp4 < tmpCount; tmp4++)
@@ -478,7 +478,7 @@ namespace ObraVio
                 }
             }
 
-            for (tmp3 = 0; tmp3 < tmp6; tmp3++)
+            for (tmp3 = 0; tmp3 < tmpNin; tmp3++)
             {
                 if (tmp3 > 0)
                 {
