@@ -449,12 +449,12 @@ namespace ObraVio
                         {
                             if (_TestDoc.GetStudentGHensaKamoku(tmpKumi * 45 + tmp3) > 0)
                             {
-                                double tmp4 = _TestDoc.GetStudentGHensa(tmpKumi * 45 + tmp3);
+                                double tmpHensa = _TestDoc.GetStudentGHensa(tmpKumi * 45 + tmp3);
                                 tmpIndex[tmpCount] = tmpKumi * 45 + tmp3;
                                 // For the overall category, the key is the overall standard score
                                 // times 100 divided by GetStudentGHensaKamoku, which the guard
                                 // keeps non-zero.
-                                tmpSoten[tmpIndex[tmpCount]] = tmp4 * 100.0d / _TestDoc.GetStudentGHensaKamoku(tmpKumi * 45 + tmp3);
+                                tmpSoten[tmpIndex[tmpCount]] = tmpHensa * 100.0d / _TestDoc.GetStudentGHensaKamoku(tmpKumi * 45 + tmp3);
                                 tmpCount++;
                             }
                         }

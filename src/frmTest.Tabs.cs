@@ -151,10 +151,9 @@ namespace ObraVio
               if (HijyuBool)
               {
                 // チェックされた場合 履修者コントロールのみ
-                var istest2 = this._TestDoc.GetKumiGNin(j, j2, k, i) > 0 && this._TestDoc.GetKumiRNin(j, j2, k, i) > 0;
                 // Cells are filled only if the class has students enrolled in the subject.
                 // Otherwise the column stays blank for that class.
-                if (istest2)
+                if (this._TestDoc.GetKumiGNin(j, j2, k, i) > 0 && this._TestDoc.GetKumiRNin(j, j2, k, i) > 0)
                 {
                   // Each class has a fixed block of 45 rows below the two header rows. Class 1,
                   // student 3 is row 50, and that student's overall index is 48.
@@ -317,8 +316,7 @@ namespace ObraVio
               if (HijyuBool)
               {
                 // チェックされた場合 履修者コントロールのみ
-                var istest2 = this._TestDoc.GetKumiGNin(j, j2, k, i) > 0 && this._TestDoc.GetKumiRNin(j, j2, k, i) > 0;
-                if (istest2)
+                if (this._TestDoc.GetKumiGNin(j, j2, k, i) > 0 && this._TestDoc.GetKumiRNin(j, j2, k, i) > 0)
                 {
                   for (m = 0; m < 45; m++)
                   {
@@ -441,12 +439,8 @@ namespace ObraVio
     /// <summary>比重表入力検証</summary>
     private void flxHijyu_ValidateEdit(object sender, ValidateEditEventArgs e)
     {
-      int i;
-      int j;
-      i = e.Row;
-      j = e.Col;
       // The weight columns (3, 4, 6, 7, 9 and 10) are checked. Edits in other columns pass unvalidated.
-      switch (j)
+      switch (e.Col)
       {
         case 3:
         case 4:
