@@ -24,7 +24,7 @@ namespace ObraVio
             for (i = 0; i < _Doc._MaxKyoka; i++)
             {
                 //先頭科目名
-                flxHijyu[i * 9 + 1, 0] = _Doc.GetKyokaName(i, false);
+                flxHijyu[i * _Doc._MaxKamoku + 1, 0] = _Doc.GetKyokaName(i, false);
                 for (j = 0; j < _Doc._MaxKamoku; j++)
                 {
                     for (k = 0; k < _Doc._MaxAbc; k++)
@@ -35,7 +35,7 @@ namespace ObraVio
                         {
                             for (l = 0; l < 3; l++)
                             {
-                                C1.Win.C1FlexGrid.CellRange tmpCellRange = flxHijyu.GetCellRange(i * 9 + j + 1, k * 3 + 2 + l);
+                                C1.Win.C1FlexGrid.CellRange tmpCellRange = flxHijyu.GetCellRange(i * _Doc._MaxKamoku + j + 1, k * 3 + 2 + l);
                                 tmpCellRange.Style = flxHijyu.Styles["CustomHoka"];
                             }
                         }
@@ -44,7 +44,7 @@ namespace ObraVio
                             for (l = 0; l < 3; l++)
                             {
                                 C1.Win.C1FlexGrid.CellRange tmpCellRange =
-                                    flxHijyu.GetCellRange(i * 9 + j + 1, k * 3 + 2 + l);
+                                    flxHijyu.GetCellRange(i * _Doc._MaxKamoku + j + 1, k * 3 + 2 + l);
                                 tmpCellRange.Style = flxHijyu.Styles["CustomSanka"];
                             }
                         }
@@ -64,26 +64,26 @@ namespace ObraVio
                         if (tanni > 0)
                         {
 
-                            flxHijyu[(i * 9) + j + 1, (k * 3) + 2] = true;
-                            flxHijyu[(i * 9) + j + 1, (k * 3) + 3] = 100;
-                            flxHijyu[(i * 9) + j + 1, (k * 3) + 4] = 100;
+                            flxHijyu[(i * _Doc._MaxKamoku) + j + 1, (k * 3) + 2] = true;
+                            flxHijyu[(i * _Doc._MaxKamoku) + j + 1, (k * 3) + 3] = 100;
+                            flxHijyu[(i * _Doc._MaxKamoku) + j + 1, (k * 3) + 4] = 100;
                         }
                         else
                         {
 
-                            flxHijyu[(i * 9) + j + 1, (k * 3) + 2] = false;
-                            flxHijyu[(i * 9) + j + 1, (k * 3) + 3] = 0;
-                            flxHijyu[(i * 9) + j + 1, (k * 3) + 4] = 0;
+                            flxHijyu[(i * _Doc._MaxKamoku) + j + 1, (k * 3) + 2] = false;
+                            flxHijyu[(i * _Doc._MaxKamoku) + j + 1, (k * 3) + 3] = 0;
+                            flxHijyu[(i * _Doc._MaxKamoku) + j + 1, (k * 3) + 4] = 0;
                         }
 
                     }
                     //科目名
-                    flxHijyu[(i * 9) + j + 1, 1] = _Doc.GetKamokuName(i, j);
+                    flxHijyu[(i * _Doc._MaxKamoku) + j + 1, 1] = _Doc.GetKamokuName(i, j);
                     //各教科の合計列
-                    if (flxHijyu[(i * 9) + j + 1, 1].ToString() != "")
+                    if (flxHijyu[(i * _Doc._MaxKamoku) + j + 1, 1].ToString() != "")
                     {
-                        flxHijyu[(i * 9) + j + 1, 3] = 100;
-                        flxHijyu[(i * 9) + j + 1, 4] = 100;
+                        flxHijyu[(i * _Doc._MaxKamoku) + j + 1, 3] = 100;
+                        flxHijyu[(i * _Doc._MaxKamoku) + j + 1, 4] = 100;
                     }
                 }
             }

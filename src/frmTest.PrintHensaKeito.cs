@@ -198,12 +198,12 @@ namespace ObraVio
                         // flxHijyu has 9 rows per kyoka plus a header row, and 3 columns per abc
                         // split. The +2 column holds the include flag and the +4 column holds the
                         // weight.
-                        if ((bool)flxHijyu[(nkyoka * 9) + nkamoku + 1, (nabc * 3) + 2])
+                        if ((bool)flxHijyu[(nkyoka * _Doc._MaxKamoku) + nkamoku + 1, (nabc * 3) + 2])
                         {
                             if (_TestDoc.GetKumiGNin(nkyoka, nkamoku, nabc, kumi) > 0)
                             {
                                 //配点の取得
-                                str = flxHijyu[(nkyoka * 9) + nkamoku + 1, (nabc * 3) + 4].ToString() + "%";
+                                str = flxHijyu[(nkyoka * _Doc._MaxKamoku) + nkamoku + 1, (nabc * 3) + 4].ToString() + "%";
                                 x = originX + cellwidth * (ncol + 3) + (cellwidth - e.Graphics.MeasureString(str, mfont).Width) / 2;
                                 y = originY + cellheight * 2 + (cellheight - e.Graphics.MeasureString(str, mfont).Height) / 2;
                                 e.Graphics.DrawString(str, mfont, Brushes.Black, x, y);
@@ -232,7 +232,7 @@ namespace ObraVio
                                 {
                                     str = Convert.ToString(_Doc.GetKamokuTanni(nkyoka, nkamoku, kumi, nabc));
                                 }
-                                else if ((bool)flxHijyu[(nkyoka * 9) + nkamoku + 1, ((nabc + 1) * 3) + 2])
+                                else if ((bool)flxHijyu[(nkyoka * _Doc._MaxKamoku) + nkamoku + 1, ((nabc + 1) * 3) + 2])
                                 {
                                     str = Convert.ToString(_Doc.GetKamokuTanni(nkyoka, nkamoku, kumi, nabc));
                                 }

@@ -535,7 +535,7 @@ namespace ObraVio
                             // the subject, and row l*9+k+1 maps subject group l and subject k. A
                             // subject is printed only when it is checked and someone in the class
                             // took it.
-                            if ((bool)flxHijyu[l * 9 + k + 1, i * 3 + 2] == true && _TestDoc.GetKumiGNin(l, k, i, iKumi) > 0)
+                            if ((bool)flxHijyu[l * _Doc._MaxKamoku + k + 1, i * 3 + 2] == true && _TestDoc.GetKumiGNin(l, k, i, iKumi) > 0)
                             {
                                 //科目名
                                 if (cboTest.SelectedIndex < 15 || 29 < cboTest.SelectedIndex)
@@ -562,7 +562,7 @@ namespace ObraVio
                                 {
                                     sPrintCaption = Convert.ToString(_Doc.GetKamokuTanni(l, k, iKumi, i));
                                 }
-                                else if ((bool)flxHijyu[l * 9 + k + 1, (i + 1) * 3 + 2] == true)
+                                else if ((bool)flxHijyu[l * _Doc._MaxKamoku + k + 1, (i + 1) * 3 + 2] == true)
                                 {
                                     sPrintCaption = Convert.ToString(_Doc.GetKamokuTanni(l, k, iKumi, i));
                                 }

@@ -418,7 +418,7 @@ namespace ObraVio
                 {
                     for (int i = 0; i < _Doc._MaxAbc; i++)
                     {
-                        if ((bool)flxHijyu[l * 9 + k + 1, i * 3 + 2] == true && _TestDoc.GetKumiGNin(l, k, i, myKumi) > 0)
+                        if ((bool)flxHijyu[l * _Doc._MaxKamoku + k + 1, i * 3 + 2] == true && _TestDoc.GetKumiGNin(l, k, i, myKumi) > 0)
                         {
                             string[] myCell = new string[8];
                             myCell[0] = _Doc.GetKamokuName(l, k, i);
@@ -426,7 +426,7 @@ namespace ObraVio
                             {
                                 myCell[0] = _Doc.GetShinroName(l, k, i);
                             }
-                            if (i > 0 || (bool)flxHijyu[l * 9 + k + 1, (i + 1) * 3 + 2] == true)
+                            if (i > 0 || (bool)flxHijyu[l * _Doc._MaxKamoku + k + 1, (i + 1) * 3 + 2] == true)
                             {
                                 myCell[1] = Convert.ToString(_Doc.GetKamokuTanni(l, k, myKumi, i));
                             }

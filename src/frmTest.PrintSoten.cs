@@ -193,10 +193,10 @@ namespace ObraVio
                         // flxHijyu has a header row and 9 rows per kyoka. Each abc uses 3 columns:
                         // +2 is the print check and +3 is the weight. A subject is printed only
                         // when it is checked and has at least one student in this class.
-                        if ((bool)flxHijyu[wKyokaCounter * 9 + wKamokuCounter + 1, wAbc * 3 + 2] &&
+                        if ((bool)flxHijyu[wKyokaCounter * _Doc._MaxKamoku + wKamokuCounter + 1, wAbc * 3 + 2] &&
                             _TestDoc.GetKumiGNin(wKyokaCounter, wKamokuCounter, wAbc, wKumiNom) > 0)
                         {
-                            wString = flxHijyu[wKyokaCounter * 9 + wKamokuCounter + 1, wAbc * 3 + 3].ToString() + "%";
+                            wString = flxHijyu[wKyokaCounter * _Doc._MaxKamoku + wKamokuCounter + 1, wAbc * 3 + 3].ToString() + "%";
                             wPointX = wPageX + wColWidth * (wColCounter + 3) + (wColWidth - e.Graphics.MeasureString(wString, wFont3).Width) / 2;
                             wPointY = wPageY + wRowHeight * 2 + (wRowHeight - e.Graphics.MeasureString(wString, wFont3).Height) / 2;
                             e.Graphics.DrawString(wString, wFont3, System.Drawing.Brushes.Black, wPointX, wPointY);
@@ -221,7 +221,7 @@ namespace ObraVio
                             {
                                 wString = Convert.ToString(_Doc.GetKamokuTanni(wKyokaCounter, wKamokuCounter, wKumiNom, wAbc));
                             }
-                            else if ((bool)flxHijyu[wKyokaCounter * 9 + wKamokuCounter + 1, (wAbc + 1) * 3 + 2])
+                            else if ((bool)flxHijyu[wKyokaCounter * _Doc._MaxKamoku + wKamokuCounter + 1, (wAbc + 1) * 3 + 2])
                             {
                                 wString = Convert.ToString(_Doc.GetKamokuTanni(wKyokaCounter, wKamokuCounter, wKumiNom, wAbc));
                             }

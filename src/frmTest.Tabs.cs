@@ -83,7 +83,7 @@ namespace ObraVio
             // Each subject group takes 9 rows in the weight table after the header row, and each
             // course level takes 3 columns with its checkbox in the second. So i=1, j=2, k=0 reads
             // row 12, column 2.
-            HijyuBool = (bool)this.flxHijyu[(i * 9 + j + 1), (k * 3 + 2)];
+            HijyuBool = (bool)this.flxHijyu[(i * this._Doc._MaxKamoku + j + 1), (k * 3 + 2)];
             if (HijyuBool)
             {
               iNum = (iNum + 1);
@@ -104,7 +104,7 @@ namespace ObraVio
           var loopTo5 = this._Doc._MaxAbc - 1;
           for (k = 0; k <= loopTo5; k++)
           {
-            HijyuBool = (bool)this.flxHijyu[(i * 9 + j + 1), (k * 3 + 2)];
+            HijyuBool = (bool)this.flxHijyu[(i * this._Doc._MaxKamoku + j + 1), (k * 3 + 2)];
             if (HijyuBool)
             {
               // The name goes in column iNum+3 before the increment, and the number goes in iNum+2
@@ -147,7 +147,7 @@ namespace ObraVio
             for (k = 0; k <= loopTo9; k++)
             {
               // 組科目 単位履修者数格納
-              HijyuBool = (bool)this.flxHijyu[(j * 9 + j2 + 1), (k * 3 + 2)];
+              HijyuBool = (bool)this.flxHijyu[(j * this._Doc._MaxKamoku + j2 + 1), (k * 3 + 2)];
               if (HijyuBool)
               {
                 // チェックされた場合 履修者コントロールのみ
@@ -258,7 +258,7 @@ namespace ObraVio
           var loopTo2 = this._Doc._MaxAbc - 1;
           for (k = 0; k <= loopTo2; k++)
           {
-            HijyuBool = (bool)this.flxHijyu[(i * 9 + j + 1), (k * 3 + 2)];
+            HijyuBool = (bool)this.flxHijyu[(i * this._Doc._MaxKamoku + j + 1), (k * 3 + 2)];
             if (HijyuBool)
             {
               iNum = (iNum + 1);
@@ -278,7 +278,7 @@ namespace ObraVio
           var loopTo5 = this._Doc._MaxAbc - 1;
           for (k = 0; k <= loopTo5; k++)
           {
-            HijyuBool = (bool)this.flxHijyu[(i * 9 + j + 1), (k * 3 + 2)];
+            HijyuBool = (bool)this.flxHijyu[(i * this._Doc._MaxKamoku + j + 1), (k * 3 + 2)];
             if (HijyuBool)
             {
               this.flxHensa[1, (iNum + 3)] = this._Doc.GetKamokuName(i, j, k);
@@ -312,7 +312,7 @@ namespace ObraVio
             for (k = 0; k <= loopTo9; k++)
             {
               // 組科目 単位履修者数格納
-              HijyuBool = (bool)this.flxHijyu[(j * 9 + j2 + 1), (k * 3 + 2)];
+              HijyuBool = (bool)this.flxHijyu[(j * this._Doc._MaxKamoku + j2 + 1), (k * 3 + 2)];
               if (HijyuBool)
               {
                 // チェックされた場合 履修者コントロールのみ
@@ -413,7 +413,7 @@ namespace ObraVio
           var loopTo2 = this._Doc._MaxAbc - 1;
           for (k = 0; k <= loopTo2; k++)
           {
-            HijyuBool = (bool)this.flxHijyu[(i * 9 + j + 1), (k * 3 + 2)];
+            HijyuBool = (bool)this.flxHijyu[(i * this._Doc._MaxKamoku + j + 1), (k * 3 + 2)];
             if (HijyuBool)
             {
               // The key is (group×10 + subject)×10 + level, padded to four digits. Group 1,
@@ -481,7 +481,7 @@ namespace ObraVio
     {
       // A line under every ninth row matches the 9-row stride of the subject groups. The cell is
       // drawn first so the line lies on top of it.
-      if (e.Row % 9 == 0)
+      if (e.Row % this._Doc._MaxKamoku == 0)
       {
         e.DrawCell(DrawCellFlags.All);
         var rect = e.Bounds;

@@ -177,7 +177,7 @@ namespace ObraVio
 								// the header. The column is level × 3 + 2, the check column of
 								// each 3-column level block. This cast assumes the cell holds a
 								// bool.
-								if ( (bool)this.flxHijyu[ g * 9 + i + 1, h * 3 + 2 ] == true )
+								if ( (bool)this.flxHijyu[ g * this._Doc._MaxKamoku + i + 1, h * 3 + 2 ] == true )
 								{
 									// A checked subject adds a column only when the selected class
 									// has at least one student in it.
@@ -216,7 +216,7 @@ namespace ObraVio
 						{
 							for ( int h = 0; h < this._Doc._MaxAbc; h++)
 							{
-								if ( (bool)this.flxHijyu[ g * 9 + i + 1, h * 3 + 2 ] == true )
+								if ( (bool)this.flxHijyu[ g * this._Doc._MaxKamoku + i + 1, h * 3 + 2 ] == true )
 								{
 									if ( this._TestDoc.GetKumiGNin( g, i, h, this.cboKumi.SelectedIndex ) > 0 )
 									{
@@ -241,7 +241,7 @@ namespace ObraVio
 						{
 							for ( int h = 0; h < this._Doc._MaxAbc; h++)
 							{
-								if ( (bool)this.flxHijyu[ g * 9 + i + 1, h * 3 + 2 ] == true )
+								if ( (bool)this.flxHijyu[ g * this._Doc._MaxKamoku + i + 1, h * 3 + 2 ] == true )
 								{
 									if ( this._TestDoc.GetKumiGNin( g, i, h, this.cboKumi.SelectedIndex ) > 0 )
 									{
@@ -264,7 +264,7 @@ namespace ObraVio
 						{
 							for ( int h = 0; h < this._Doc._MaxAbc; h++)
 							{
-								if ( (bool)this.flxHijyu[ g * 9 + i + 1, h * 3 + 2 ] == true )
+								if ( (bool)this.flxHijyu[ g * this._Doc._MaxKamoku + i + 1, h * 3 + 2 ] == true )
 								{
 									if ( this._TestDoc.GetKumiGNin( g, i, h, this.cboKumi.SelectedIndex ) > 0 )
 									{
