@@ -415,7 +415,7 @@ namespace ObraVio
             int[] tmpIndex = new int[405];
             // Standard scores are fractional, so the keys are double. Ties are detected by exact
             // equality.
-            double[] tmpSoten = new double[405];
+            double[] tmpHensa = new double[405];
             int tmpCount = 0;
             int tmp3;
 
@@ -436,7 +436,7 @@ namespace ObraVio
                                     1)
                                 {
                                     tmpIndex[tmpCount] = tmpKumi * 45 + tmp3;
-                                    tmpSoten[tmpIndex[tmpCount]] = _TestDoc.GetStudentHensa(tmpBunrui, tmpKamoku, tmpAbc,
+                                    tmpHensa[tmpIndex[tmpCount]] = _TestDoc.GetStudentHensa(tmpBunrui, tmpKamoku, tmpAbc,
                                         tmpKumi * 45 + tmp3);
                                     tmpCount++;
                                 }
@@ -449,12 +449,12 @@ namespace ObraVio
                         {
                             if (_TestDoc.GetStudentGHensaKamoku(tmpKumi * 45 + tmp3) > 0)
                             {
-                                double tmpHensa = _TestDoc.GetStudentGHensa(tmpKumi * 45 + tmp3);
+                                double tmpGHensa = _TestDoc.GetStudentGHensa(tmpKumi * 45 + tmp3);
                                 tmpIndex[tmpCount] = tmpKumi * 45 + tmp3;
                                 // For the overall category, the key is the overall standard score
                                 // times 100 divided by GetStudentGHensaKamoku, which the guard
                                 // keeps non-zero.
-                                tmpSoten[tmpIndex[tmpCount]] = tmpHensa * 100.0d / _TestDoc.GetStudentGHensaKamoku(tmpKumi * 45 + tmp3);
+                                tmpHensa[tmpIndex[tmpCount]] = tmpGHensa * 100.0d / _TestDoc.GetStudentGHensaKamoku(tmpKumi * 45 + tmp3);
                                 tmpCount++;
                             }
                         }
@@ -468,8 +468,8 @@ namespace ObraVio
             {
                 for (int tmp4 = tmp3 + 1; tmp4 < tmpCount; tmp4++)
                 {
-                    if (tmpSoten[tmpIndex[tmp3]] < tmpSoten[tmpIndex[tmp4]] ||
-                        tmpSoten[tmpIndex[tmp3]] == tmpSoten[tmpIndex[tmp4]] && tmpIndex[tmp3] > tmpIndex[tmp4])
+                    if (tmpHensa[tmpIndex[tmp3]] < tmpHensa[tmpIndex[tmp4]] ||
+                        tmpHensa[tmpIndex[tmp3]] == tmpHensa[tmpIndex[tmp4]] && tmpIndex[tmp3] > tmpIndex[tmp4])
                     {
                         int tmp5 = tmpIndex[tmp3];
                         tmpIndex[tmp3] = tmpIndex[tmp4];
@@ -482,7 +482,7 @@ namespace ObraVio
             {
                 if (tmp3 > 0)
                 {
-                    if (tmpSoten[tmpIndex[tmp3 - 1]] == tmpSoten[tmpIndex[tmp3]])
+                    if (tmpHensa[tmpIndex[tmp3 - 1]] == tmpHensa[tmpIndex[tmp3]])
                     {
                         flxSort[tmp3 + 1, 0] = flxSort[tmp3, 0];
                     }
@@ -515,11 +515,11 @@ namespace ObraVio
                     }
 
                     // Column 4 shows the same value used as the sort key.
-                    flxSort[tmp3 + 1, 4] = tmpSoten[tmpIndex[tmp3]];
+                    flxSort[tmp3 + 1, 4] = tmpHensa[tmpIndex[tmp3]];
                 }
             }
 
-            for (; tmp3 > 0 && tmp3 < tmpCount && tmpSoten[tmpIndex[tmp3 - 1]] == tmpSoten[tmpIndex[tmp3]]; tmp3++)
+            for (; tmp3 > 0 && tmp3 < tmpCount && tmpHensa[tmpIndex[tmp3 - 1]] == tmpHensa[tmpIndex[tmp3]]; tmp3++)
             {
                 flxSort.Rows.Add();
                 flxSort[tmp3 + 1, 0] = flxSort[tmp3, 0];
@@ -542,7 +542,7 @@ namespace ObraVio
                         flxSort[tmp3 + 1, 3] = _TestDoc.GetStudentGTen(tmpIndex[tmp3]);
                     }
 
-                    flxSort[tmp3 + 1, 4] = tmpSoten[tmpIndex[tmp3]];
+                    flxSort[tmp3 + 1, 4] = tmpHensa[tmpIndex[tmp3]];
                 }
             }
         }

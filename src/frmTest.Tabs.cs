@@ -128,7 +128,7 @@ namespace ObraVio
       // become the last two columns.
       this.flxTest[1, (iNum + 3)] = "平均";
       this.flxTest[1, (iNum + 4)] = "類型順位";
-      int TypeNin;
+      int TenKamoku;
       int j2;
       int m;
       var loopTo6 = this._Doc._MaxKumi - 1;
@@ -222,14 +222,14 @@ namespace ObraVio
           // 4 gives 305.
           this.flxTest[(i * 45 + j + 2), 1] = Convert.ToString(i * 100 + j + 101); // 組コードキー
           this.flxTest[(i * 45 + j + 2), 2] = this._Doc.GetStudentName(i, j); // 氏名
-          TypeNin = this._TestDoc.GetStudentGTenKamoku(i * 45 + j); // 履修科目数
+          TenKamoku = this._TestDoc.GetStudentGTenKamoku(i * 45 + j); // 履修科目数
           // A student with no counted subjects gets no average or rank, which avoids dividing by
           // zero.
-          if (TypeNin > 0)
+          if (TenKamoku > 0)
           {
             // The total is scaled by 100 and divided by the subject count. A total of 1.5 over 2
             // subjects shows 75.
-            this.flxTest[(i * 45 + j + 2), (iNum + 3)] = this._TestDoc.GetStudentGTen(i * 45 + j) * 100d / TypeNin; // 平均
+            this.flxTest[(i * 45 + j + 2), (iNum + 3)] = this._TestDoc.GetStudentGTen(i * 45 + j) * 100d / TenKamoku; // 平均
             this.flxTest[(i * 45 + j + 2), (iNum + 4)] = this._TestDoc.GetJyunniGSotenR(i, j); // 類型順位
           }
         }
@@ -295,7 +295,7 @@ namespace ObraVio
       this.flxHensa[1, 2] = Convert.ToString(this._Doc.Gakunen + 1) + "年";
       this.flxHensa[1, (iNum + 3)] = "平均";
       this.flxHensa[1, (iNum + 4)] = "類型順位";
-      int TypeNin;
+      int HensaKamoku;
       int j2;
       int m;
       var loopTo6 = this._Doc._MaxKumi - 1;
@@ -379,11 +379,11 @@ namespace ObraVio
           this.flxHensa[(i * 45 + j + 2), 0] = Convert.ToString(i * 45 + j + 1); // 入力ID
           this.flxHensa[(i * 45 + j + 2), 1] = Convert.ToString(i * 100 + j + 101); // 組コードキー
           this.flxHensa[(i * 45 + j + 2), 2] = this._Doc.GetStudentName(i, j); // 氏名
-          TypeNin = this._TestDoc.GetStudentGHensaKamoku(i * 45 + j); // 履修科目数
-          if (TypeNin > 0)
+          HensaKamoku = this._TestDoc.GetStudentGHensaKamoku(i * 45 + j); // 履修科目数
+          if (HensaKamoku > 0)
           {
             // The average deviation uses the same ×100 / count scaling as the score average.
-            this.flxHensa[(i * 45 + j + 2), (iNum + 3)] = this._TestDoc.GetStudentGHensa(i * 45 + j) * 100d / TypeNin; // 平均
+            this.flxHensa[(i * 45 + j + 2), (iNum + 3)] = this._TestDoc.GetStudentGHensa(i * 45 + j) * 100d / HensaKamoku; // 平均
             this.flxHensa[(i * 45 + j + 2), (iNum + 4)] = this._TestDoc.GetJyunniGHensaR(i, j); // 類型順位
           }
         }
