@@ -317,7 +317,7 @@ namespace ObraVio
 						}
 						else
 						{
-							// 度数分布グラフ(志望系統なし)
+							// 度数分布グラフ(志望系統あり)
 							this.OnTestPrintKohyoDakeKeito( e );
 						}
 					}
@@ -330,7 +330,7 @@ namespace ObraVio
 						}
 						else
 						{
-							// プロフィールグラフ(志望系統なし)
+							// プロフィールグラフ(志望系統あり)
 							this.OnTestPrintKohyoGraphKeito( e );
 						}
 					}
