@@ -177,7 +177,7 @@ namespace ObraVio
 								// the header. The column is level × 3 + 2, the check column of
 								// each 3-column level block. This cast assumes the cell holds a
 								// bool.
-								if ( (bool)this.flxHijyu[ g * 9 + i + 1, h * 3 + 2 ] == true )
+								if ( (bool)this.flxHijyu[ g * this._Doc._MaxKamoku + i + 1, h * 3 + 2 ] == true )
 								{
 									// A checked subject adds a column only when the selected class
 									// has at least one student in it.
@@ -216,7 +216,7 @@ namespace ObraVio
 						{
 							for ( int h = 0; h < this._Doc._MaxAbc; h++)
 							{
-								if ( (bool)this.flxHijyu[ g * 9 + i + 1, h * 3 + 2 ] == true )
+								if ( (bool)this.flxHijyu[ g * this._Doc._MaxKamoku + i + 1, h * 3 + 2 ] == true )
 								{
 									if ( this._TestDoc.GetKumiGNin( g, i, h, this.cboKumi.SelectedIndex ) > 0 )
 									{
@@ -229,7 +229,7 @@ namespace ObraVio
 
 					break;
 
-				case 2:         // 個人様式(偏差値)
+				case 2:         // 個人様式(素点)
 
 					// This sets a base of 8 fixed columns, plus one for each checked subject that
 					// has students.
@@ -241,7 +241,7 @@ namespace ObraVio
 						{
 							for ( int h = 0; h < this._Doc._MaxAbc; h++)
 							{
-								if ( (bool)this.flxHijyu[ g * 9 + i + 1, h * 3 + 2 ] == true )
+								if ( (bool)this.flxHijyu[ g * this._Doc._MaxKamoku + i + 1, h * 3 + 2 ] == true )
 								{
 									if ( this._TestDoc.GetKumiGNin( g, i, h, this.cboKumi.SelectedIndex ) > 0 )
 									{
@@ -254,7 +254,7 @@ namespace ObraVio
 
 					break;
 
-				case 3:         // 個人様式(素点)
+				case 3:         // 個人様式(偏差値)
 
 					this._PrintColMax = 8;
 
@@ -264,7 +264,7 @@ namespace ObraVio
 						{
 							for ( int h = 0; h < this._Doc._MaxAbc; h++)
 							{
-								if ( (bool)this.flxHijyu[ g * 9 + i + 1, h * 3 + 2 ] == true )
+								if ( (bool)this.flxHijyu[ g * this._Doc._MaxKamoku + i + 1, h * 3 + 2 ] == true )
 								{
 									if ( this._TestDoc.GetKumiGNin( g, i, h, this.cboKumi.SelectedIndex ) > 0 )
 									{
@@ -317,7 +317,7 @@ namespace ObraVio
 						}
 						else
 						{
-							// 度数分布グラフ(志望系統なし)
+							// 度数分布グラフ(志望系統あり)
 							this.OnTestPrintKohyoDakeKeito( e );
 						}
 					}
@@ -330,21 +330,19 @@ namespace ObraVio
 						}
 						else
 						{
-							// プロフィールグラフ(志望系統なし)
+							// プロフィールグラフ(志望系統あり)
 							this.OnTestPrintKohyoGraphKeito( e );
 						}
 					}
 
 					break;
 
-				case 2:		// 個人様式(偏差値)
+				case 2:		// 個人様式(素点)
 
-					// Index 2 calls OnTestPrintSoten and index 3 calls OnTestPrintHensa. The calls
-					// follow the code as written, not the labels.
 					this.OnTestPrintSoten( e );
 					break;
 
-				case 3:		// 個人様式(素点)
+				case 3:		// 個人様式(偏差値)
 
 					this.OnTestPrintHensa( e );
 
@@ -561,7 +559,7 @@ namespace ObraVio
 
 							break;
 
-						case 2:		// 個人様式(偏差値)
+						case 2:		// 個人様式(素点)
 
 							this.printDoc.DefaultPageSettings.Landscape = true;
 							this.printDoc.DocumentName = cboPrint.Text;
@@ -591,7 +589,7 @@ namespace ObraVio
 
 							break;
 
-						case 3:		// 個人様式(素点)
+						case 3:		// 個人様式(偏差値)
 
 							this.printDoc.DefaultPageSettings.Landscape = true;
 							this.printDoc.DocumentName = cboPrint.Text;
@@ -696,15 +694,15 @@ namespace ObraVio
 								this._List.Sort();
 
 								int c = this._List.Count;
-								long kumi;
+								long keito;
 								// After sorting, the first entry holds the lowest group. A header
 								// entry equal to group × 1000000 is appended for it, with its last
 								// three digits at zero.
-								kumi = this._List[ 0 ] / 1000000;
+								keito = this._List[ 0 ] / 1000000;
 								// Header entries end in 000 and real entries never do, because the
 								// roster number starts at 1. The check "% 1000 > 0" relies on this
 								// to tell them apart.
-								this._List.Add( kumi * 1000000 );
+								this._List.Add( keito * 1000000 );
 
 								// The loop uses c, the count taken before headers were appended,
 								// so it only compares real entries. One header is added each time
@@ -713,8 +711,8 @@ namespace ObraVio
 								{
 									if ( ( this._List[ i - 1 ] / 1000000 ) != ( this._List[ i ] / 1000000 ) )
 									{
-										kumi = this._List[ i ] / 1000000;
-										this._List.Add( kumi * 1000000 );
+										keito = this._List[ i ] / 1000000;
+										this._List.Add( keito * 1000000 );
 									}
 								}
 
@@ -755,13 +753,13 @@ namespace ObraVio
 										// head of the group.
 										if ( this._List[ i ] % 1000 > 0 )
 										{
-											kumi = this._List[ i ] / 1000000;
+											keito = this._List[ i ] / 1000000;
 											int num = Convert.ToInt32( ( ( this._List[ i ] / 1000 ) % 1000 ) );
 											// The roster number minus 1 is passed as the
 											// zero-based student index, and num is the slot
 											// decoded before the entry is overwritten. The group
 											// and the roster number stay in the new value.
-											this._List[ i ] = ( ( kumi * 1000 ) + ( (long)this._TestDoc.GetKeitoStudentBan( Convert.ToInt32( ( this._List[ i ] % 1000 ) - 1 ), num, 2 ) ) ) * 1000 + ( this._List[ i ] % 1000 );
+											this._List[ i ] = ( ( keito * 1000 ) + this._TestDoc.GetKeitoStudentBan( Convert.ToInt32( ( this._List[ i ] % 1000 ) - 1 ), num, 2 ) ) * 1000 + ( this._List[ i ] % 1000 );
 										}
 									}
 									// The list is sorted again so that, within each group,
@@ -903,7 +901,7 @@ namespace ObraVio
 
 							break;
 
-						case 2:		// 個人様式(偏差値)
+						case 2:		// 個人様式(素点)
 
 							this.printDoc.DefaultPageSettings.Landscape = true;
 							this.printDoc.DocumentName = this.cboPrint.Text;
@@ -926,7 +924,7 @@ namespace ObraVio
 
 							break;
 
-						case 3:		// 個人様式(素点)
+						case 3:		// 個人様式(偏差値)
 
 							this.printDoc.DefaultPageSettings.Landscape = true;
 							this.printDoc.DocumentName = this.cboPrint.Text;
@@ -1000,17 +998,17 @@ namespace ObraVio
 
 								// This holds the count of real entries before headers are
 								// appended. The loop below must not read the headers it adds.
-								int a = this._List.Count;
-								long kumi;
-								kumi = this._List[ 0 ] / 1000000;
-								this._List.Add( kumi * 1000000 );
+								int c = this._List.Count;
+								long keito;
+								keito = this._List[ 0 ] / 1000000;
+								this._List.Add( keito * 1000000 );
 
-								for ( int i = 1; i < a; i++ )
+								for ( int i = 1; i < c; i++ )
 								{
 									if ( ( this._List[ i - 1 ] / 1000000 ) != ( this._List[ i ] / 1000000 ) )
 									{
-										kumi = this._List[ i ] / 1000000;
-										this._List.Add( kumi * 1000000 );
+										keito = this._List[ i ] / 1000000;
+										this._List.Add( keito * 1000000 );
 									}
 								}
 
@@ -1024,9 +1022,9 @@ namespace ObraVio
 								{
 									if ( this._List[ i ] % 1000 > 0 )
 									{
-										kumi = this._List[ i ] / 1000000;
+										keito = this._List[ i ] / 1000000;
 										int num = Convert.ToInt32( ( this._List[ i ] / 1000 ) % 1000 );
-										this._List[ i ] = ( ( kumi * 1000 ) + (long)this._TestDoc.GetKeitoStudentBan( Convert.ToInt32( ( this._List[ i ] % 1000 ) - 1 ), num, 2 ) ) * 1000 + ( this._List[ i ] % 1000 );
+										this._List[ i ] = ( ( keito * 1000 ) + this._TestDoc.GetKeitoStudentBan( Convert.ToInt32( ( this._List[ i ] % 1000 ) - 1 ), num, 2 ) ) * 1000 + ( this._List[ i ] % 1000 );
 									}
 								}
 								this._List.Sort();

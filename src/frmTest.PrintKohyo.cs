@@ -8,7 +8,7 @@ namespace ObraVio
 {
     public partial class frmTest : Form
     {
-        //企画（成績・順位推移画面印刷：志望系統）
+        //成績・順位推移画面印刷：志望系統
         private void OnPrintKeito(PrintPageEventArgs e,float printMarginX, float printMarginY, float printRow, float printKohyoRow, float shiboWidth, int myKumi, int h, int myBan, Font fNom)
         {
             float x;
@@ -39,8 +39,8 @@ namespace ObraVio
                 {
                     // 0 means no choice entered, which prints "未定". Any other value is a 1-based
                     // index into the choice list, hence the minus one when fetching its name.
-                    int myDenseiMubi = _Doc.GetShinroShiboStudent(myKumi, myBan, k);
-                    if (myDenseiMubi == 0)
+                    int myShibo = _Doc.GetShinroShiboStudent(myKumi, myBan, k);
+                    if (myShibo == 0)
                     {
                         s = "未定";
                         x = printMarginX + shiboWidth * 2 + 3;
@@ -48,7 +48,7 @@ namespace ObraVio
                     }
                     else
                     {
-                        s = _Doc.GetShinroShibo(myDenseiMubi - 1);
+                        s = _Doc.GetShinroShibo(myShibo - 1);
                         x = printMarginX + shiboWidth * 2 + 3;
                         e.Graphics.DrawString(s, fNom, Brushes.Black, x, y);
                         // Ranks are filled only from column k onward. A second choice has no "第１内"
@@ -59,7 +59,7 @@ namespace ObraVio
                             // Students are addressed as class times 45 plus seat number, so each
                             // class spans 45 slots. The rank counts the student within choice k,
                             // measured against column k2's group size.
-                            s = _TestDoc.GetKeitoStudentBan(myKumi * 45 + myBan, k, k2).ToString() + "/" + _TestDoc.GetKeitoStudentNin(myDenseiMubi, k2).ToString();
+                            s = _TestDoc.GetKeitoStudentBan(myKumi * 45 + myBan, k, k2).ToString() + "/" + _TestDoc.GetKeitoStudentNin(myShibo, k2).ToString();
                             x = printMarginX + shiboWidth * (k2 * 2 + 5) + (shiboWidth * 2 - e.Graphics.MeasureString(s, fNom).Width) / 2;
                             e.Graphics.DrawString(s, fNom, Brushes.Black, x, y);
                         }
@@ -87,7 +87,7 @@ namespace ObraVio
             p.Dispose();
         }
 
-        //企画（成績・順位推移画面印刷：グラフ）
+        //成績・順位推移画面印刷：グラフ
         private void OnPrintGraph(PrintPageEventArgs e, float printMarginX, float printMarginY, float printCol, float printRow, float printKohyoRow, int myKumi, string myStr, int myGraphCnt, int[] myTestId, float printGraphCol, float printGraphRow, int h, int myBan, Font fNom, Font fTim)
         {
             float x;
@@ -198,7 +198,7 @@ namespace ObraVio
             float myPrintMarginX = e.MarginBounds.Left;
             float myPrintMarginY = e.MarginBounds.Top;
 
-            float myPrintCol = (float)e.MarginBounds.Width / (float)_PrintColMax;
+            float myPrintCol = (float)e.MarginBounds.Width / _PrintColMax;
             // Row height leaves six top margins of space and divides the rest into 72 rows. This
             // feeds the font sizes below.
             float myPrintRow = (e.MarginBounds.Height - myPrintMarginY * 6.0f) / 72.0f;
@@ -327,7 +327,7 @@ namespace ObraVio
             float myPrintMarginX = e.MarginBounds.Left;
             float myPrintMarginY = e.MarginBounds.Top;
 
-            float myPrintCol = PrintWidth / (float)_PrintColMax;
+            float myPrintCol = PrintWidth / _PrintColMax;
             // This layout packs five sheets per page, so rows are smaller: ten top margins are
             // reserved and the rest is split into 60 rows.
             float myPrintRow = (e.MarginBounds.Height - myPrintMarginY * 10.0f) / 60.0f;
@@ -418,7 +418,7 @@ namespace ObraVio
                 {
                     for (int i = 0; i < _Doc._MaxAbc; i++)
                     {
-                        if ((bool)flxHijyu[l * 9 + k + 1, i * 3 + 2] == true && _TestDoc.GetKumiGNin(l, k, i, myKumi) > 0)
+                        if ((bool)flxHijyu[l * _Doc._MaxKamoku + k + 1, i * 3 + 2] == true && _TestDoc.GetKumiGNin(l, k, i, myKumi) > 0)
                         {
                             string[] myCell = new string[8];
                             myCell[0] = _Doc.GetKamokuName(l, k, i);
@@ -426,7 +426,7 @@ namespace ObraVio
                             {
                                 myCell[0] = _Doc.GetShinroName(l, k, i);
                             }
-                            if (i > 0 || (bool)flxHijyu[l * 9 + k + 1, (i + 1) * 3 + 2] == true)
+                            if (i > 0 || (bool)flxHijyu[l * _Doc._MaxKamoku + k + 1, (i + 1) * 3 + 2] == true)
                             {
                                 myCell[1] = Convert.ToString(_Doc.GetKamokuTanni(l, k, myKumi, i));
                             }

@@ -83,7 +83,7 @@ namespace ObraVio
             // Each subject group takes 9 rows in the weight table after the header row, and each
             // course level takes 3 columns with its checkbox in the second. So i=1, j=2, k=0 reads
             // row 12, column 2.
-            HijyuBool = (bool)this.flxHijyu[(i * 9 + j + 1), (k * 3 + 2)];
+            HijyuBool = (bool)this.flxHijyu[(i * this._Doc._MaxKamoku + j + 1), (k * 3 + 2)];
             if (HijyuBool)
             {
               iNum = (iNum + 1);
@@ -104,7 +104,7 @@ namespace ObraVio
           var loopTo5 = this._Doc._MaxAbc - 1;
           for (k = 0; k <= loopTo5; k++)
           {
-            HijyuBool = (bool)this.flxHijyu[(i * 9 + j + 1), (k * 3 + 2)];
+            HijyuBool = (bool)this.flxHijyu[(i * this._Doc._MaxKamoku + j + 1), (k * 3 + 2)];
             if (HijyuBool)
             {
               // The name goes in column iNum+3 before the increment, and the number goes in iNum+2
@@ -128,7 +128,7 @@ namespace ObraVio
       // become the last two columns.
       this.flxTest[1, (iNum + 3)] = "平均";
       this.flxTest[1, (iNum + 4)] = "類型順位";
-      int TypeNin;
+      int TenKamoku;
       int j2;
       int m;
       var loopTo6 = this._Doc._MaxKumi - 1;
@@ -147,14 +147,13 @@ namespace ObraVio
             for (k = 0; k <= loopTo9; k++)
             {
               // 組科目 単位履修者数格納
-              HijyuBool = (bool)this.flxHijyu[(j * 9 + j2 + 1), (k * 3 + 2)];
+              HijyuBool = (bool)this.flxHijyu[(j * this._Doc._MaxKamoku + j2 + 1), (k * 3 + 2)];
               if (HijyuBool)
               {
                 // チェックされた場合 履修者コントロールのみ
-                var istest2 = this._TestDoc.GetKumiGNin(j, j2, k, i) > 0 && this._TestDoc.GetKumiRNin(j, j2, k, i) > 0;
                 // Cells are filled only if the class has students enrolled in the subject.
                 // Otherwise the column stays blank for that class.
-                if (istest2)
+                if (this._TestDoc.GetKumiGNin(j, j2, k, i) > 0 && this._TestDoc.GetKumiRNin(j, j2, k, i) > 0)
                 {
                   // Each class has a fixed block of 45 rows below the two header rows. Class 1,
                   // student 3 is row 50, and that student's overall index is 48.
@@ -223,14 +222,14 @@ namespace ObraVio
           // 4 gives 305.
           this.flxTest[(i * 45 + j + 2), 1] = Convert.ToString(i * 100 + j + 101); // 組コードキー
           this.flxTest[(i * 45 + j + 2), 2] = this._Doc.GetStudentName(i, j); // 氏名
-          TypeNin = this._TestDoc.GetStudentGTenKamoku(i * 45 + j); // 履修科目数
+          TenKamoku = this._TestDoc.GetStudentGTenKamoku(i * 45 + j); // 履修科目数
           // A student with no counted subjects gets no average or rank, which avoids dividing by
           // zero.
-          if (TypeNin > 0)
+          if (TenKamoku > 0)
           {
             // The total is scaled by 100 and divided by the subject count. A total of 1.5 over 2
             // subjects shows 75.
-            this.flxTest[(i * 45 + j + 2), (iNum + 3)] = this._TestDoc.GetStudentGTen(i * 45 + j) * 100d / TypeNin; // 平均
+            this.flxTest[(i * 45 + j + 2), (iNum + 3)] = this._TestDoc.GetStudentGTen(i * 45 + j) * 100d / TenKamoku; // 平均
             this.flxTest[(i * 45 + j + 2), (iNum + 4)] = this._TestDoc.GetJyunniGSotenR(i, j); // 類型順位
           }
         }
@@ -259,7 +258,7 @@ namespace ObraVio
           var loopTo2 = this._Doc._MaxAbc - 1;
           for (k = 0; k <= loopTo2; k++)
           {
-            HijyuBool = (bool)this.flxHijyu[(i * 9 + j + 1), (k * 3 + 2)];
+            HijyuBool = (bool)this.flxHijyu[(i * this._Doc._MaxKamoku + j + 1), (k * 3 + 2)];
             if (HijyuBool)
             {
               iNum = (iNum + 1);
@@ -279,7 +278,7 @@ namespace ObraVio
           var loopTo5 = this._Doc._MaxAbc - 1;
           for (k = 0; k <= loopTo5; k++)
           {
-            HijyuBool = (bool)this.flxHijyu[(i * 9 + j + 1), (k * 3 + 2)];
+            HijyuBool = (bool)this.flxHijyu[(i * this._Doc._MaxKamoku + j + 1), (k * 3 + 2)];
             if (HijyuBool)
             {
               this.flxHensa[1, (iNum + 3)] = this._Doc.GetKamokuName(i, j, k);
@@ -296,7 +295,7 @@ namespace ObraVio
       this.flxHensa[1, 2] = Convert.ToString(this._Doc.Gakunen + 1) + "年";
       this.flxHensa[1, (iNum + 3)] = "平均";
       this.flxHensa[1, (iNum + 4)] = "類型順位";
-      int TypeNin;
+      int HensaKamoku;
       int j2;
       int m;
       var loopTo6 = this._Doc._MaxKumi - 1;
@@ -313,12 +312,11 @@ namespace ObraVio
             for (k = 0; k <= loopTo9; k++)
             {
               // 組科目 単位履修者数格納
-              HijyuBool = (bool)this.flxHijyu[(j * 9 + j2 + 1), (k * 3 + 2)];
+              HijyuBool = (bool)this.flxHijyu[(j * this._Doc._MaxKamoku + j2 + 1), (k * 3 + 2)];
               if (HijyuBool)
               {
                 // チェックされた場合 履修者コントロールのみ
-                var istest2 = this._TestDoc.GetKumiGNin(j, j2, k, i) > 0 && this._TestDoc.GetKumiRNin(j, j2, k, i) > 0;
-                if (istest2)
+                if (this._TestDoc.GetKumiGNin(j, j2, k, i) > 0 && this._TestDoc.GetKumiRNin(j, j2, k, i) > 0)
                 {
                   for (m = 0; m < 45; m++)
                   {
@@ -381,11 +379,11 @@ namespace ObraVio
           this.flxHensa[(i * 45 + j + 2), 0] = Convert.ToString(i * 45 + j + 1); // 入力ID
           this.flxHensa[(i * 45 + j + 2), 1] = Convert.ToString(i * 100 + j + 101); // 組コードキー
           this.flxHensa[(i * 45 + j + 2), 2] = this._Doc.GetStudentName(i, j); // 氏名
-          TypeNin = this._TestDoc.GetStudentGHensaKamoku(i * 45 + j); // 履修科目数
-          if (TypeNin > 0)
+          HensaKamoku = this._TestDoc.GetStudentGHensaKamoku(i * 45 + j); // 履修科目数
+          if (HensaKamoku > 0)
           {
             // The average deviation uses the same ×100 / count scaling as the score average.
-            this.flxHensa[(i * 45 + j + 2), (iNum + 3)] = this._TestDoc.GetStudentGHensa(i * 45 + j) * 100d / TypeNin; // 平均
+            this.flxHensa[(i * 45 + j + 2), (iNum + 3)] = this._TestDoc.GetStudentGHensa(i * 45 + j) * 100d / HensaKamoku; // 平均
             this.flxHensa[(i * 45 + j + 2), (iNum + 4)] = this._TestDoc.GetJyunniGHensaR(i, j); // 類型順位
           }
         }
@@ -415,7 +413,7 @@ namespace ObraVio
           var loopTo2 = this._Doc._MaxAbc - 1;
           for (k = 0; k <= loopTo2; k++)
           {
-            HijyuBool = (bool)this.flxHijyu[(i * 9 + j + 1), (k * 3 + 2)];
+            HijyuBool = (bool)this.flxHijyu[(i * this._Doc._MaxKamoku + j + 1), (k * 3 + 2)];
             if (HijyuBool)
             {
               // The key is (group×10 + subject)×10 + level, padded to four digits. Group 1,
@@ -441,12 +439,8 @@ namespace ObraVio
     /// <summary>比重表入力検証</summary>
     private void flxHijyu_ValidateEdit(object sender, ValidateEditEventArgs e)
     {
-      int i;
-      int j;
-      i = e.Row;
-      j = e.Col;
       // The weight columns (3, 4, 6, 7, 9 and 10) are checked. Edits in other columns pass unvalidated.
-      switch (j)
+      switch (e.Col)
       {
         case 3:
         case 4:
@@ -487,7 +481,7 @@ namespace ObraVio
     {
       // A line under every ninth row matches the 9-row stride of the subject groups. The cell is
       // drawn first so the line lies on top of it.
-      if (e.Row % 9 == 0)
+      if (e.Row % this._Doc._MaxKamoku == 0)
       {
         e.DrawCell(DrawCellFlags.All);
         var rect = e.Bounds;

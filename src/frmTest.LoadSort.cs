@@ -24,7 +24,7 @@ namespace ObraVio
             for (i = 0; i < _Doc._MaxKyoka; i++)
             {
                 //先頭科目名
-                flxHijyu[i * 9 + 1, 0] = _Doc.GetKyokaName(i, false);
+                flxHijyu[i * _Doc._MaxKamoku + 1, 0] = _Doc.GetKyokaName(i, false);
                 for (j = 0; j < _Doc._MaxKamoku; j++)
                 {
                     for (k = 0; k < _Doc._MaxAbc; k++)
@@ -35,7 +35,7 @@ namespace ObraVio
                         {
                             for (l = 0; l < 3; l++)
                             {
-                                C1.Win.C1FlexGrid.CellRange tmpCellRange = flxHijyu.GetCellRange(i * 9 + j + 1, k * 3 + 2 + l);
+                                C1.Win.C1FlexGrid.CellRange tmpCellRange = flxHijyu.GetCellRange(i * _Doc._MaxKamoku + j + 1, k * 3 + 2 + l);
                                 tmpCellRange.Style = flxHijyu.Styles["CustomHoka"];
                             }
                         }
@@ -44,7 +44,7 @@ namespace ObraVio
                             for (l = 0; l < 3; l++)
                             {
                                 C1.Win.C1FlexGrid.CellRange tmpCellRange =
-                                    flxHijyu.GetCellRange(i * 9 + j + 1, k * 3 + 2 + l);
+                                    flxHijyu.GetCellRange(i * _Doc._MaxKamoku + j + 1, k * 3 + 2 + l);
                                 tmpCellRange.Style = flxHijyu.Styles["CustomSanka"];
                             }
                         }
@@ -64,26 +64,26 @@ namespace ObraVio
                         if (tanni > 0)
                         {
 
-                            flxHijyu[(i * 9) + j + 1, (k * 3) + 2] = true;
-                            flxHijyu[(i * 9) + j + 1, (k * 3) + 3] = 100;
-                            flxHijyu[(i * 9) + j + 1, (k * 3) + 4] = 100;
+                            flxHijyu[(i * _Doc._MaxKamoku) + j + 1, (k * 3) + 2] = true;
+                            flxHijyu[(i * _Doc._MaxKamoku) + j + 1, (k * 3) + 3] = 100;
+                            flxHijyu[(i * _Doc._MaxKamoku) + j + 1, (k * 3) + 4] = 100;
                         }
                         else
                         {
 
-                            flxHijyu[(i * 9) + j + 1, (k * 3) + 2] = false;
-                            flxHijyu[(i * 9) + j + 1, (k * 3) + 3] = 0;
-                            flxHijyu[(i * 9) + j + 1, (k * 3) + 4] = 0;
+                            flxHijyu[(i * _Doc._MaxKamoku) + j + 1, (k * 3) + 2] = false;
+                            flxHijyu[(i * _Doc._MaxKamoku) + j + 1, (k * 3) + 3] = 0;
+                            flxHijyu[(i * _Doc._MaxKamoku) + j + 1, (k * 3) + 4] = 0;
                         }
 
                     }
                     //科目名
-                    flxHijyu[(i * 9) + j + 1, 1] = _Doc.GetKamokuName(i, j);
+                    flxHijyu[(i * _Doc._MaxKamoku) + j + 1, 1] = _Doc.GetKamokuName(i, j);
                     //各教科の合計列
-                    if (flxHijyu[(i * 9) + j + 1, 1].ToString() != "")
+                    if (flxHijyu[(i * _Doc._MaxKamoku) + j + 1, 1].ToString() != "")
                     {
-                        flxHijyu[(i * 9) + j + 1, 3] = 100;
-                        flxHijyu[(i * 9) + j + 1, 4] = 100;
+                        flxHijyu[(i * _Doc._MaxKamoku) + j + 1, 3] = 100;
+                        flxHijyu[(i * _Doc._MaxKamoku) + j + 1, 4] = 100;
                     }
                 }
             }
@@ -237,10 +237,10 @@ namespace ObraVio
             // The first four characters of cboKamoku.Text must be digits. They split as
             // category*100 + subject*10 + group. For example, 1023 gives category 10, subject 2
             // and group 3. The name starts at character 5.
-            int tmp0 = Convert.ToInt32(cboKamoku.Text.Remove(4));
-            int tmpBunrui = tmp0 / 100;
-            int tmpKamoku = tmp0 / 10 % 10;
-            int tmpAbc = tmp0 % 10;
+            int tmpCode = Convert.ToInt32(cboKamoku.Text.Remove(4));
+            int tmpBunrui = tmpCode / 100;
+            int tmpKamoku = tmpCode / 10 % 10;
+            int tmpAbc = tmpCode % 10;
             // Student key = class*45 + seat. 405 covers 9 classes of 45. tmpSoten is indexed by
             // this key, not by sort position.
             int[] tmpIndex = new int[405];
@@ -260,26 +260,26 @@ namespace ObraVio
                 flxSort[0, 4] = "平均";
             }
 
-            for (int tmp2 = 0; tmp2 < _Doc._MaxKumi; tmp2++)
+            for (int tmpKumi = 0; tmpKumi < _Doc._MaxKumi; tmpKumi++)
             {
-                if (chkKumi[tmp2].Checked)
+                if (chkKumi[tmpKumi].Checked)
                 {
                     if (tmpBunrui < 99)
                     {
                         // A class is used only when both of its counts for this subject are above
                         // zero.
-                        if (_TestDoc.GetKumiGNin(tmpBunrui, tmpKamoku, tmpAbc, tmp2) > 0 &&
-                            _TestDoc.GetKumiRNin(tmpBunrui, tmpKamoku, tmpAbc, tmp2) > 0)
+                        if (_TestDoc.GetKumiGNin(tmpBunrui, tmpKamoku, tmpAbc, tmpKumi) > 0 &&
+                            _TestDoc.GetKumiRNin(tmpBunrui, tmpKamoku, tmpAbc, tmpKumi) > 0)
                         {
                             for (tmp3 = 0; tmp3 < 45; tmp3++)
                             {
                                 // Only seats whose flag equals 1 are ranked.
-                                if (_Doc.GetKamokuSotenKiso(tmpBunrui, tmpKamoku, tmpAbc, cboTest.SelectedIndex, tmp2, tmp3) ==
+                                if (_Doc.GetKamokuSotenKiso(tmpBunrui, tmpKamoku, tmpAbc, cboTest.SelectedIndex, tmpKumi, tmp3) ==
                                     1)
                                 {
-                                    tmpIndex[tmpCount] = tmp2 * 45 + tmp3;
+                                    tmpIndex[tmpCount] = tmpKumi * 45 + tmp3;
                                     tmpSoten[tmpIndex[tmpCount]] = _Doc.GetKamokuSoten(tmpBunrui, tmpKamoku, tmpAbc,
-                                        cboTest.SelectedIndex, tmp2 * 45 + tmp3);
+                                        cboTest.SelectedIndex, tmpKumi * 45 + tmp3);
                                     tmpCount++;
                                 }
                             }
@@ -289,14 +289,14 @@ namespace ObraVio
                     {
                         for (tmp3 = 0; tmp3 < 45; tmp3++)
                         {
-                            if (_TestDoc.GetStudentGTenKamoku(tmp2 * 45 + tmp3) > 0)
+                            if (_TestDoc.GetStudentGTenKamoku(tmpKumi * 45 + tmp3) > 0)
                             {
-                                tmpIndex[tmpCount] = tmp2 * 45 + tmp3;
+                                tmpIndex[tmpCount] = tmpKumi * 45 + tmp3;
                                 // The sort key is scaled by 10000 before the integer division so
                                 // that close averages still order apart. For example, 455*10000/6
                                 // = 758333. The guard above keeps the divisor non-zero.
-                                tmpSoten[tmpIndex[tmpCount]] = _TestDoc.GetStudentGTen(tmp2 * 45 + tmp3) * 10000 /
-                                                               _TestDoc.GetStudentGTenKamoku(tmp2 * 45 + tmp3);
+                                tmpSoten[tmpIndex[tmpCount]] = _TestDoc.GetStudentGTen(tmpKumi * 45 + tmp3) * 10000 /
+                                                               _TestDoc.GetStudentGTenKamoku(tmpKumi * 45 + tmp3);
                                 tmpCount++;
                             }
                         }
@@ -306,8 +306,8 @@ namespace ObraVio
 
             // Convert.ToInt32 rounds half to even. For example, 7 students at 50% gives 3.5, which
             // becomes 4 rows, while 5 at 50% gives 2.5, which becomes 2.
-            int tmp6 = Convert.ToInt32(tmpCount * Convert.ToDouble(nudNinSoten.Value) / 100.0d);
-            flxSort.Rows.Count = tmp6 + 1;
+            int tmpNin = Convert.ToInt32(tmpCount * Convert.ToDouble(nudNinSoten.Value) / 100.0d);
+            flxSort.Rows.Count = tmpNin + 1;
             // An exchange sort ordered by descending score. Equal scores keep the lower student
             // key first, so the order is deterministic.
             for (tmp3 = 0; tmp3 < tmpCount - 1; tmp3++)
@@ -324,7 +324,7 @@ namespace ObraVio
                 }
             }
 
-            for (tmp3 = 0; tmp3 < tmp6; tmp3++)
+            for (tmp3 = 0; tmp3 < tmpNin; tmp3++)
             {
                 // A tie copies the previous row's rank and a new score takes position+1. For
                 // example, 90, 90, 80 gives ranks 1, 1, 3.
@@ -408,36 +408,36 @@ namespace ObraVio
         private void OnSortNinHensa()
         {
             flxSort.Rows.Count = 1;
-            int tmp0 = Convert.ToInt32(cboKamoku.Text.Remove(4));
-            int tmpBunrui = tmp0 / 100;
-            int tmpKamoku = tmp0 / 10 % 10;
-            int tmpAbc = tmp0 % 10;
+            int tmpCode = Convert.ToInt32(cboKamoku.Text.Remove(4));
+            int tmpBunrui = tmpCode / 100;
+            int tmpKamoku = tmpCode / 10 % 10;
+            int tmpAbc = tmpCode % 10;
             int[] tmpIndex = new int[405];
             // Standard scores are fractional, so the keys are double. Ties are detected by exact
             // equality.
-            double[] tmpSoten = new double[405];
+            double[] tmpHensa = new double[405];
             int tmpCount = 0;
             int tmp3;
 
             flxSort[0, 2] = cboKamoku.Text.Remove(0, 5);
             flxSort[0, 4] = "偏差値";
-            for (int tmp2 = 0; tmp2 < _Doc._MaxKumi; tmp2++)
+            for (int tmpKumi = 0; tmpKumi < _Doc._MaxKumi; tmpKumi++)
             {
-                if (chkKumi[tmp2].Checked)
+                if (chkKumi[tmpKumi].Checked)
                 {
                     if (tmpBunrui < 99)
                     {
-                        if (_TestDoc.GetKumiGNin(tmpBunrui, tmpKamoku, tmpAbc, tmp2) > 0 &&
-                            _TestDoc.GetKumiRNin(tmpBunrui, tmpKamoku, tmpAbc, tmp2) > 0)
+                        if (_TestDoc.GetKumiGNin(tmpBunrui, tmpKamoku, tmpAbc, tmpKumi) > 0 &&
+                            _TestDoc.GetKumiRNin(tmpBunrui, tmpKamoku, tmpAbc, tmpKumi) > 0)
                         {
                             for (tmp3 = 0; tmp3 < 45; tmp3++)
                             {
-                                if (_Doc.GetKamokuSotenKiso(tmpBunrui, tmpKamoku, tmpAbc, cboTest.SelectedIndex, tmp2, tmp3) ==
+                                if (_Doc.GetKamokuSotenKiso(tmpBunrui, tmpKamoku, tmpAbc, cboTest.SelectedIndex, tmpKumi, tmp3) ==
                                     1)
                                 {
-                                    tmpIndex[tmpCount] = tmp2 * 45 + tmp3;
-                                    tmpSoten[tmpIndex[tmpCount]] = _TestDoc.GetStudentHensa(tmpBunrui, tmpKamoku, tmpAbc,
-                                        tmp2 * 45 + tmp3);
+                                    tmpIndex[tmpCount] = tmpKumi * 45 + tmp3;
+                                    tmpHensa[tmpIndex[tmpCount]] = _TestDoc.GetStudentHensa(tmpBunrui, tmpKamoku, tmpAbc,
+                                        tmpKumi * 45 + tmp3);
                                     tmpCount++;
                                 }
                             }
@@ -447,14 +447,14 @@ namespace ObraVio
                     {
                         for (tmp3 = 0; tmp3 < 45; tmp3++)
                         {
-                            if (_TestDoc.GetStudentGHensaKamoku(tmp2 * 45 + tmp3) > 0)
+                            if (_TestDoc.GetStudentGHensaKamoku(tmpKumi * 45 + tmp3) > 0)
                             {
-                                double tmp4 = _TestDoc.GetStudentGHensa(tmp2 * 45 + tmp3);
-                                tmpIndex[tmpCount] = tmp2 * 45 + tmp3;
+                                double tmpGHensa = _TestDoc.GetStudentGHensa(tmpKumi * 45 + tmp3);
+                                tmpIndex[tmpCount] = tmpKumi * 45 + tmp3;
                                 // For the overall category, the key is the overall standard score
                                 // times 100 divided by GetStudentGHensaKamoku, which the guard
                                 // keeps non-zero.
-                                tmpSoten[tmpIndex[tmpCount]] = tmp4 * 100.0d / _TestDoc.GetStudentGHensaKamoku(tmp2 * 45 + tmp3);
+                                tmpHensa[tmpIndex[tmpCount]] = tmpGHensa * 100.0d / _TestDoc.GetStudentGHensaKamoku(tmpKumi * 45 + tmp3);
                                 tmpCount++;
                             }
                         }
@@ -462,14 +462,14 @@ namespace ObraVio
                 }
             }
 
-            int tmp6 = Convert.ToInt32(tmpCount * Convert.ToDouble(nudNinHensa.Value) / 100);
-            flxSort.Rows.Count = tmp6 + 1;
+            int tmpNin = Convert.ToInt32(tmpCount * Convert.ToDouble(nudNinHensa.Value) / 100);
+            flxSort.Rows.Count = tmpNin + 1;
             for (tmp3 = 0; tmp3 < tmpCount - 1; tmp3++)
             {
                 for (int tmp4 = tmp3 + 1; tmp4 < tmpCount; tmp4++)
                 {
-                    if (tmpSoten[tmpIndex[tmp3]] < tmpSoten[tmpIndex[tmp4]] ||
-                        tmpSoten[tmpIndex[tmp3]] == tmpSoten[tmpIndex[tmp4]] && tmpIndex[tmp3] > tmpIndex[tmp4])
+                    if (tmpHensa[tmpIndex[tmp3]] < tmpHensa[tmpIndex[tmp4]] ||
+                        tmpHensa[tmpIndex[tmp3]] == tmpHensa[tmpIndex[tmp4]] && tmpIndex[tmp3] > tmpIndex[tmp4])
                     {
                         int tmp5 = tmpIndex[tmp3];
                         tmpIndex[tmp3] = tmpIndex[tmp4];
@@ -478,11 +478,11 @@ namespace ObraVio
                 }
             }
 
-            for (tmp3 = 0; tmp3 < tmp6; tmp3++)
+            for (tmp3 = 0; tmp3 < tmpNin; tmp3++)
             {
                 if (tmp3 > 0)
                 {
-                    if (tmpSoten[tmpIndex[tmp3 - 1]] == tmpSoten[tmpIndex[tmp3]])
+                    if (tmpHensa[tmpIndex[tmp3 - 1]] == tmpHensa[tmpIndex[tmp3]])
                     {
                         flxSort[tmp3 + 1, 0] = flxSort[tmp3, 0];
                     }
@@ -515,11 +515,11 @@ namespace ObraVio
                     }
 
                     // Column 4 shows the same value used as the sort key.
-                    flxSort[tmp3 + 1, 4] = tmpSoten[tmpIndex[tmp3]];
+                    flxSort[tmp3 + 1, 4] = tmpHensa[tmpIndex[tmp3]];
                 }
             }
 
-            for (; tmp3 > 0 && tmp3 < tmpCount && tmpSoten[tmpIndex[tmp3 - 1]] == tmpSoten[tmpIndex[tmp3]]; tmp3++)
+            for (; tmp3 > 0 && tmp3 < tmpCount && tmpHensa[tmpIndex[tmp3 - 1]] == tmpHensa[tmpIndex[tmp3]]; tmp3++)
             {
                 flxSort.Rows.Add();
                 flxSort[tmp3 + 1, 0] = flxSort[tmp3, 0];
@@ -542,7 +542,7 @@ namespace ObraVio
                         flxSort[tmp3 + 1, 3] = _TestDoc.GetStudentGTen(tmpIndex[tmp3]);
                     }
 
-                    flxSort[tmp3 + 1, 4] = tmpSoten[tmpIndex[tmp3]];
+                    flxSort[tmp3 + 1, 4] = tmpHensa[tmpIndex[tmp3]];
                 }
             }
         }

@@ -1,9 +1,5 @@
 using GatenLibrary7;
 using System;
-//=============================================================================
-//      frmTest
-//      テスト情報管理表示フォーム
-//=============================================================================
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Drawing.Printing;
@@ -15,7 +11,7 @@ namespace ObraVio
 {
     public partial class frmTest : Form
     {
-        #region 印刷内容の取得
+        #region 偏差値一覧・成績個表(志望系統)の印刷
         /// <summary>
         /// Prints one A-layout sheet of standard scores for the class selected in cboKumi. The page
         /// is a grid of _PrintColMax columns by 58 rows, all measured from the margin bounds; rows
@@ -34,24 +30,24 @@ namespace ObraVio
             float cellheight = height / 58;
             // The approval boxes are sized from the page width rather than from cellwidth, so they
             // stay the same size whatever the subject count.
-            float titleheight = width / 40;
+            float stampwidth = width / 40;
             int kumi = cboKumi.SelectedIndex;
 
-            // rlevel widens the middle approval box: it holds one stamp column when radPrintKyoto1
+            // printKyoto widens the middle approval box: it holds one stamp column when radPrintKyoto1
             // is checked and two otherwise. It shifts the x positions of the later boxes and sets
             // the border widths at the end.
-            int rlevel = 2;
+            int printKyoto = 2;
             if (radPrintKyoto1.Checked)
             {
-                rlevel = 1;
+                printKyoto = 1;
             }
 
-            // gmode 0 leaves out the two-column grade-head box; the border widths at the end add
-            // gmode * 2 columns to match.
-            int gmode = 1;
+            // printGakushu 0 leaves out the two-column grade-head box; the border widths at the end add
+            // printGakushu * 2 columns to match.
+            int printGakushu = 1;
             if (radPrintGakushu0.Checked)
             {
-                gmode = 0;
+                printGakushu = 0;
             }
 
             // Each font is capped by both the row height and the column width, so text fits
@@ -68,19 +64,19 @@ namespace ObraVio
             e.Graphics.DrawString(str, tfont, Brushes.Black, x, y);
             //校長
             str = "校長";
-            x = originX + (titleheight - e.Graphics.MeasureString(str, sfont).Width) / 2;
+            x = originX + (stampwidth - e.Graphics.MeasureString(str, sfont).Width) / 2;
             y = originY + (cellheight * 2 - e.Graphics.MeasureString(str, sfont).Height) / 2;
             e.Graphics.DrawString(str, sfont, Brushes.Black, x, y);
             //教頭
             str = "教頭";
-            x = originX + titleheight * 2 + (titleheight - e.Graphics.MeasureString(str, sfont).Width) / 2;
+            x = originX + stampwidth * 2 + (stampwidth - e.Graphics.MeasureString(str, sfont).Width) / 2;
             y = originY + (cellheight * 2 - e.Graphics.MeasureString(str, sfont).Height) / 2;
             e.Graphics.DrawString(str, sfont, Brushes.Black, x, y);
             //教務
             str = "教務";
-            // The heading for the first of the rlevel stamp columns starts at column 3 of the
+            // The heading for the first of the printKyoto stamp columns starts at column 3 of the
             // approval strip.
-            x = originX + titleheight * (3 + rlevel) + (titleheight - e.Graphics.MeasureString(str, sfont).Width) / 2;
+            x = originX + stampwidth * (3 + printKyoto) + (stampwidth - e.Graphics.MeasureString(str, sfont).Width) / 2;
             y = originY + (cellheight - e.Graphics.MeasureString(str, sfont).Height) / 2;
             e.Graphics.DrawString(str, sfont, Brushes.Black, x, y);
             //主任
@@ -89,10 +85,10 @@ namespace ObraVio
             e.Graphics.DrawString(str, sfont, Brushes.Black, x, y);
             // The grade-head heading is split over two rows. Its x is measured with the previous
             // string, and the two strings are the same width.
-            if (gmode > 0)
+            if (printGakushu > 0)
             {
                 //学年主任
-                x = originX + titleheight * (5 + rlevel) + (titleheight - e.Graphics.MeasureString(str, sfont).Width) / 2;
+                x = originX + stampwidth * (5 + printKyoto) + (stampwidth - e.Graphics.MeasureString(str, sfont).Width) / 2;
                 y = originY + cellheight + (cellheight - e.Graphics.MeasureString(str, sfont).Height) / 2;
                 e.Graphics.DrawString(str, sfont, Brushes.Black, x, y);
                 str = "学年";
@@ -101,7 +97,7 @@ namespace ObraVio
             }
             //担任
             str = "担任";
-            x = originX + width - titleheight * 7 + (titleheight - e.Graphics.MeasureString(str, sfont).Width) / 2;
+            x = originX + width - stampwidth * 7 + (stampwidth - e.Graphics.MeasureString(str, sfont).Width) / 2;
             y = originY + (cellheight - e.Graphics.MeasureString(str, sfont).Height) / 2;
             e.Graphics.DrawString(str, sfont, Brushes.Black, x, y);
             str = "氏名";
@@ -109,7 +105,7 @@ namespace ObraVio
             e.Graphics.DrawString(str, sfont, Brushes.Black, x, y);
             //印
             str = "印";
-            x = originX + width - titleheight + (titleheight - e.Graphics.MeasureString(str, sfont).Width) / 2;
+            x = originX + width - stampwidth + (stampwidth - e.Graphics.MeasureString(str, sfont).Width) / 2;
             y = originY + (cellheight * 2 - e.Graphics.MeasureString(str, sfont).Height) / 2;
             e.Graphics.DrawString(str, sfont, Brushes.Black, x, y);
             //クラス
@@ -202,12 +198,12 @@ namespace ObraVio
                         // flxHijyu has 9 rows per kyoka plus a header row, and 3 columns per abc
                         // split. The +2 column holds the include flag and the +4 column holds the
                         // weight.
-                        if ((bool)flxHijyu[(nkyoka * 9) + nkamoku + 1, (nabc * 3) + 2])
+                        if ((bool)flxHijyu[(nkyoka * _Doc._MaxKamoku) + nkamoku + 1, (nabc * 3) + 2])
                         {
                             if (_TestDoc.GetKumiGNin(nkyoka, nkamoku, nabc, kumi) > 0)
                             {
                                 //配点の取得
-                                str = flxHijyu[(nkyoka * 9) + nkamoku + 1, (nabc * 3) + 4].ToString() + "%";
+                                str = flxHijyu[(nkyoka * _Doc._MaxKamoku) + nkamoku + 1, (nabc * 3) + 4].ToString() + "%";
                                 x = originX + cellwidth * (ncol + 3) + (cellwidth - e.Graphics.MeasureString(str, mfont).Width) / 2;
                                 y = originY + cellheight * 2 + (cellheight - e.Graphics.MeasureString(str, mfont).Height) / 2;
                                 e.Graphics.DrawString(str, mfont, Brushes.Black, x, y);
@@ -236,7 +232,7 @@ namespace ObraVio
                                 {
                                     str = Convert.ToString(_Doc.GetKamokuTanni(nkyoka, nkamoku, kumi, nabc));
                                 }
-                                else if ((bool)flxHijyu[(nkyoka * 9) + nkamoku + 1, ((nabc + 1) * 3) + 2])
+                                else if ((bool)flxHijyu[(nkyoka * _Doc._MaxKamoku) + nkamoku + 1, ((nabc + 1) * 3) + 2])
                                 {
                                     str = Convert.ToString(_Doc.GetKamokuTanni(nkyoka, nkamoku, kumi, nabc));
                                 }
@@ -271,22 +267,22 @@ namespace ObraVio
                                             y = originY + cellheight * (58 + gtype - 7) + (cellheight - e.Graphics.MeasureString(str, sfont).Height) / 2;
                                             e.Graphics.DrawString(str, sfont, Brushes.Black, x, y);
                                         }
-                                        int khencd;
+                                        int kozaIdG;
                                         // In course mode the comparison group is the student's
                                         // course id; otherwise it is the class's track id. The
                                         // same choice is made again below for the all-student row.
                                         if (cboKoza.SelectedIndex == 0)
                                         {
-                                            khencd = _Doc.GetKamokuKozaId(nkyoka, nkamoku, kumi, nabc);
+                                            kozaIdG = _Doc.GetKamokuKozaId(nkyoka, nkamoku, kumi, nabc);
                                         }
                                         else
                                         {
-                                            khencd = _Doc.GetRuikeiId(kumi);
+                                            kozaIdG = _Doc.GetRuikeiId(kumi);
                                         }
-                                        int kninG = _TestDoc.GetKozaGNin(nkyoka, nkamoku, nabc, khencd, gtype);
+                                        int kninG = _TestDoc.GetKozaGNin(nkyoka, nkamoku, nabc, kozaIdG, gtype);
                                         if (kninG > 0)
                                         {
-                                            double khenG = _TestDoc.GetKozaGHensa(nkyoka, nkamoku, nabc, khencd, gtype);
+                                            double khenG = _TestDoc.GetKozaGHensa(nkyoka, nkamoku, nabc, kozaIdG, gtype);
                                             knin[gtype] = knin[gtype] + kninG;
                                             khensa[gtype] = khensa[gtype] + khenG;
                                             double khennow = khenG / kninG;
@@ -351,19 +347,19 @@ namespace ObraVio
                                                     break;
                                                 case 1:
                                                     {
-                                                        double stqdh = _TestDoc.GetStudentHensa(nkyoka, nkamoku, nabc, (kumi * 45) + nst);
+                                                        double sthensa = _TestDoc.GetStudentHensa(nkyoka, nkamoku, nabc, (kumi * 45) + nst);
                                                         // Marks a score with "*" when it is less than half
                                                         // the group average. Example: with a group average
                                                         // of 50.0, a score of 24.5 prints "*24.5". The
                                                         // padding is one narrower, so the width still comes
                                                         // to 5.
-                                                        if ((stqdh * 2) < hensaKoza)
+                                                        if ((sthensa * 2) < hensaKoza)
                                                         {
-                                                            str = "*" + string.Format("{0:0.0}", stqdh).PadLeft(4);
+                                                            str = "*" + string.Format("{0:0.0}", sthensa).PadLeft(4);
                                                         }
                                                         else
                                                         {
-                                                            str = string.Format("{0:0.0}", stqdh).PadLeft(5);
+                                                            str = string.Format("{0:0.0}", sthensa).PadLeft(5);
                                                         }
 
                                                         break;
@@ -512,17 +508,17 @@ namespace ObraVio
             originX -= 1f;
             originY -= 2f;
             Pen p = new Pen(Color.Black);
-            // The left approval box spans 5 + rlevel + gmode * 2 heading widths; the right box is
+            // The left approval box spans 5 + printKyoto + printGakushu * 2 heading widths; the right box is
             // 7 wide (a 6-wide name area plus the stamp).
-            e.Graphics.DrawRectangle(p, originX, originY, titleheight * (5 + rlevel + (gmode * 2)), cellheight * 2);
-            e.Graphics.DrawRectangle(p, originX + (cellwidth * _PrintColMax) - (titleheight * 7), originY, titleheight * 7, cellheight * 2);
+            e.Graphics.DrawRectangle(p, originX, originY, stampwidth * (5 + printKyoto + (printGakushu * 2)), cellheight * 2);
+            e.Graphics.DrawRectangle(p, originX + (cellwidth * _PrintColMax) - (stampwidth * 7), originY, stampwidth * 7, cellheight * 2);
             e.Graphics.DrawRectangle(p, originX, originY + (cellheight * 3), cellwidth * _PrintColMax, cellheight * 54);
-            for (int nhosen = 0; nhosen < 4 + rlevel + (gmode * 2); nhosen++)
+            for (int nhosen = 0; nhosen < 4 + printKyoto + (printGakushu * 2); nhosen++)
             {
-                e.Graphics.DrawLine(p, originX + (titleheight * (nhosen + 1)), originY, originX + (titleheight * (nhosen + 1)), originY + (cellheight * 2));
+                e.Graphics.DrawLine(p, originX + (stampwidth * (nhosen + 1)), originY, originX + (stampwidth * (nhosen + 1)), originY + (cellheight * 2));
             }
 
-            e.Graphics.DrawLine(p, originX + (cellwidth * _PrintColMax) - (titleheight * 6), originY, originX + (cellwidth * _PrintColMax) - (titleheight * 6), originY + (cellheight * 2));
+            e.Graphics.DrawLine(p, originX + (cellwidth * _PrintColMax) - (stampwidth * 6), originY, originX + (cellwidth * _PrintColMax) - (stampwidth * 6), originY + (cellheight * 2));
 
             // Draws a vertical line for each column from 3 up to _PrintColMax - 6. The total and
             // average columns get their own lines below.
@@ -567,7 +563,7 @@ namespace ObraVio
             // rows.
             float cellheight = (e.MarginBounds.Height - (originY * 6f)) / 45f;
             float pageheight = e.PageBounds.Height / 3f;
-            float titleheight = e.MarginBounds.Width / 27f;
+            float shibowidth = e.MarginBounds.Width / 27f;
             float x;
             float y;
             int kumi = cboKumi.SelectedIndex;
@@ -594,7 +590,7 @@ namespace ObraVio
                 int pagenow = _PrintPageNow + (npage * 15);
 
                 OnPrintKohyo(e, originX, pageheight * npage + originY, cellwidth, cellheight, kumi, pagenow, tfont, sfont, kfont, mfont);
-                OnPrintKeito(e, originX, originY + (cellheight * 11), cellheight, pageheight, titleheight, kumi, npage, pagenow, sfont);
+                OnPrintKeito(e, originX, originY + (cellheight * 11), cellheight, pageheight, shibowidth, kumi, npage, pagenow, sfont);
                 str = "＊偏差値平均で志望系統内順位を算出しています。";
                 x = originX + (cellwidth * _PrintColMax) - e.Graphics.MeasureString(str, mfont).Width;
                 y = (pageheight * npage) + (originY + (cellheight * 14) + (cellheight - e.Graphics.MeasureString(str, mfont).Height));
@@ -618,7 +614,7 @@ namespace ObraVio
             float cellwidth = e.MarginBounds.Width / (float)_PrintColMax;
             float cellheight = (e.MarginBounds.Height - (originY * 4f)) / 56f;
             float pageheight = e.PageBounds.Height / 2f;
-            float titleheight = e.MarginBounds.Width / 27f;
+            float shibowidth = e.MarginBounds.Width / 27f;
             float x;
             float y;
 
@@ -696,7 +692,7 @@ namespace ObraVio
                 {
 
                     OnPrintKohyo(e, originX, pageheight * npage + originY, cellwidth, cellheight, kumi, pagenow, tfont, sfont, kfont, mfont);
-                    OnPrintKeito(e, originX, originY + (cellheight * 11), cellheight, pageheight, titleheight, kumi, npage, pagenow, sfont);
+                    OnPrintKeito(e, originX, originY + (cellheight * 11), cellheight, pageheight, shibowidth, kumi, npage, pagenow, sfont);
                     OnPrintGraph(e, originX, originY + (cellheight * 15), cellwidth, cellheight, pageheight, kumi, str, ntest, npoc, twidth, theight, npage, pagenow, sfont, mfont);
                     str = "＊偏差値平均で志望系統内順位を算出しています。";
                     x = originX + (cellwidth * _PrintColMax) - e.Graphics.MeasureString(str, mfont).Width;
