@@ -288,8 +288,8 @@ namespace ObraVio
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "進路志望設定";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmShokiHome_FormClosing);
-            this.Load += new System.EventHandler(this.frmShokiHome_Load);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmShokiShinro_FormClosing);
+            this.Load += new System.EventHandler(this.frmShokiShinro_Load);
             ((System.ComponentModel.ISupportInitialize)(this.flxShinro)).EndInit();
             this.cntMenuShinro.ResumeLayout(false);
             this.grpShinro.ResumeLayout(false);

@@ -41,7 +41,7 @@ namespace ObraVio
                 WindowState = FormWindowState.Maximized;
             }
         }
-        private void frmShokiHome_Load(object sender, EventArgs e)
+        private void frmShokiShinro_Load(object sender, EventArgs e)
         {
             // Category row i+1 holds ID i+1. Row 0 is the header, so IDs 1 to 20 index the grid
             // rows directly.
@@ -136,7 +136,7 @@ namespace ObraVio
             }
         }
 
-        private void frmShokiHome_FormClosing(object sender, FormClosingEventArgs e)
+        private void frmShokiShinro_FormClosing(object sender, FormClosingEventArgs e)
         {
             // The OK button already closes with DialogResult.OK, so it is not asked again. Any
             // other close asks Yes to save, No to discard, or Cancel to stay open.
