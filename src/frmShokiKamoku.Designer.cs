@@ -575,7 +575,7 @@ namespace ObraVio
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "科目設定";
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmShokiKamoku_FormClosing);
-            this.Load += new System.EventHandler(this.frmKamoku_Load);
+            this.Load += new System.EventHandler(this.frmShokiKamoku_Load);
             this.cntMenuKozaName.ResumeLayout(false);
             this.cntMenuKamokuName.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.dgvKamokuName)).EndInit();

@@ -22,7 +22,7 @@ namespace ObraVio
             _KamokuId = pKamokuId;
         }
 
-        private void frmKamoku_Load(object sender, EventArgs e)
+        private void frmShokiKamoku_Load(object sender, EventArgs e)
         {
             // DoubleBuffered is not public on DataGridView, so it is set through reflection to cut
             // redraw flicker.
