@@ -23,15 +23,15 @@ namespace ObraVio
                 // other two, or the rules would touch different cells.
                 for (int kyoka = 0; kyoka < 10; kyoka++)
                 {//教科指定
-                    for (int kamoku = 0; kamoku < 9; kamoku++)
+                    for (int kamoku = 0; kamoku < _Doc._MaxKamoku; kamoku++)
                     {//科目指定
-                        for (int ab = 0; ab < 3; ab++)
+                        for (int ab = 0; ab < _Doc._MaxAbc; ab++)
                         {//abc指定
                             for (int gakki = 0; gakki < 3; gakki++)
                             {//学期指定
                                 for (int kanten = 0; kanten < 3; kanten++)
                                 {//観点指定                                    
-                                    for (int kumi = 0; kumi < 9; kumi++)
+                                    for (int kumi = 0; kumi < _Doc._MaxKumi; kumi++)
                                     {//組指定
                                         for (int ban = 0; ban < 45; ban++)
                                         {//番指定
@@ -58,15 +58,15 @@ namespace ObraVio
             }else if(radConvert2.Checked){
                 for (int kyoka = 0; kyoka < 10; kyoka++)
                 {//教科指定
-                    for (int kamoku = 0; kamoku < 9; kamoku++)
+                    for (int kamoku = 0; kamoku < _Doc._MaxKamoku; kamoku++)
                     {//科目指定
-                        for (int ab = 0; ab < 3; ab++)
+                        for (int ab = 0; ab < _Doc._MaxAbc; ab++)
                         {//abc指定
                             for (int gakki = 0; gakki < 3; gakki++)
                             {//学期指定
                                 for (int kanten = 0; kanten < 3; kanten++)
                                 {//観点指定                                 
-                                    for (int kumi = 0; kumi < 9; kumi++)
+                                    for (int kumi = 0; kumi < _Doc._MaxKumi; kumi++)
                                     {//組指定
                                         for (int ban = 0; ban < 45; ban++)
                                         {//番指定
@@ -101,15 +101,15 @@ namespace ObraVio
             {
                 for (int kyoka = 0; kyoka < 10; kyoka++)
                 {//教科指定
-                    for (int kamoku = 0; kamoku < 9; kamoku++)
+                    for (int kamoku = 0; kamoku < _Doc._MaxKamoku; kamoku++)
                     {//科目指定
-                        for (int ab = 0; ab < 3; ab++)
+                        for (int ab = 0; ab < _Doc._MaxAbc; ab++)
                         {//abc指定
                             for (int gakki = 0; gakki < 3; gakki++)
                             {//学期指定
                                 for (int kanten = 0; kanten < 3; kanten++)
                                 {//観点指定                                    
-                                    for (int kumi = 0; kumi < 9; kumi++)
+                                    for (int kumi = 0; kumi < _Doc._MaxKumi; kumi++)
                                     {//組指定
                                         for (int ban = 0; ban < 45; ban++)
                                         {//番指定
