@@ -147,7 +147,6 @@ namespace ObraVio
         /// </summary>
         private void checkBox_CheckedChanged(object sender, EventArgs e)
         {
-            CheckBox ck = (CheckBox)sender;
             if (checkBox1.Checked && checkBox2.Checked && checkBox3.Checked && checkBox4.Checked) {
                 btnConvertOk.Enabled = true;
             }else{
