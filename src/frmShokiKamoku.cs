@@ -62,7 +62,7 @@ namespace ObraVio
             dgvKozaName.Columns[0].DefaultCellStyle.BackColor = Color.WhiteSmoke;
             dgvKamokuData.Columns[0].DefaultCellStyle.BackColor = Color.WhiteSmoke;
             dgvKamokuData.Columns[1].DefaultCellStyle.BackColor = Color.WhiteSmoke;
-            for (int i = 0; i < 3; i++)
+            for (int i = 0; i < _Doc._MaxAbc; i++)
             {
                 // Columns 5 to 7 are the course ID columns a, b and c.
                 dgvKamokuData.Columns[i + 5].DefaultCellStyle.BackColor = Color.LightCyan;
