@@ -58,13 +58,13 @@ namespace ObraVio
 				// 366 days each.
 				for (int no = 0; no < 45; no++) {
 					if (!String.IsNullOrEmpty(_Doc.GetStudentName(kumi, no))) {
-						for (int mon = 0; mon < 366; mon++) {
+						for (int nichi = 0; nichi < 366; nichi++) {
 							// Every day of a named student adds one to some ID, including ID0, so
 							// column 0 is filled but never shown.
-							KetuCount[kumi, _Doc.GetKetuStudentRiyuId(kumi, no, mon)]++;
+							KetuCount[kumi, _Doc.GetKetuStudentRiyuId(kumi, no, nichi)]++;
                             // Text in the "other" field adds to ID31 on top of the day's reason
                             // ID, so one day can be counted twice.
-                            if (_Doc.GetKetuStudentAnother(kumi, no, mon).Length>0) {
+                            if (_Doc.GetKetuStudentAnother(kumi, no, nichi).Length>0) {
 								//その他の件数増加
 								KetuCount[kumi, 31]++;
 							}
