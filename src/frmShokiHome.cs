@@ -48,7 +48,7 @@ namespace ObraVio
 
             // Indexed by class (0-8) and reason ID (0-31). The labels reserve ID0 for a blank
             // reason and ID31 for "other".
-            int[,] KetuCount = new int[9, 32];
+            int[,] KetuCount = new int[_Doc._MaxKumi, 32];
 
 			for (int kumi = 0; kumi < _Doc._MaxKumi; kumi++) {
 				for (int rId = 0; rId < 32; rId++) {
