@@ -339,8 +339,8 @@ namespace ObraVio
 
                 // Tab-separated fields map to consecutive grid columns starting at x.
                 string[] cols = rows[rowCnt].Split('\t');
-                int dgvCol = 0, colCnt = 0;
-                for (dgvCol = 0; dgvCol <= cols.GetLength(0) - 1; dgvCol++)
+                int fieldIndex = 0, colCnt = 0;
+                for (fieldIndex = 0; fieldIndex <= cols.GetLength(0) - 1; fieldIndex++)
                 {
                     // Fields that fall outside the grid are dropped silently, with no wrap to the
                     // next row.
@@ -348,11 +348,11 @@ namespace ObraVio
                     {
                         // A read-only or hidden cell is skipped. The field is kept and goes to the
                         // next column.
-                        if (nowSender[x + colCnt, y + rowCnt].ReadOnly || nowSender[x + colCnt, y + rowCnt].Visible == false) { colCnt++; dgvCol--; }
+                        if (nowSender[x + colCnt, y + rowCnt].ReadOnly || nowSender[x + colCnt, y + rowCnt].Visible == false) { colCnt++; fieldIndex--; }
                         else
                         {
                             string paste = "";
-                            for (int i = 0; i <= cols[dgvCol].Length - 1; i++)
+                            for (int i = 0; i <= cols[fieldIndex].Length - 1; i++)
                             {
                                 // OnKeyPress reads _editingColumn, so it is pointed at the target
                                 // cell before each test.
@@ -360,12 +360,12 @@ namespace ObraVio
                                 // Each pasted character is tested like a typed key. Only the first
                                 // Shift-JIS byte of the character is passed on, so a multibyte
                                 // character is tested by its lead byte alone.
-                                KeyPressEventArgs keyPress = new KeyPressEventArgs((char)System.Text.Encoding.GetEncoding("SHIFT-JIS").GetBytes(cols[dgvCol].Substring(i, 1))[0]);
+                                KeyPressEventArgs keyPress = new KeyPressEventArgs((char)System.Text.Encoding.GetEncoding("SHIFT-JIS").GetBytes(cols[fieldIndex].Substring(i, 1))[0]);
                                 keyPress.Handled = false;
                                 OnKeyPress(sender, keyPress);
                                 if (keyPress.Handled == false)
                                 {
-                                    paste += cols[dgvCol].Substring(i, 1);
+                                    paste += cols[fieldIndex].Substring(i, 1);
                                 }
                             }
 
