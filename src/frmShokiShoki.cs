@@ -328,7 +328,7 @@ namespace ObraVio
                 colText = clipboardText[rowIndex].Split('\t');
                 int colIndex;
                 colIndex = 0;
-                for (int colIndex2 = 0; colIndex2 <= colText.GetLength(0) - 1; colIndex2++) // 貼り付け文字列の列数
+                for (int fieldIndex = 0; fieldIndex <= colText.GetLength(0) - 1; fieldIndex++) // 貼り付け文字列の列数
                 {
                     // Anything that would fall outside the grid is dropped without error. Paste
                     // never wraps or reports overflow.
@@ -340,29 +340,29 @@ namespace ObraVio
                         if (dgv[x + colIndex, y + rowIndex].ReadOnly)
                         {
                             colIndex += 1;
-                            colIndex2 -= 1;
+                            fieldIndex -= 1;
                         }
                         else if (!dgv[x + colIndex, y + rowIndex].Visible)
                         {
                             colIndex += 1;
-                            colIndex2 -= 1;
+                            fieldIndex -= 1;
                         }
                         else
                         {
                             string determinationString = "";
-                            for (int characterIndex = 0; characterIndex <= colText[colIndex2].Length - 1; characterIndex++)
+                            for (int characterIndex = 0; characterIndex <= colText[fieldIndex].Length - 1; characterIndex++)
                             {
                                 _editingColumn = x + colIndex;
                                 // Each pasted character is run through the same filter as typed
                                 // keys, with _editingColumn pointed at the target column. The
                                 // filter sees only the first byte of its Shift-JIS encoding, so a
                                 // double-byte character is judged by its lead byte.
-                                KeyPressEventArgs e = new KeyPressEventArgs((char)Encoding.GetEncoding("SHIFT-JIS").GetBytes(colText[colIndex2].Substring(characterIndex, 1))[0]);
+                                KeyPressEventArgs e = new KeyPressEventArgs((char)Encoding.GetEncoding("SHIFT-JIS").GetBytes(colText[fieldIndex].Substring(characterIndex, 1))[0]);
                                 e.Handled = false;
                                 OnKeyPress(sender, e);
                                 if (!e.Handled)
                                 {
-                                    determinationString += colText[colIndex2].Substring(characterIndex, 1);
+                                    determinationString += colText[fieldIndex].Substring(characterIndex, 1);
                                 }
                             }
                             // The grid grows only when it allows new rows. Every grid on this form
