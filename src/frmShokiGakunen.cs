@@ -681,14 +681,14 @@ namespace ObraVio
             var dgv = (System.Windows.Forms.DataGridView)sender;
             string[] buff = System.Windows.Forms.Clipboard.GetText().Replace("\r\n", "\n").Replace("\r", "\n").Split('\n');
             int i;
-            bool isDataEnd = true;
+            bool isFirstRow = true;
             for (i = 0; i <= buff.GetLength(0) - 1; i++)
             {
-                if (i >= buff.GetLength(0) - 1 && ("".Equals(buff[i]) && !isDataEnd))
+                if (i >= buff.GetLength(0) - 1 && ("".Equals(buff[i]) && !isFirstRow))
                     // 最後の改行はスルー
                     break;
                 if (!"".Equals(buff[i]))
-                    isDataEnd = false;
+                    isFirstRow = false;
 
                 string[] cols = buff[i].Split('\t');
                 int j = 0;

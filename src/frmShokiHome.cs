@@ -229,17 +229,17 @@ namespace ObraVio
 
             //貼付け
             int i;
-            bool NGrow = true;
+            bool isFirstRow = true;
             for (i = 0; i <= clipRows.GetLength(0) - 1; i++)
             {
 								//最終行が空の場合はNOP
-								if ((i >= clipRows.GetLength(0)-1) && ("".Equals(clipRows[i])) && (false == NGrow)) {
+								if ((i >= clipRows.GetLength(0)-1) && ("".Equals(clipRows[i])) && (false == isFirstRow)) {
 									break;
 								}
 
 								if (!"".Equals(clipRows[i]))
 								{
-									NGrow = false;
+									isFirstRow = false;
 								}
 
 

@@ -330,12 +330,12 @@ namespace ObraVio
             str = str.Replace("\r\n", "\n").Replace("\r", "\n");
             string[] rows = str.Split('\n');
             int rowCnt;
-            bool ver = true;
+            bool isFirstRow = true;
             for (rowCnt = 0; rowCnt <= rows.GetLength(0) - 1; rowCnt++)
             {
                 //最終行が""で終わってたら、それはExcelの仕様で空白でしかないので無視する。１行目から""の場合は無視しない。
-                if (rowCnt >= rows.GetLength(0) - 1 && "".Equals(rows[rowCnt]) && ver == false) break;
-                if ("".Equals(rows[rowCnt]) == false) ver = false;
+                if (rowCnt >= rows.GetLength(0) - 1 && "".Equals(rows[rowCnt]) && isFirstRow == false) break;
+                if ("".Equals(rows[rowCnt]) == false) isFirstRow = false;
 
                 // Tab-separated fields map to consecutive grid columns starting at x.
                 string[] cols = rows[rowCnt].Split('\t');
