@@ -587,8 +587,8 @@ namespace ObraVio
             pi.SetValue(this.dgvStudent, true, null);
             pi.SetValue(this.dgvTestStart, true, null);
 
-            this.nudNendo.Value = System.Convert.ToInt32(this._Doc.Nendo);
-            this.cboGakunen.SelectedIndex = (System.Convert.ToInt32(this._Doc.Gakunen));
+            this.nudNendo.Value = this._Doc.Nendo;
+            this.cboGakunen.SelectedIndex = this._Doc.Gakunen;
 
             var cboRuikei = (System.Windows.Forms.DataGridViewComboBoxColumn)this.dgvRuikei.Columns[1]; // ruikeiIdDataGridViewTextBoxColumn
             for (int j = 0, loopTo = 8; j <= loopTo; j++) // 類型（0～8）
