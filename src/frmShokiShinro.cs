@@ -182,7 +182,7 @@ namespace ObraVio
 
                 Rectangle rcBounds = e.Bounds;
 
-                Pen p = new Pen(Color.Black, 1); ;
+                Pen p = new Pen(Color.Black, 1);
 
                 e.Graphics.DrawLine(p, rcBounds.Left, rcBounds.Bottom - 1, rcBounds.Right, rcBounds.Bottom - 1);
                 p.Dispose();
