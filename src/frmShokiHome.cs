@@ -48,7 +48,7 @@ namespace ObraVio
 
             // Indexed by class (0-8) and reason ID (0-31). The labels reserve ID0 for a blank
             // reason and ID31 for "other".
-            int[,] KetuCount = new int[9, 32];
+            int[,] KetuCount = new int[_Doc._MaxKumi, 32];
 
 			for (int kumi = 0; kumi < _Doc._MaxKumi; kumi++) {
 				for (int rId = 0; rId < 32; rId++) {
@@ -58,13 +58,13 @@ namespace ObraVio
 				// 366 days each.
 				for (int no = 0; no < 45; no++) {
 					if (!String.IsNullOrEmpty(_Doc.GetStudentName(kumi, no))) {
-						for (int mon = 0; mon < 366; mon++) {
+						for (int nichi = 0; nichi < 366; nichi++) {
 							// Every day of a named student adds one to some ID, including ID0, so
 							// column 0 is filled but never shown.
-							KetuCount[kumi, _Doc.GetKetuStudentRiyuId(kumi, no, mon)]++;
+							KetuCount[kumi, _Doc.GetKetuStudentRiyuId(kumi, no, nichi)]++;
                             // Text in the "other" field adds to ID31 on top of the day's reason
                             // ID, so one day can be counted twice.
-                            if (_Doc.GetKetuStudentAnother(kumi, no, mon).Length>0) {
+                            if (_Doc.GetKetuStudentAnother(kumi, no, nichi).Length>0) {
 								//その他の件数増加
 								KetuCount[kumi, 31]++;
 							}
@@ -229,17 +229,17 @@ namespace ObraVio
 
             //貼付け
             int i;
-            bool NGrow = true;
+            bool isFirstRow = true;
             for (i = 0; i <= clipRows.GetLength(0) - 1; i++)
             {
 								//最終行が空の場合はNOP
-								if ((i >= clipRows.GetLength(0)-1) && ("".Equals(clipRows[i])) && (false == NGrow)) {
+								if ((i >= clipRows.GetLength(0)-1) && ("".Equals(clipRows[i])) && (false == isFirstRow)) {
 									break;
 								}
 
 								if (!"".Equals(clipRows[i]))
 								{
-									NGrow = false;
+									isFirstRow = false;
 								}
 
 

@@ -22,7 +22,7 @@ namespace ObraVio
             _KamokuId = pKamokuId;
         }
 
-        private void frmKamoku_Load(object sender, EventArgs e)
+        private void frmShokiKamoku_Load(object sender, EventArgs e)
         {
             // DoubleBuffered is not public on DataGridView, so it is set through reflection to cut
             // redraw flicker.
@@ -62,7 +62,7 @@ namespace ObraVio
             dgvKozaName.Columns[0].DefaultCellStyle.BackColor = Color.WhiteSmoke;
             dgvKamokuData.Columns[0].DefaultCellStyle.BackColor = Color.WhiteSmoke;
             dgvKamokuData.Columns[1].DefaultCellStyle.BackColor = Color.WhiteSmoke;
-            for (int i = 0; i < 3; i++)
+            for (int i = 0; i < _Doc._MaxAbc; i++)
             {
                 // Columns 5 to 7 are the course ID columns a, b and c.
                 dgvKamokuData.Columns[i + 5].DefaultCellStyle.BackColor = Color.LightCyan;
@@ -330,17 +330,17 @@ namespace ObraVio
             str = str.Replace("\r\n", "\n").Replace("\r", "\n");
             string[] rows = str.Split('\n');
             int rowCnt;
-            bool ver = true;
+            bool isFirstRow = true;
             for (rowCnt = 0; rowCnt <= rows.GetLength(0) - 1; rowCnt++)
             {
                 //最終行が""で終わってたら、それはExcelの仕様で空白でしかないので無視する。１行目から""の場合は無視しない。
-                if (rowCnt >= rows.GetLength(0) - 1 && "".Equals(rows[rowCnt]) && ver == false) break;
-                if ("".Equals(rows[rowCnt]) == false) ver = false;
+                if (rowCnt >= rows.GetLength(0) - 1 && "".Equals(rows[rowCnt]) && isFirstRow == false) break;
+                if ("".Equals(rows[rowCnt]) == false) isFirstRow = false;
 
                 // Tab-separated fields map to consecutive grid columns starting at x.
                 string[] cols = rows[rowCnt].Split('\t');
-                int dgvCol = 0, colCnt = 0;
-                for (dgvCol = 0; dgvCol <= cols.GetLength(0) - 1; dgvCol++)
+                int fieldIndex = 0, colCnt = 0;
+                for (fieldIndex = 0; fieldIndex <= cols.GetLength(0) - 1; fieldIndex++)
                 {
                     // Fields that fall outside the grid are dropped silently, with no wrap to the
                     // next row.
@@ -348,11 +348,11 @@ namespace ObraVio
                     {
                         // A read-only or hidden cell is skipped. The field is kept and goes to the
                         // next column.
-                        if (nowSender[x + colCnt, y + rowCnt].ReadOnly || nowSender[x + colCnt, y + rowCnt].Visible == false) { colCnt++; dgvCol--; }
+                        if (nowSender[x + colCnt, y + rowCnt].ReadOnly || nowSender[x + colCnt, y + rowCnt].Visible == false) { colCnt++; fieldIndex--; }
                         else
                         {
                             string paste = "";
-                            for (int i = 0; i <= cols[dgvCol].Length - 1; i++)
+                            for (int i = 0; i <= cols[fieldIndex].Length - 1; i++)
                             {
                                 // OnKeyPress reads _editingColumn, so it is pointed at the target
                                 // cell before each test.
@@ -360,12 +360,12 @@ namespace ObraVio
                                 // Each pasted character is tested like a typed key. Only the first
                                 // Shift-JIS byte of the character is passed on, so a multibyte
                                 // character is tested by its lead byte alone.
-                                KeyPressEventArgs keyPress = new KeyPressEventArgs((char)System.Text.Encoding.GetEncoding("SHIFT-JIS").GetBytes(cols[dgvCol].Substring(i, 1))[0]);
+                                KeyPressEventArgs keyPress = new KeyPressEventArgs((char)System.Text.Encoding.GetEncoding("SHIFT-JIS").GetBytes(cols[fieldIndex].Substring(i, 1))[0]);
                                 keyPress.Handled = false;
                                 OnKeyPress(sender, keyPress);
                                 if (keyPress.Handled == false)
                                 {
-                                    paste += cols[dgvCol].Substring(i, 1);
+                                    paste += cols[fieldIndex].Substring(i, 1);
                                 }
                             }
 
