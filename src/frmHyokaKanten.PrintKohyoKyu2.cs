@@ -29,7 +29,7 @@ namespace ObraVio
             Pen boldPen = null;                     // 太線
             Pen regPen = null;                      // 普通線
             Pen dotPen = null;                      // 点線
-            int intGakki = 0, intGakunen = 0, intPrintPageNow = 0;
+            int intGakki = 0, intKumi = 0, intPrintPageNow = 0;
             string strText;
             float x, y;
             int intYCnt = 0;
@@ -65,9 +65,9 @@ namespace ObraVio
             // The term index selects how many term rows are filled: 0 fills term 1 only, 1 fills
             // terms 1-2, and 2 also fills the year row.
             intGakki = cboGakki.SelectedIndex;
-            // intGakunen takes the cboKumi index here and is used as the class number in every
+            // intKumi is the cboKumi index, used as the class number in every
             // lookup below.
-            intGakunen = cboKumi.SelectedIndex;
+            intKumi = cboKumi.SelectedIndex;
             intPrintPageNow = _PrintPageNow;
 
             //項目を描画
@@ -78,17 +78,17 @@ namespace ObraVio
             y = topRef + (rowHeight * 2 - e.Graphics.MeasureString(strText, fontTitle).Height) / 2;
             e.Graphics.DrawString(strText, fontTitle, Brushes.Black, x, y);
             // Pages 0-44 are student seats; later pages print a blank form with no name or data.
-            // The student key used below is intGakunen * 45 + page, which gives each class 45
+            // The student key used below is intKumi * 45 + page, which gives each class 45
             // slots.
             if (intPrintPageNow < 45)
             {
                 // The seat number is padded to two characters so names line up across pages.
-                strText = Convert.ToString(_Doc.Gakunen + 1) + "年 " + Convert.ToString(intGakunen + 1) + "組 " + Convert.ToString(intPrintPageNow + 1).PadLeft(2) +
-                          "番 " + _Doc.GetStudentName(intGakunen, intPrintPageNow);
+                strText = Convert.ToString(_Doc.Gakunen + 1) + "年 " + Convert.ToString(intKumi + 1) + "組 " + Convert.ToString(intPrintPageNow + 1).PadLeft(2) +
+                          "番 " + _Doc.GetStudentName(intKumi, intPrintPageNow);
             }
             else
             {
-                strText = Convert.ToString(_Doc.Gakunen + 1) + "年 " + Convert.ToString(intGakunen + 1) + "組   番";
+                strText = Convert.ToString(_Doc.Gakunen + 1) + "年 " + Convert.ToString(intKumi + 1) + "組   番";
             }
             x = left + pageWidth - e.Graphics.MeasureString(strText, fontTitle).Width - 10;
             topRef = top + 0;
@@ -363,10 +363,10 @@ namespace ObraVio
                     // this term, shown with one decimal. For example, a total of 38 over 9
                     // subjects prints " 4.2". Skipping the block when the count is zero avoids
                     // dividing by zero, and also leaves both rank cells blank.
-                    intKyu = _HyokaDoc.GetStudentGKamoku(intGakunen * 45 + intPrintPageNow, intLoopGakki);
+                    intKyu = _HyokaDoc.GetStudentGKamoku(intKumi * 45 + intPrintPageNow, intLoopGakki);
                     if (intKyu > 0)
                     {
-                        intGaku = _HyokaDoc.GetStudentGHyoka(intGakunen * 45 + intPrintPageNow, intLoopGakki);
+                        intGaku = _HyokaDoc.GetStudentGHyoka(intKumi * 45 + intPrintPageNow, intLoopGakki);
                         // One decimal is forced, and PadLeft(3) keeps values up to 9.9 the same
                         // width. "10.0" is four characters and is not padded.
                         strDisp = string.Format("{0:0.0}", (double)intGaku / intKyu).PadLeft(3);
@@ -375,12 +375,12 @@ namespace ObraVio
                         e.Graphics.DrawString(strDisp, fontNum, Brushes.Black, x, y);
                         // The class rank and koza rank are shown only when the student has graded
                         // subjects in this term.
-                        intGakki2 = _HyokaDoc.GetKumiJyunni(intGakunen * 45 + intPrintPageNow, intLoopGakki);
+                        intGakki2 = _HyokaDoc.GetKumiJyunni(intKumi * 45 + intPrintPageNow, intLoopGakki);
                         strDisp = intGakki2.ToString().PadLeft(3);
                         x = left + colWidth * (printColMax - 4) + (colWidth * 2 - e.Graphics.MeasureString(strDisp, fontNum).Width) / 2;
                         y = top + rowHeight * (intLoopGakki + 7) + (rowHeight - e.Graphics.MeasureString(strDisp, fontNum).Height) / 2;
                         e.Graphics.DrawString(strDisp, fontNum, Brushes.Black, x, y);
-                        intGakki2 = _HyokaDoc.GetKozaJyunni(intGakunen * 45 + intPrintPageNow, intLoopGakki);
+                        intGakki2 = _HyokaDoc.GetKozaJyunni(intKumi * 45 + intPrintPageNow, intLoopGakki);
                         strDisp = intGakki2.ToString().PadLeft(3);
                         x = left + colWidth * (printColMax - 2) + (colWidth * 2 - e.Graphics.MeasureString(strDisp, fontNum).Width) / 2;
                         y = top + rowHeight * (intLoopGakki + 7) + (rowHeight - e.Graphics.MeasureString(strDisp, fontNum).Height) / 2;
@@ -396,7 +396,7 @@ namespace ObraVio
                         blnTaniUmu = false;
                     }
 
-                    intHGakki = _Doc.GetHomeNichiAll(intGakunen, intPrintPageNow, intLoopGakki, 0, blnTaniUmu);
+                    intHGakki = _Doc.GetHomeNichiAll(intKumi, intPrintPageNow, intLoopGakki, 0, blnTaniUmu);
                     if (intHGakki > 0)
                     {
                         strDisp = intHGakki.ToString().PadLeft(3);
@@ -404,7 +404,7 @@ namespace ObraVio
                         y = top + rowHeight * (intLoopGakki + 16) + (rowHeight - e.Graphics.MeasureString(strDisp, fontNum).Height) / 2;
                         e.Graphics.DrawString(strDisp, fontNum, Brushes.Black, x, y);
 
-                        intKyu = _Doc.GetHomeNichiAll(intGakunen, intPrintPageNow, intLoopGakki, 1, blnTaniUmu);
+                        intKyu = _Doc.GetHomeNichiAll(intKumi, intPrintPageNow, intLoopGakki, 1, blnTaniUmu);
                         // The attendance columns are derived from one another. Required days equal
                         // class days minus the suspension/mourning count (index 1) and the
                         // study-abroad count (index 2). Attended days equal required days minus
@@ -418,7 +418,7 @@ namespace ObraVio
                         y = top + rowHeight * (intLoopGakki + 16) + (rowHeight - e.Graphics.MeasureString(strDisp, fontNum).Height) / 2;
                         e.Graphics.DrawString(strDisp, fontNum, Brushes.Black, x, y);
 
-                        intKyu = _Doc.GetHomeNichiAll(intGakunen, intPrintPageNow, intLoopGakki, 2, blnTaniUmu);
+                        intKyu = _Doc.GetHomeNichiAll(intKumi, intPrintPageNow, intLoopGakki, 2, blnTaniUmu);
                         intHGakki -= intKyu;
                         strDisp = intKyu.ToString().PadLeft(3);
                         x = left + subWidth * 3 + (subWidth - e.Graphics.MeasureString(strDisp, fontNum).Width) / 2;
@@ -430,7 +430,7 @@ namespace ObraVio
                         y = top + rowHeight * (intLoopGakki + 16) + (rowHeight - e.Graphics.MeasureString(strDisp, fontNum).Height) / 2;
                         e.Graphics.DrawString(strDisp, fontNum, Brushes.Black, x, y);
 
-                        intKyu = _Doc.GetHomeNichiAll(intGakunen, intPrintPageNow, intLoopGakki, 3, blnTaniUmu);
+                        intKyu = _Doc.GetHomeNichiAll(intKumi, intPrintPageNow, intLoopGakki, 3, blnTaniUmu);
                         intHGakki -= intKyu;
                         strDisp = intKyu.ToString().PadLeft(3);
                         x = left + subWidth * 5 + (subWidth - e.Graphics.MeasureString(strDisp, fontNum).Width) / 2;
@@ -442,13 +442,13 @@ namespace ObraVio
                         y = top + rowHeight * (intLoopGakki + 16) + (rowHeight - e.Graphics.MeasureString(strDisp, fontNum).Height) / 2;
                         e.Graphics.DrawString(strDisp, fontNum, Brushes.Black, x, y);
 
-                        intGakki2 = _Doc.GetHomeNichiAll(intGakunen, intPrintPageNow, intLoopGakki, 4, blnTaniUmu);
+                        intGakki2 = _Doc.GetHomeNichiAll(intKumi, intPrintPageNow, intLoopGakki, 4, blnTaniUmu);
                         strDisp = intGakki2.ToString().PadLeft(3);
                         x = left + subWidth * 7 + (subWidth - e.Graphics.MeasureString(strDisp, fontNum).Width) / 2;
                         y = top + rowHeight * (intLoopGakki + 16) + (rowHeight - e.Graphics.MeasureString(strDisp, fontNum).Height) / 2;
                         e.Graphics.DrawString(strDisp, fontNum, Brushes.Black, x, y);
 
-                        intGakki2 = _Doc.GetHomeNichiAll(intGakunen, intPrintPageNow, intLoopGakki, 5, blnTaniUmu);
+                        intGakki2 = _Doc.GetHomeNichiAll(intKumi, intPrintPageNow, intLoopGakki, 5, blnTaniUmu);
                         strDisp = intGakki2.ToString().PadLeft(3);
                         x = left + subWidth * 8 + (subWidth - e.Graphics.MeasureString(strDisp, fontNum).Width) / 2;
                         y = top + rowHeight * (intLoopGakki + 16) + (rowHeight - e.Graphics.MeasureString(strDisp, fontNum).Height) / 2;
@@ -456,7 +456,7 @@ namespace ObraVio
                     }
                     // The term remark (comment kind 0) is drawn at sub-column 9 of the matching
                     // attendance row, even when no attendance data exists.
-                    strText = _Doc.GetComment(intGakunen, intPrintPageNow, intLoopGakki, 0);
+                    strText = _Doc.GetComment(intKumi, intPrintPageNow, intLoopGakki, 0);
                     x = left + subWidth * 9;
                     y = top + rowHeight * (intLoopGakki + 16) + (rowHeight - e.Graphics.MeasureString(strText, fontSmt).Height) / 2;
                     e.Graphics.DrawString(strText, fontSmt, Brushes.Black, x, y);
@@ -481,7 +481,7 @@ namespace ObraVio
                         {
                             for (intLoopKoza = 0; intLoopKoza < _Doc._MaxAbc; intLoopKoza++)
                             {
-                                if (_Doc.GetKamokuTanni(intLoopKyoka, intLoopKamoku, intGakunen, intLoopKoza) > 0)
+                                if (_Doc.GetKamokuTanni(intLoopKyoka, intLoopKamoku, intKumi, intLoopKoza) > 0)
                                 {
                                     // The dotted line splits the grade cell from the absence cell
                                     // in rows 5-9 of this subject.
@@ -517,7 +517,7 @@ namespace ObraVio
                                         y = top + rowHeight * 3 + (rowHeight - e.Graphics.MeasureString(strText, fontKmk).Height) / 2;
                                         e.Graphics.DrawString(strText, fontKmk, Brushes.Black, x, y);
 
-                                        strText = Convert.ToString(_Doc.GetKamokuTanni(intLoopKyoka, intLoopKamoku, intGakunen, intLoopKoza));
+                                        strText = Convert.ToString(_Doc.GetKamokuTanni(intLoopKyoka, intLoopKamoku, intKumi, intLoopKoza));
                                         x = left + colWidth * (iok * 2 + 2) + (colWidth * 2 - e.Graphics.MeasureString(strText, fontKmk).Width) / 2;
                                         y = top + rowHeight * 4 + (rowHeight - e.Graphics.MeasureString(strText, fontKmk).Height) / 2;
                                         e.Graphics.DrawString(strText, fontKmk, Brushes.Black, x, y);
@@ -547,7 +547,7 @@ namespace ObraVio
                                             y = top + rowHeight * 3 + (rowHeight - e.Graphics.MeasureString(strText, fontKmk).Height) / 2;
                                             e.Graphics.DrawString(strText, fontKmk, Brushes.Black, x, y);
 
-                                            strText = Convert.ToString(_Doc.GetKamokuTanni(intLoopKyoka, intLoopKamoku, intGakunen));
+                                            strText = Convert.ToString(_Doc.GetKamokuTanni(intLoopKyoka, intLoopKamoku, intKumi));
                                         }
                                         x = left + colWidth * (iok * 2 + 2) + (colWidth * 2 - e.Graphics.MeasureString(strText, fontKmk).Width) / 2;
                                         y = top + rowHeight * 4 + (rowHeight - e.Graphics.MeasureString(strText, fontKmk).Height) / 2;
@@ -587,9 +587,9 @@ namespace ObraVio
                                             // A cell is drawn only when GetKumiGNin is above zero
                                             // for that koza and term. Otherwise both the grade and
                                             // the absence cell stay blank.
-                                            if (_HyokaDoc.GetKumiGNin(intLoopKyoka, intLoopKamoku, intLoopKoza, intGakunen, intLoopGakki) > 0)
+                                            if (_HyokaDoc.GetKumiGNin(intLoopKyoka, intLoopKamoku, intLoopKoza, intKumi, intLoopGakki) > 0)
                                             {
-                                                intGakki2 = _Doc.GetKamokuHyokaKiso(intLoopKyoka, intLoopKamoku, intLoopKoza, intLoopGakki, intGakunen, intPrintPageNow);
+                                                intGakki2 = _Doc.GetKamokuHyokaKiso(intLoopKyoka, intLoopKamoku, intLoopKoza, intLoopGakki, intKumi, intPrintPageNow);
                                                 // Status codes: 0 and 9 print nothing, 1 prints the
                                                 // grade, 2 to 5 print 保/休/退/転, and any other value
                                                 // prints "-". Grades 1 to 9 use full-width digits to
@@ -601,7 +601,7 @@ namespace ObraVio
                                                         strDisp = "";
                                                         break;
                                                     case 1:
-                                                        intHGakki = _Doc.GetKamokuHyoka(intLoopKyoka, intLoopKamoku, intLoopKoza, intLoopGakki, intGakunen * 45 + intPrintPageNow);
+                                                        intHGakki = _Doc.GetKamokuHyoka(intLoopKyoka, intLoopKamoku, intLoopKoza, intLoopGakki, intKumi * 45 + intPrintPageNow);
                                                         switch (intHGakki)
                                                         {
                                                             case 1: strDisp = "１"; break;
@@ -649,19 +649,19 @@ namespace ObraVio
                                                 intGakki2 = 0;
                                                 if (intLoopGakki == 0)
                                                 {
-                                                    intGakki2 += _Doc.GetKamokuKekka(intLoopKyoka, intLoopKamoku, intLoopGakki, intGakunen * 45 + intPrintPageNow, intLoopKoza);
+                                                    intGakki2 += _Doc.GetKamokuKekka(intLoopKyoka, intLoopKamoku, intLoopGakki, intKumi * 45 + intPrintPageNow, intLoopKoza);
                                                 }
                                                 else
                                                 {
                                                     if (radKikanA.Checked)
                                                     {
-                                                        intGakki2 += _Doc.GetKamokuKekka(intLoopKyoka, intLoopKamoku, intLoopGakki, intGakunen * 45 + intPrintPageNow, intLoopKoza);
+                                                        intGakki2 += _Doc.GetKamokuKekka(intLoopKyoka, intLoopKamoku, intLoopGakki, intKumi * 45 + intPrintPageNow, intLoopKoza);
                                                     }
                                                     else
                                                     {
                                                         for (intLoopKumiKamokuCnt = 0; intLoopKumiKamokuCnt <= intLoopGakki; intLoopKumiKamokuCnt++)
                                                         {
-                                                            intGakki2 += _Doc.GetKamokuKekka(intLoopKyoka, intLoopKamoku, intLoopKumiKamokuCnt, intGakunen * 45 + intPrintPageNow, intLoopKoza);
+                                                            intGakki2 += _Doc.GetKamokuKekka(intLoopKyoka, intLoopKamoku, intLoopKumiKamokuCnt, intKumi * 45 + intPrintPageNow, intLoopKoza);
                                                         }
                                                     }
                                                 }
@@ -689,16 +689,16 @@ namespace ObraVio
                                             {
                                                 // The year grade, count check and status all use
                                                 // koza 0.
-                                                if (_HyokaDoc.GetKumiGNin(intLoopKyoka, intLoopKamoku, 0, intGakunen, intLoopGakki) > 0)
+                                                if (_HyokaDoc.GetKumiGNin(intLoopKyoka, intLoopKamoku, 0, intKumi, intLoopGakki) > 0)
                                                 {
-                                                    intGakki2 = _Doc.GetKamokuHyokaKiso(intLoopKyoka, intLoopKamoku, 0, intLoopGakki, intGakunen, intPrintPageNow);
+                                                    intGakki2 = _Doc.GetKamokuHyokaKiso(intLoopKyoka, intLoopKamoku, 0, intLoopGakki, intKumi, intPrintPageNow);
                                                     switch (intGakki2)
                                                     {
                                                         case 0:
                                                             strDisp = "";
                                                             break;
                                                         case 1:
-                                                            intHGakki = _Doc.GetKamokuHyoka(intLoopKyoka, intLoopKamoku, 0, intLoopGakki, intGakunen * 45 + intPrintPageNow);
+                                                            intHGakki = _Doc.GetKamokuHyoka(intLoopKyoka, intLoopKamoku, 0, intLoopGakki, intKumi * 45 + intPrintPageNow);
                                                             switch (intHGakki)
                                                             {
                                                                 case 1: strDisp = "１"; break;
@@ -745,7 +745,7 @@ namespace ObraVio
                                                     // subject.
                                                     for (intLoopKumiKamokuCnt = 0; intLoopKumiKamokuCnt <= intLoopGakki; intLoopKumiKamokuCnt++)
                                                     {
-                                                        intGakki2 += _Doc.GetKamokuKekka(intLoopKyoka, intLoopKamoku, intLoopKumiKamokuCnt, intGakunen * 45 + intPrintPageNow);
+                                                        intGakki2 += _Doc.GetKamokuKekka(intLoopKyoka, intLoopKamoku, intLoopKumiKamokuCnt, intKumi * 45 + intPrintPageNow);
                                                     }
                                                     if (intGakki2 > 0)
                                                     {
@@ -774,7 +774,7 @@ namespace ObraVio
                 // (iok is not advanced afterwards).
                 if (checkBox100.Checked)
                 {
-                    if (_Doc.GetSogoTanni(intGakunen) > 0)
+                    if (_Doc.GetSogoTanni(intKumi) > 0)
                     {
 
                         e.Graphics.DrawLine(dotPen, left - 2 + colWidth * (iok * 2 + 3), top - 2 + rowHeight * 5, left - 2 + colWidth * (iok * 2 + 3), top - 2 + rowHeight * 10);
@@ -791,7 +791,7 @@ namespace ObraVio
                         e.Graphics.DrawString(strText, fontKmk, Brushes.Black, x, y);
 
 
-                        intGakki2 = _Doc.GetSogoTanni(intGakunen);
+                        intGakki2 = _Doc.GetSogoTanni(intKumi);
                         strText = intGakki2.ToString();
                         x = left + colWidth * (iok * 2 + 2) + (colWidth * 2 - e.Graphics.MeasureString(strText, fontKmk).Width) / 2;
                         y = top + rowHeight * 4 + (rowHeight - e.Graphics.MeasureString(strText, fontKmk).Height) / 2;
@@ -826,15 +826,15 @@ namespace ObraVio
                         {
                             // The status is read for each term up to the selected one; the
                             // integrated-study column has no koza split.
-                            _Doc.GetSogoHyokaKiso(intGakunen, intPrintPageNow, intLoopGakki);
-                            intGakki2 = _Doc.GetSogoHyokaKiso(intGakunen, intPrintPageNow, intLoopGakki);
+                            _Doc.GetSogoHyokaKiso(intKumi, intPrintPageNow, intLoopGakki);
+                            intGakki2 = _Doc.GetSogoHyokaKiso(intKumi, intPrintPageNow, intLoopGakki);
                             switch (intGakki2)
                             {
                                 case 0:
                                     strDisp = "";
                                     break;
                                 case 1:
-                                    intHGakki = _Doc.GetSogoHyoka(intGakunen, intPrintPageNow, intLoopGakki);
+                                    intHGakki = _Doc.GetSogoHyoka(intKumi, intPrintPageNow, intLoopGakki);
                                     switch (intHGakki)
                                     {
                                         // The integrated-study grade 1 to 5 prints as a mark from
@@ -878,13 +878,13 @@ namespace ObraVio
                             // 0.
                             if (intLoopGakki == 1 && radKikanA.Checked)
                             {
-                                intGakki2 += _Doc.GetSogoKekka(intGakunen, intPrintPageNow, intLoopGakki);
+                                intGakki2 += _Doc.GetSogoKekka(intKumi, intPrintPageNow, intLoopGakki);
                             }
                             else
                             {
                                 for (intLoopKumiKamokuCnt = 0; intLoopKumiKamokuCnt <= intLoopGakki; intLoopKumiKamokuCnt++)
                                 {
-                                    intGakki2 += _Doc.GetSogoKekka(intGakunen, intPrintPageNow, intLoopKumiKamokuCnt);
+                                    intGakki2 += _Doc.GetSogoKekka(intKumi, intPrintPageNow, intLoopKumiKamokuCnt);
                                 }
                             }
                             // Unlike the subject columns, a zero integrated-study absence total
@@ -903,7 +903,7 @@ namespace ObraVio
 
                 // Comment kind 1 for the selected term is the homeroom note in the 連絡 box: 3
                 // sub-columns wide, 7 rows high, from row 12.
-                strText = _Doc.GetComment(intGakunen, intPrintPageNow, intGakki, 1);
+                strText = _Doc.GetComment(intKumi, intPrintPageNow, intGakki, 1);
                 if (strText.Length > 0)
                 {
                     // The note box is 3 sub-columns by 7 rows starting at sub-column 12, row 12,
@@ -967,7 +967,7 @@ namespace ObraVio
             int intCnt = 0;
             for (intYCnt = 0; intYCnt < 3; intYCnt++)
             {
-                if (_Doc.GetKotobaTanni(intYCnt, intGakunen) > 0)
+                if (_Doc.GetKotobaTanni(intYCnt, intKumi) > 0)
                 {
                     intCnt += 1;
                 }
@@ -992,7 +992,7 @@ namespace ObraVio
 
                 for (intYCnt = 0; intYCnt < 3; intYCnt++)
                 {
-                    if (_Doc.GetKotobaTanni(intYCnt, intGakunen) <= 0) continue;
+                    if (_Doc.GetKotobaTanni(intYCnt, intKumi) <= 0) continue;
                     strText = _Doc.GetKotobaName(intYCnt, true);
                     x = left + (kotobaColWidth * 6 - e.Graphics.MeasureString(strText, fontKmk).Width) / 2;
                     // Each word-evaluation subject owns 6 rows starting at printRowMax-18: 2 rows
@@ -1001,7 +1001,7 @@ namespace ObraVio
                     y = top + rowHeight * (printRowMax - 17 + intYCnt * 6) + (rowHeight * 2 - e.Graphics.MeasureString(strText, fontKmk).Height) / 2;
                     e.Graphics.DrawString(strText, fontKmk, Brushes.Black, x, y);
 
-                    strText = "（" + _Doc.GetKotobaTanni(intYCnt, intGakunen).ToString() + "単位）";
+                    strText = "（" + _Doc.GetKotobaTanni(intYCnt, intKumi).ToString() + "単位）";
                     x = left + (kotobaColWidth * 6 - e.Graphics.MeasureString(strText, fontKmk).Width) / 2;
                     y = top + rowHeight * (printRowMax - 15 + intYCnt * 6) + (rowHeight * 2 - e.Graphics.MeasureString(strText, fontKmk).Height) / 2;
                     e.Graphics.DrawString(strText, fontKmk, Brushes.Black, x, y);
@@ -1040,13 +1040,13 @@ namespace ObraVio
                             // otherwise a running total from term 0. A zero total prints nothing.
                             if (intLoopGakki == 1 && radKikanA.Checked)
                             {
-                                intGakki2 += _Doc.GetKotobaKekka(intYCnt, intGakunen, intPrintPageNow, intLoopGakki);
+                                intGakki2 += _Doc.GetKotobaKekka(intYCnt, intKumi, intPrintPageNow, intLoopGakki);
                             }
                             else
                             {
                                 for (intLoopKumiOrKoza = 0; intLoopKumiOrKoza <= intLoopGakki; intLoopKumiOrKoza++)
                                 {
-                                    intGakki2 += _Doc.GetKotobaKekka(intYCnt, intGakunen, intPrintPageNow, intLoopKumiOrKoza);
+                                    intGakki2 += _Doc.GetKotobaKekka(intYCnt, intKumi, intPrintPageNow, intLoopKumiOrKoza);
                                 }
                             }
                             if (intGakki2 > 0)
@@ -1058,7 +1058,7 @@ namespace ObraVio
                             }
 
 
-                            intGakki2 = _Doc.GetKotobaHyokaKiso(intYCnt, intGakunen, intPrintPageNow, intLoopGakki);
+                            intGakki2 = _Doc.GetKotobaHyokaKiso(intYCnt, intKumi, intPrintPageNow, intLoopGakki);
                             // Status 0 and 2 leave the evaluation cell empty. Status 1 with empty
                             // text also leaves it empty. 3 to 5 print 休学/退学/転学, and any other
                             // status falls through to "-". The continue statements skip that "-"
@@ -1073,7 +1073,7 @@ namespace ObraVio
 
                                 case 1:
                                     {
-                                        strDisp = _Doc.GetKotobaHyoka(intYCnt, intGakunen, intPrintPageNow, intLoopGakki);
+                                        strDisp = _Doc.GetKotobaHyoka(intYCnt, intKumi, intPrintPageNow, intLoopGakki);
                                         if (strDisp.Length <= 0)
                                         {
                                             continue;
