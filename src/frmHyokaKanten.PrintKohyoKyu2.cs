@@ -349,7 +349,7 @@ namespace ObraVio
             int intGakki2 = 0;
             int iok;
             string strDisp;
-            int intLoopGakki, intLoopKamoku, intLoopKumiOrKoza, intLoopKoza, intLoopKyoka;
+            int intLoopGakki, intLoopKamoku, intLoopKumiOrKoza, intLoopAbc, intLoopKyoka;
             int intLoopKumiKamokuCnt;
             bool blnTaniUmu;
             int intHGakki = 0, intGaku = 0, intKyu = 0;
@@ -479,9 +479,9 @@ namespace ObraVio
                     {
                         if (_ChkKamoku[intLoopKyoka, intLoopKamoku])
                         {
-                            for (intLoopKoza = 0; intLoopKoza < _Doc._MaxAbc; intLoopKoza++)
+                            for (intLoopAbc = 0; intLoopAbc < _Doc._MaxAbc; intLoopAbc++)
                             {
-                                if (_Doc.GetKamokuTanni(intLoopKyoka, intLoopKamoku, intKumi, intLoopKoza) > 0)
+                                if (_Doc.GetKamokuTanni(intLoopKyoka, intLoopKamoku, intKumi, intLoopAbc) > 0)
                                 {
                                     // The dotted line splits the grade cell from the absence cell
                                     // in rows 5-9 of this subject.
@@ -497,7 +497,7 @@ namespace ObraVio
                                         e.Graphics.DrawString(strText, fontKmk, Brushes.Black, x, y);
                                         blnTaniUmu = false;
                                     }
-                                    else if (intLoopKoza < 1)
+                                    else if (intLoopAbc < 1)
                                     {
                                         e.Graphics.DrawLine(regPen, left - 2 + colWidth * (iok * 2 + 2), top - 2 + rowHeight * 3, left - 2 + colWidth * (iok * 2 + 2), top - 2 + rowHeight * 10);
                                     }
@@ -505,19 +505,19 @@ namespace ObraVio
                                     {
                                         e.Graphics.DrawLine(regPen, left - 2 + colWidth * (iok * 2 + 2), top - 2 + rowHeight * 4, left - 2 + colWidth * (iok * 2 + 2), top - 2 + rowHeight * 10);
                                     }
-                                    // Before the year-end (intGakki 0 or 1), each koza column
-                                    // shows its own koza name and units. At year-end, only koza 0
-                                    // gets the subject name and total units. Later koza columns
-                                    // get "-" in both year cells, and their koza name is drawn in
+                                    // Before the year-end (intGakki 0 or 1), each a/b/c column
+                                    // shows its own name and units. At year-end, only split a
+                                    // gets the subject name and total units. Later split columns
+                                    // get "-" in both year cells, and their split name is drawn in
                                     // the units row.
                                     if (intGakki < 2)
                                     {
-                                        strText = _Doc.GetKamokuName(intLoopKyoka, intLoopKamoku, intLoopKoza);
+                                        strText = _Doc.GetKamokuName(intLoopKyoka, intLoopKamoku, intLoopAbc);
                                         x = left + colWidth * (iok * 2 + 2) + (colWidth * 2 - e.Graphics.MeasureString(strText, fontKmk).Width) / 2;
                                         y = top + rowHeight * 3 + (rowHeight - e.Graphics.MeasureString(strText, fontKmk).Height) / 2;
                                         e.Graphics.DrawString(strText, fontKmk, Brushes.Black, x, y);
 
-                                        strText = Convert.ToString(_Doc.GetKamokuTanni(intLoopKyoka, intLoopKamoku, intKumi, intLoopKoza));
+                                        strText = Convert.ToString(_Doc.GetKamokuTanni(intLoopKyoka, intLoopKamoku, intKumi, intLoopAbc));
                                         x = left + colWidth * (iok * 2 + 2) + (colWidth * 2 - e.Graphics.MeasureString(strText, fontKmk).Width) / 2;
                                         y = top + rowHeight * 4 + (rowHeight - e.Graphics.MeasureString(strText, fontKmk).Height) / 2;
                                         e.Graphics.DrawString(strText, fontKmk, Brushes.Black, x, y);
@@ -526,9 +526,9 @@ namespace ObraVio
                                     }
                                     else
                                     {
-                                        // Year-end koza columns get "-" in both the grade and
+                                        // Year-end b and c columns get "-" in both the grade and
                                         // absence cells of the year row (row 9).
-                                        if (intLoopKoza > 0)
+                                        if (intLoopAbc > 0)
                                         {
                                             strText = "-";
                                             x = left + colWidth * (iok * 2 + 2) + (colWidth - e.Graphics.MeasureString(strText, fontKmk).Width) / 2;
@@ -538,7 +538,7 @@ namespace ObraVio
                                             x = left + colWidth * (iok * 2 + 3) + (colWidth - e.Graphics.MeasureString(strText, fontKmk).Width) / 2;
                                             e.Graphics.DrawString(strText, fontKmk, Brushes.Black, x, y);
 
-                                            strText = _Doc.GetKamokuName(intLoopKyoka, intLoopKamoku, intLoopKoza);
+                                            strText = _Doc.GetKamokuName(intLoopKyoka, intLoopKamoku, intLoopAbc);
                                         }
                                         else
                                         {
@@ -578,18 +578,18 @@ namespace ObraVio
                                     // 学期を出力
                                     for (intLoopGakki = 0; intLoopGakki <= intGakki; intLoopGakki++)
                                     {
-                                        // Term rows 0 and 1 are filled for every koza. The year
-                                        // row (index 2) is filled only in the koza 0 column, with
-                                        // koza fixed at 0, so one year grade covers the whole
+                                        // Term rows 0 and 1 are filled for every split. The year
+                                        // row (index 2) is filled only in the split a column, with
+                                        // the split fixed at 0, so one year grade covers the whole
                                         // subject.
                                         if (intLoopGakki < 2)
                                         {
                                             // A cell is drawn only when GetKumiGNin is above zero
-                                            // for that koza and term. Otherwise both the grade and
+                                            // for that split and term. Otherwise both the grade and
                                             // the absence cell stay blank.
-                                            if (_HyokaDoc.GetKumiGNin(intLoopKyoka, intLoopKamoku, intLoopKoza, intKumi, intLoopGakki) > 0)
+                                            if (_HyokaDoc.GetKumiGNin(intLoopKyoka, intLoopKamoku, intLoopAbc, intKumi, intLoopGakki) > 0)
                                             {
-                                                intGakki2 = _Doc.GetKamokuHyokaKiso(intLoopKyoka, intLoopKamoku, intLoopKoza, intLoopGakki, intKumi, intPrintPageNow);
+                                                intGakki2 = _Doc.GetKamokuHyokaKiso(intLoopKyoka, intLoopKamoku, intLoopAbc, intLoopGakki, intKumi, intPrintPageNow);
                                                 // Status codes: 0 and 9 print nothing, 1 prints the
                                                 // grade, 2 to 5 print 保/休/退/転, and any other value
                                                 // prints "-". Grades 1 to 9 use full-width digits to
@@ -601,7 +601,7 @@ namespace ObraVio
                                                         strDisp = "";
                                                         break;
                                                     case 1:
-                                                        intHGakki = _Doc.GetKamokuHyoka(intLoopKyoka, intLoopKamoku, intLoopKoza, intLoopGakki, intKumi * 45 + intPrintPageNow);
+                                                        intHGakki = _Doc.GetKamokuHyoka(intLoopKyoka, intLoopKamoku, intLoopAbc, intLoopGakki, intKumi * 45 + intPrintPageNow);
                                                         switch (intHGakki)
                                                         {
                                                             case 1: strDisp = "１"; break;
@@ -649,19 +649,19 @@ namespace ObraVio
                                                 intGakki2 = 0;
                                                 if (intLoopGakki == 0)
                                                 {
-                                                    intGakki2 += _Doc.GetKamokuKekka(intLoopKyoka, intLoopKamoku, intLoopGakki, intKumi * 45 + intPrintPageNow, intLoopKoza);
+                                                    intGakki2 += _Doc.GetKamokuKekka(intLoopKyoka, intLoopKamoku, intLoopGakki, intKumi * 45 + intPrintPageNow, intLoopAbc);
                                                 }
                                                 else
                                                 {
                                                     if (radKikanA.Checked)
                                                     {
-                                                        intGakki2 += _Doc.GetKamokuKekka(intLoopKyoka, intLoopKamoku, intLoopGakki, intKumi * 45 + intPrintPageNow, intLoopKoza);
+                                                        intGakki2 += _Doc.GetKamokuKekka(intLoopKyoka, intLoopKamoku, intLoopGakki, intKumi * 45 + intPrintPageNow, intLoopAbc);
                                                     }
                                                     else
                                                     {
                                                         for (intLoopKumiKamokuCnt = 0; intLoopKumiKamokuCnt <= intLoopGakki; intLoopKumiKamokuCnt++)
                                                         {
-                                                            intGakki2 += _Doc.GetKamokuKekka(intLoopKyoka, intLoopKamoku, intLoopKumiKamokuCnt, intKumi * 45 + intPrintPageNow, intLoopKoza);
+                                                            intGakki2 += _Doc.GetKamokuKekka(intLoopKyoka, intLoopKamoku, intLoopKumiKamokuCnt, intKumi * 45 + intPrintPageNow, intLoopAbc);
                                                         }
                                                     }
                                                 }
@@ -685,10 +685,10 @@ namespace ObraVio
                                         }
                                         else
                                         {
-                                            if (intLoopKoza < 1)
+                                            if (intLoopAbc < 1)
                                             {
                                                 // The year grade, count check and status all use
-                                                // koza 0.
+                                                // split 0.
                                                 if (_HyokaDoc.GetKumiGNin(intLoopKyoka, intLoopKamoku, 0, intKumi, intLoopGakki) > 0)
                                                 {
                                                     intGakki2 = _Doc.GetKamokuHyokaKiso(intLoopKyoka, intLoopKamoku, 0, intLoopGakki, intKumi, intPrintPageNow);
@@ -741,7 +741,7 @@ namespace ObraVio
                                                     intGakki2 = 0;
                                                     // The year absence total always sums terms 0 through
                                                     // 2, whatever radKikanA is. It is read without a
-                                                    // koza argument, so one value covers the whole
+                                                    // split argument, so one value covers the whole
                                                     // subject.
                                                     for (intLoopKumiKamokuCnt = 0; intLoopKumiKamokuCnt <= intLoopGakki; intLoopKumiKamokuCnt++)
                                                     {
@@ -825,7 +825,7 @@ namespace ObraVio
                         for (intLoopGakki = 0; intLoopGakki <= intGakki; intLoopGakki++)
                         {
                             // The status is read for each term up to the selected one; the
-                            // integrated-study column has no koza split.
+                            // integrated-study column has no a/b/c split.
                             _Doc.GetSogoHyokaKiso(intKumi, intPrintPageNow, intLoopGakki);
                             intGakki2 = _Doc.GetSogoHyokaKiso(intKumi, intPrintPageNow, intLoopGakki);
                             switch (intGakki2)
