@@ -349,8 +349,8 @@ namespace ObraVio
             int intGakki2 = 0;
             int iok;
             string strDisp;
-            int intLoopGakki, intLoopKamoku, intLoopKumiOrKoza, intLoopAbc, intLoopKyoka;
-            int intLoopKumiKamokuCnt;
+            int intLoopGakki, intLoopKamoku, intLoopKotobaGakki, intLoopAbc, intLoopKyoka;
+            int intLoopKekkaGakki;
             bool blnTaniUmu;
             int intHGakki = 0, intGaku = 0, intKyu = 0;
             if (intPrintPageNow < 45)
@@ -659,9 +659,9 @@ namespace ObraVio
                                                     }
                                                     else
                                                     {
-                                                        for (intLoopKumiKamokuCnt = 0; intLoopKumiKamokuCnt <= intLoopGakki; intLoopKumiKamokuCnt++)
+                                                        for (intLoopKekkaGakki = 0; intLoopKekkaGakki <= intLoopGakki; intLoopKekkaGakki++)
                                                         {
-                                                            intGakki2 += _Doc.GetKamokuKekka(intLoopKyoka, intLoopKamoku, intLoopKumiKamokuCnt, intKumi * 45 + intPrintPageNow, intLoopAbc);
+                                                            intGakki2 += _Doc.GetKamokuKekka(intLoopKyoka, intLoopKamoku, intLoopKekkaGakki, intKumi * 45 + intPrintPageNow, intLoopAbc);
                                                         }
                                                     }
                                                 }
@@ -743,9 +743,9 @@ namespace ObraVio
                                                     // 2, whatever radKikanA is. It is read without a
                                                     // split argument, so one value covers the whole
                                                     // subject.
-                                                    for (intLoopKumiKamokuCnt = 0; intLoopKumiKamokuCnt <= intLoopGakki; intLoopKumiKamokuCnt++)
+                                                    for (intLoopKekkaGakki = 0; intLoopKekkaGakki <= intLoopGakki; intLoopKekkaGakki++)
                                                     {
-                                                        intGakki2 += _Doc.GetKamokuKekka(intLoopKyoka, intLoopKamoku, intLoopKumiKamokuCnt, intKumi * 45 + intPrintPageNow);
+                                                        intGakki2 += _Doc.GetKamokuKekka(intLoopKyoka, intLoopKamoku, intLoopKekkaGakki, intKumi * 45 + intPrintPageNow);
                                                     }
                                                     if (intGakki2 > 0)
                                                     {
@@ -882,9 +882,9 @@ namespace ObraVio
                             }
                             else
                             {
-                                for (intLoopKumiKamokuCnt = 0; intLoopKumiKamokuCnt <= intLoopGakki; intLoopKumiKamokuCnt++)
+                                for (intLoopKekkaGakki = 0; intLoopKekkaGakki <= intLoopGakki; intLoopKekkaGakki++)
                                 {
-                                    intGakki2 += _Doc.GetSogoKekka(intKumi, intPrintPageNow, intLoopKumiKamokuCnt);
+                                    intGakki2 += _Doc.GetSogoKekka(intKumi, intPrintPageNow, intLoopKekkaGakki);
                                 }
                             }
                             // Unlike the subject columns, a zero integrated-study absence total
@@ -1044,9 +1044,9 @@ namespace ObraVio
                             }
                             else
                             {
-                                for (intLoopKumiOrKoza = 0; intLoopKumiOrKoza <= intLoopGakki; intLoopKumiOrKoza++)
+                                for (intLoopKotobaGakki = 0; intLoopKotobaGakki <= intLoopGakki; intLoopKotobaGakki++)
                                 {
-                                    intGakki2 += _Doc.GetKotobaKekka(intYCnt, intKumi, intPrintPageNow, intLoopKumiOrKoza);
+                                    intGakki2 += _Doc.GetKotobaKekka(intYCnt, intKumi, intPrintPageNow, intLoopKotobaGakki);
                                 }
                             }
                             if (intGakki2 > 0)
