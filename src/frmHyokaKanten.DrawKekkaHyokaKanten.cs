@@ -20,7 +20,7 @@ namespace ObraVio
             grdKekka.Redraw = false;
             grdKekka.Font = new Font(_Doc.GetFontName(), this.grdKekka.Font.Size);
 
-            int jisuu = cboGakki.SelectedIndex; //
+            int gakki = cboGakki.SelectedIndex; //
             int col = 1; // 項目
             int nkamonum = 0;
 
@@ -96,8 +96,8 @@ namespace ObraVio
             grdKekka[1, col - 3] = "欠席";
             grdKekka[1, col - 2] = "遅刻";
             grdKekka[1, col - 1] = "早退";
-            // jisuu is the zero-based term from cboGakki, so index 0 is shown as "1学期出欠".
-            grdKekka[1, 1] = Convert.ToString(jisuu + 1) + "学期出欠";
+            // gakki is the zero-based term from cboGakki, so index 0 is shown as "1学期出欠".
+            grdKekka[1, 1] = Convert.ToString(gakki + 1) + "学期出欠";
             grdKekka[1, 2] = Convert.ToString(_Doc.Gakunen + 1) + "年";
 
             // Every class takes a fixed block of 45 rows starting at row 2. The student in class
@@ -111,17 +111,17 @@ namespace ObraVio
                     // class 2 seat 4 shows 305.
                     grdKekka[kumi * 45 + s + 2, 1] = Convert.ToString(kumi * 100 + s + 101); // NO
                     grdKekka[kumi * 45 + s + 2, 2] = _Doc.GetStudentName(kumi, s); // 名前
-                    int kekkankei_sum = _Doc.GetHomeNichiAll(kumi, s, jisuu, 0, radKikanA.Checked); //
+                    int kekkankei_sum = _Doc.GetHomeNichiAll(kumi, s, gakki, 0, radKikanA.Checked); //
                     // Attendance cells are filled only when the student has at least one lesson
                     // day in the period, so empty seats stay blank rather than showing zeros.
                     if (kekkankei_sum > 0)
                     {
                         grdKekka[kumi * 45 + s + 2, col - 6] = kekkankei_sum.ToString(); // 授業日数
-                        grdKekka[kumi * 45 + s + 2, col - 5] = _Doc.GetHomeNichiAll(kumi, s, jisuu, 1, radKikanA.Checked).ToString(); // 出停
-                        grdKekka[kumi * 45 + s + 2, col - 4] = _Doc.GetHomeNichiAll(kumi, s, jisuu, 2, radKikanA.Checked).ToString(); // 留学
-                        grdKekka[kumi * 45 + s + 2, col - 3] = _Doc.GetHomeNichiAll(kumi, s, jisuu, 3, radKikanA.Checked).ToString(); // 欠席
-                        grdKekka[kumi * 45 + s + 2, col - 2] = _Doc.GetHomeNichiAll(kumi, s, jisuu, 4, radKikanA.Checked).ToString(); // 遅刻
-                        grdKekka[kumi * 45 + s + 2, col - 1] = _Doc.GetHomeNichiAll(kumi, s, jisuu, 5, radKikanA.Checked).ToString(); // 早退
+                        grdKekka[kumi * 45 + s + 2, col - 5] = _Doc.GetHomeNichiAll(kumi, s, gakki, 1, radKikanA.Checked).ToString(); // 出停
+                        grdKekka[kumi * 45 + s + 2, col - 4] = _Doc.GetHomeNichiAll(kumi, s, gakki, 2, radKikanA.Checked).ToString(); // 留学
+                        grdKekka[kumi * 45 + s + 2, col - 3] = _Doc.GetHomeNichiAll(kumi, s, gakki, 3, radKikanA.Checked).ToString(); // 欠席
+                        grdKekka[kumi * 45 + s + 2, col - 2] = _Doc.GetHomeNichiAll(kumi, s, gakki, 4, radKikanA.Checked).ToString(); // 遅刻
+                        grdKekka[kumi * 45 + s + 2, col - 1] = _Doc.GetHomeNichiAll(kumi, s, gakki, 5, radKikanA.Checked).ToString(); // 早退
 
                     }
                 }
@@ -145,9 +145,9 @@ namespace ObraVio
                                     // Terms 0 and 1 show each of the _MaxAbc parts separately. Any
                                     // later index shows a combined total in the s == 0 column
                                     // only.
-                                    if (jisuu < 2)
+                                    if (gakki < 2)
                                     {
-                                        if (_HyokaDoc.GetKumiGNin(kyoka, k, s, kumi, jisuu) > 0)
+                                        if (_HyokaDoc.GetKumiGNin(kyoka, k, s, kumi, gakki) > 0)
                                         {
                                             for (int t = 0; t < 45; t++)
                                             {
@@ -155,7 +155,7 @@ namespace ObraVio
                                                 // The absences add up across every term from the
                                                 // first through the selected one, so term 1 shows
                                                 // terms 0 and 1 together.
-                                                for (int x = 0; x <= jisuu; x++)
+                                                for (int x = 0; x <= gakki; x++)
                                                 {
                                                     // This call passes s explicitly. The year-level
                                                     // branch below uses the overload without s.
@@ -176,12 +176,12 @@ namespace ObraVio
                                         // filled, and the other part columns stay empty.
                                         if (s < 1)
                                         {
-                                            if (_HyokaDoc.GetKumiGNin(kyoka, k, 0, kumi, jisuu) > 0)
+                                            if (_HyokaDoc.GetKumiGNin(kyoka, k, 0, kumi, gakki) > 0)
                                             {
                                                 for (int t = 0; t < 45; t++)
                                                 {
                                                     int kekka = 0;
-                                                    for (int x = 0; x <= jisuu; x++)
+                                                    for (int x = 0; x <= gakki; x++)
                                                     {
                                                         kekka += _Doc.GetKamokuKekka(kyoka, k, x, kumi * 45 + t);
                                                     }
@@ -209,7 +209,7 @@ namespace ObraVio
                         for (int t = 0; t < 45; t++)
                         {
                             int kekka = 0;
-                            for (int x = 0; x <= jisuu; x++)
+                            for (int x = 0; x <= gakki; x++)
                             {
                                 kekka += _Doc.GetSogoKekka(kumi, t, x);
                             }
@@ -227,7 +227,7 @@ namespace ObraVio
                             for (int t = 0; t < 45; t++)
                             {
                                 int kekka = 0;
-                                for (int x = 0; x <= jisuu; x++)
+                                for (int x = 0; x <= gakki; x++)
                                 {
                                     kekka += _Doc.GetKotobaKekka(jyouken, kumi, t, x);
                                 }
@@ -252,7 +252,7 @@ namespace ObraVio
         private void OnDrawHyoka()
         {
             grdHyoka.Redraw = false;
-            int jisuu = cboGakki.SelectedIndex;
+            int gakki = cboGakki.SelectedIndex;
             int col = 1; // 項目
             int nkamonum = 0;
             // The subject column count uses the same rule as OnDrawKekka. Here 7 columns are added
@@ -314,7 +314,7 @@ namespace ObraVio
             grdHyoka[1, col - 3] = "順位";
             grdHyoka[1, col - 2] = "履修";
             grdHyoka[1, col - 1] = "修得";
-            grdHyoka[1, 1] = _Doc.GetHyokaName(jisuu, radKikanA.Checked); 
+            grdHyoka[1, 1] = _Doc.GetHyokaName(gakki, radKikanA.Checked); 
             grdHyoka[1, 2] = Convert.ToString(_Doc.Gakunen + 1) + "年";
             for (int kumi = 0; kumi < _Doc._MaxKumi; kumi++)
             {
@@ -325,19 +325,19 @@ namespace ObraVio
                     grdHyoka[kumi * 45 + s + 2, 0] = Convert.ToString(kumi * 45 + s + 1); // NO
                     grdHyoka[kumi * 45 + s + 2, 1] = Convert.ToString(kumi * 100 + s + 101); // No
                     grdHyoka[kumi * 45 + s + 2, 2] = _Doc.GetStudentName(kumi, s); // 名前
-                    int ikamoku = _HyokaDoc.GetStudentGKamoku(kumi * 45 + s, jisuu);
+                    int ikamoku = _HyokaDoc.GetStudentGKamoku(kumi * 45 + s, gakki);
                     // Totals and averages appear only when the student has at least one graded
                     // subject, which also keeps the division below away from zero.
                     if (ikamoku > 0)
                     {
-                        iKamoku = _HyokaDoc.GetStudentGHyoka(kumi * 45 + s, jisuu);
+                        iKamoku = _HyokaDoc.GetStudentGHyoka(kumi * 45 + s, gakki);
                         grdHyoka[kumi * 45 + s + 2, col - 5] = iKamoku.ToString(); // 合計
                         // The average is the total grade divided by the number of graded subjects,
                         // with one decimal. For example, 38 over 9 subjects shows 4.2.
                         grdHyoka[kumi * 45 + s + 2, col - 4] = string.Format("{0:0.0}", (double)iKamoku / (double)ikamoku); // 平均
-                        grdHyoka[kumi * 45 + s + 2, col - 3] = _HyokaDoc.GetKozaJyunni(kumi * 45 + s, jisuu).ToString();
+                        grdHyoka[kumi * 45 + s + 2, col - 3] = _HyokaDoc.GetKozaJyunni(kumi * 45 + s, gakki).ToString();
                         // The two credit columns are filled only for term index 2.
-                        if (jisuu == 2)
+                        if (gakki == 2)
                         {
                             grdHyoka[kumi * 45 + s + 2, col - 2] = _HyokaDoc.GetStudentRishu(kumi * 45 + s).ToString();
                             grdHyoka[kumi * 45 + s + 2, col - 1] = _HyokaDoc.GetStudentShutoku(kumi * 45 + s).ToString();
@@ -356,13 +356,13 @@ namespace ObraVio
                             {
                                 if (_Doc.GetKamokuTanni(kyoka, k, kumi, s) > 0)
                                 {
-                                    if (jisuu < 2)
+                                    if (gakki < 2)
                                     {
-                                        if (_HyokaDoc.GetKumiGNin(kyoka, k, s, kumi, jisuu) > 0)
+                                        if (_HyokaDoc.GetKumiGNin(kyoka, k, s, kumi, gakki) > 0)
                                         {
                                             for (int t = 0; t < 45; t++)
                                             {
-                                                iKamoku = _Doc.GetKamokuHyokaKiso(kyoka, k, s, jisuu, kumi, t);
+                                                iKamoku = _Doc.GetKamokuHyokaKiso(kyoka, k, s, gakki, kumi, t);
 
                                                 // The GetKamokuHyokaKiso status decides what is
                                                 // shown: only status 1 shows a numeric grade, and
@@ -375,7 +375,7 @@ namespace ObraVio
                                                         s1 = "";
                                                         break;
                                                     case 1: // 通常
-                                                        int ihyoka = _Doc.GetKamokuHyoka(kyoka, k, s, jisuu, kumi * 45 + t);
+                                                        int ihyoka = _Doc.GetKamokuHyoka(kyoka, k, s, gakki, kumi * 45 + t);
                                                         s1 = ihyoka.ToString();
                                                         break;
                                                     case 2: // 保留
@@ -405,11 +405,11 @@ namespace ObraVio
                                     {
                                         if (s < 1) // Aクラス
                                         {
-                                            if (_HyokaDoc.GetKumiGNin(kyoka, k, 0, kumi, jisuu) > 0)
+                                            if (_HyokaDoc.GetKumiGNin(kyoka, k, 0, kumi, gakki) > 0)
                                             {
                                                 for (int t = 0; t < 45; t++)
                                                 {
-                                                    iKamoku = _Doc.GetKamokuHyokaKiso(kyoka, k, 0, jisuu, kumi, t);
+                                                    iKamoku = _Doc.GetKamokuHyokaKiso(kyoka, k, 0, gakki, kumi, t);
 
                                                     switch (iKamoku)
                                                     {
@@ -417,7 +417,7 @@ namespace ObraVio
                                                             s1 = "";
                                                             break;
                                                         case 1: // 通常
-                                                            int ihyoka = _Doc.GetKamokuHyoka(kyoka, k, 0, jisuu, kumi * 45 + t);
+                                                            int ihyoka = _Doc.GetKamokuHyoka(kyoka, k, 0, gakki, kumi * 45 + t);
                                                             s1 = ihyoka.ToString();
                                                             break;
                                                         case 2: // 保留
@@ -456,14 +456,14 @@ namespace ObraVio
                     {
                         for (int t = 0; t < 45; t++)
                         {
-                            iKamoku = _Doc.GetSogoHyokaKiso(kumi, t, jisuu);
+                            iKamoku = _Doc.GetSogoHyokaKiso(kumi, t, gakki);
                             switch (iKamoku)
                             {
                                 case 0: // 無し
                                     s1 = "";
                                     break;
                                 case 1: // 通常
-                                    int ihyoka = _Doc.GetSogoHyoka(kumi, t, jisuu);
+                                    int ihyoka = _Doc.GetSogoHyoka(kumi, t, gakki);
                                     // For this column the grade is shown as a symbol on a 1 to 5
                                     // scale, from × up to ◎. Any other value shows "-".
                                     switch (ihyoka)
@@ -519,7 +519,7 @@ namespace ObraVio
                         {
                             for (int t = 0; t < 45; t++)
                             {
-                                iKamoku = _Doc.GetKotobaHyokaKiso(jyouken, kumi, t, jisuu);
+                                iKamoku = _Doc.GetKotobaHyokaKiso(jyouken, kumi, t, gakki);
                                 // Here, unlike the other columns, status 0 shows "なし", and status
                                 // 9 falls to the default and shows "-".
                                 switch (iKamoku)
@@ -530,7 +530,7 @@ namespace ObraVio
                                     case 1: // 通常
                                         // The value from GetKotobaHyoka is stored as returned,
                                         // without formatting.
-                                        grdHyoka[kumi * 45 + t + 2, nkamonum + 3] = _Doc.GetKotobaHyoka(jyouken, kumi, t, jisuu);
+                                        grdHyoka[kumi * 45 + t + 2, nkamonum + 3] = _Doc.GetKotobaHyoka(jyouken, kumi, t, gakki);
                                         break;
                                     case 2: // 保留
                                         grdHyoka[kumi * 45 + t + 2, nkamonum + 3] = "保留";
@@ -564,7 +564,7 @@ namespace ObraVio
         {
 
             grdKanten.Redraw = false;
-            int jisuu = cboGakki.SelectedIndex;
+            int gakki = cboGakki.SelectedIndex;
             // The layout starts at 12: 3 leading columns plus 9 columns of totals, averages and
             // ranks for the three viewpoints, followed by 3 more per checked subject. Example: 4
             // checked subjects give 24 columns.
@@ -621,7 +621,7 @@ namespace ObraVio
                 grdKanten[1, col + n - 6] = "平均";
                 grdKanten[1, col + n - 3] = "順位";
             }
-            grdKanten[1, 1] = _Doc.GetKantenTytle(jisuu, radKikanA.Checked); 
+            grdKanten[1, 1] = _Doc.GetKantenTytle(gakki, radKikanA.Checked); 
             grdKanten[1, 2] = Convert.ToString( _Doc.Gakunen + 1) + "年";
 
             for (int kumi = 0; kumi < _Doc._MaxKumi; kumi++)
@@ -636,15 +636,15 @@ namespace ObraVio
                         // A viewpoint's total, average and rank are written only when the student
                         // has graded subjects in that viewpoint n, which also keeps the division
                         // from reaching zero.
-                        int ikamoku = _HyokaDoc.GetStudentGKamoku(kumi * 45 + s, jisuu, n);
+                        int ikamoku = _HyokaDoc.GetStudentGKamoku(kumi * 45 + s, gakki, n);
                         if (ikamoku > 0)
                         {
-                            int iKamoku = _HyokaDoc.GetStudentGHyoka(kumi * 45 + s, jisuu, n);
+                            int iKamoku = _HyokaDoc.GetStudentGHyoka(kumi * 45 + s, gakki, n);
                             grdKanten[kumi * 45 + s + 2, col + n - 9] = iKamoku.ToString(); // 合計
                             // This is the same one-decimal average as the grade grid, worked out
                             // per viewpoint. For example, 25 over 8 shows 3.1.
                             grdKanten[kumi * 45 + s + 2, col + n - 6] = string.Format("{0:0.0}", (double)iKamoku / (double)ikamoku); // 平均
-                            grdKanten[kumi * 45 + s + 2, col + n - 3] = _HyokaDoc.GetKozaJyunni(kumi * 45 + s, jisuu, n).ToString();
+                            grdKanten[kumi * 45 + s + 2, col + n - 3] = _HyokaDoc.GetKozaJyunni(kumi * 45 + s, gakki, n).ToString();
                         }
                     }
                 }
@@ -659,7 +659,7 @@ namespace ObraVio
                             {
                                 if (_Doc.GetKamokuTanni(kyoka, k, kumi, s) > 0)
                                 {
-                                    if (jisuu < 2)
+                                    if (gakki < 2)
                                     {
                                         for (int t = 0; t < 45; t++)
                                         {
@@ -672,11 +672,11 @@ namespace ObraVio
                                                 // The count comes from the class and subject, not
                                                 // from the student t, so all 45 rows in the block
                                                 // get the same decision.
-                                                igonasum += _HyokaDoc.GetKumiGNin(kyoka, k, s, kumi, jisuu, n);
+                                                igonasum += _HyokaDoc.GetKumiGNin(kyoka, k, s, kumi, gakki, n);
                                             }
                                             if (igonasum > 0)
                                             {
-                                                grdKanten[kumi*45 + t + 2, nkamonum + 3] = _Doc.GetKamokuKanten(kyoka, k, s, jisuu,kumi,t);
+                                                grdKanten[kumi*45 + t + 2, nkamonum + 3] = _Doc.GetKamokuKanten(kyoka, k, s, gakki,kumi,t);
                                             }
                                             else
                                             {
@@ -695,11 +695,11 @@ namespace ObraVio
                                                 int igonasum = 0;
                                                 for (int n = 0; n < 3; n++)
                                                 {
-                                                    igonasum += _HyokaDoc.GetKumiGNin(kyoka, k, 0, kumi, jisuu, n);
+                                                    igonasum += _HyokaDoc.GetKumiGNin(kyoka, k, 0, kumi, gakki, n);
                                                 }
                                                 if (igonasum > 0)
                                                 {
-                                                    grdKanten[kumi * 45 + t + 2, nkamonum + 3] = _Doc.GetKamokuKanten(kyoka, k, 0, jisuu, kumi, t);
+                                                    grdKanten[kumi * 45 + t + 2, nkamonum + 3] = _Doc.GetKamokuKanten(kyoka, k, 0, gakki, kumi, t);
                                                 }
                                                 else
                                                 {
