@@ -81,10 +81,10 @@ namespace ObraVio
                 grdKekka[0, nkamonum + 3] = Convert.ToString(nkamonum + 1);
                 grdKekka[1, nkamonum + 3] = "総合";
                 nkamonum++;
-                for (int jyouken = 0; jyouken < 3; jyouken++)
+                for (int kotoba = 0; kotoba < 3; kotoba++)
                 {
                     grdKekka[0, nkamonum + 3] = Convert.ToString(nkamonum + 1);
-                    grdKekka[1, nkamonum + 3] = _Doc.GetKotobaName(jyouken, false);
+                    grdKekka[1, nkamonum + 3] = _Doc.GetKotobaName(kotoba, false);
                     nkamonum++;
                 }
             }
@@ -111,12 +111,12 @@ namespace ObraVio
                     // class 2 seat 4 shows 305.
                     grdKekka[kumi * 45 + s + 2, 1] = Convert.ToString(kumi * 100 + s + 101); // NO
                     grdKekka[kumi * 45 + s + 2, 2] = _Doc.GetStudentName(kumi, s); // 名前
-                    int kekkankei_sum = _Doc.GetHomeNichiAll(kumi, s, gakki, 0, radKikanA.Checked); //
+                    int nichi = _Doc.GetHomeNichiAll(kumi, s, gakki, 0, radKikanA.Checked); //
                     // Attendance cells are filled only when the student has at least one lesson
                     // day in the period, so empty seats stay blank rather than showing zeros.
-                    if (kekkankei_sum > 0)
+                    if (nichi > 0)
                     {
-                        grdKekka[kumi * 45 + s + 2, col - 6] = kekkankei_sum.ToString(); // 授業日数
+                        grdKekka[kumi * 45 + s + 2, col - 6] = nichi.ToString(); // 授業日数
                         grdKekka[kumi * 45 + s + 2, col - 5] = _Doc.GetHomeNichiAll(kumi, s, gakki, 1, radKikanA.Checked).ToString(); // 出停
                         grdKekka[kumi * 45 + s + 2, col - 4] = _Doc.GetHomeNichiAll(kumi, s, gakki, 2, radKikanA.Checked).ToString(); // 留学
                         grdKekka[kumi * 45 + s + 2, col - 3] = _Doc.GetHomeNichiAll(kumi, s, gakki, 3, radKikanA.Checked).ToString(); // 欠席
@@ -220,16 +220,16 @@ namespace ObraVio
                         }
                     }
                     nkamonum++;
-                    for (int jyouken = 0; jyouken < 3; jyouken++)
+                    for (int kotoba = 0; kotoba < 3; kotoba++)
                     {
-                        if (_Doc.GetKotobaTanni(jyouken, kumi) > 0)
+                        if (_Doc.GetKotobaTanni(kotoba, kumi) > 0)
                         {
                             for (int t = 0; t < 45; t++)
                             {
                                 int kekka = 0;
                                 for (int x = 0; x <= gakki; x++)
                                 {
-                                    kekka += _Doc.GetKotobaKekka(jyouken, kumi, t, x);
+                                    kekka += _Doc.GetKotobaKekka(kotoba, kumi, t, x);
                                 }
                                 if (kekka > 0)
                                 {
@@ -300,10 +300,10 @@ namespace ObraVio
                 grdHyoka[0, nkamonum + 3] = Convert.ToString(nkamonum + 1);
                 grdHyoka[1, nkamonum + 3] = "総合";
                 nkamonum++;
-                for (int jyouken = 0; jyouken < 3; jyouken++)
+                for (int kotoba = 0; kotoba < 3; kotoba++)
                 {
                     grdHyoka[0, nkamonum + 3] = Convert.ToString(nkamonum + 1);
-                    grdHyoka[1, nkamonum + 3] = _Doc.GetKotobaName(jyouken, false);
+                    grdHyoka[1, nkamonum + 3] = _Doc.GetKotobaName(kotoba, false);
                     nkamonum++;
                 }
             }
@@ -513,13 +513,13 @@ namespace ObraVio
                         }
                     }
                     nkamonum++;
-                    for (int jyouken = 0; jyouken < 3; jyouken++)
+                    for (int kotoba = 0; kotoba < 3; kotoba++)
                     {
-                        if (_Doc.GetKotobaTanni(jyouken, kumi) > 0)
+                        if (_Doc.GetKotobaTanni(kotoba, kumi) > 0)
                         {
                             for (int t = 0; t < 45; t++)
                             {
-                                iKamoku = _Doc.GetKotobaHyokaKiso(jyouken, kumi, t, gakki);
+                                iKamoku = _Doc.GetKotobaHyokaKiso(kotoba, kumi, t, gakki);
                                 // Here, unlike the other columns, status 0 shows "なし", and status
                                 // 9 falls to the default and shows "-".
                                 switch (iKamoku)
@@ -530,7 +530,7 @@ namespace ObraVio
                                     case 1: // 通常
                                         // The value from GetKotobaHyoka is stored as returned,
                                         // without formatting.
-                                        grdHyoka[kumi * 45 + t + 2, nkamonum + 3] = _Doc.GetKotobaHyoka(jyouken, kumi, t, gakki);
+                                        grdHyoka[kumi * 45 + t + 2, nkamonum + 3] = _Doc.GetKotobaHyoka(kotoba, kumi, t, gakki);
                                         break;
                                     case 2: // 保留
                                         grdHyoka[kumi * 45 + t + 2, nkamonum + 3] = "保留";
