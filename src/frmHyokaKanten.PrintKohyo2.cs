@@ -50,7 +50,7 @@ namespace ObraVio
 
             int gakki = cboGakki.SelectedIndex;
             int kumi = cboKumi.SelectedIndex;
-            int km = _PrintPageNow;
+            int ban = _PrintPageNow;
             string printText;
             float printLeft, printTop;
             int n;
@@ -162,13 +162,13 @@ namespace ObraVio
                             // 3 and 4 print as 2, 5 and 9.
                             if (j == 1 && radKikanA.Checked)
                             {
-                                n += _Doc.GetKotobaKekka(i, kumi, km, j);            // 欠課時数
+                                n += _Doc.GetKotobaKekka(i, kumi, ban, j);            // 欠課時数
                             }
                             else
                             {
                                 for (int k = 0; k <= j;k++)
                                 {
-                                    n += _Doc.GetKotobaKekka(i, kumi, km, k);            // 欠課時数
+                                    n += _Doc.GetKotobaKekka(i, kumi, ban, k);            // 欠課時数
                                 }
                             }
                             // A zero total leaves the cell blank rather than printing 0.
@@ -185,7 +185,7 @@ namespace ObraVio
                             // of the subject in the 12-column area.
                             if (j == gakki)
                             {
-                                n = _Doc.GetKotobaHyokaKiso(i, kumi, km, j);       // 史料状況
+                                n = _Doc.GetKotobaHyokaKiso(i, kumi, ban, j);       // 史料状況
                                 // The status code decides the output. Codes 0 and 2 print nothing,
                                 // 1 prints the recorded text, 3 to 5 print a leave, withdrawal or
                                 // transfer label, and any other value prints "-".
@@ -196,7 +196,7 @@ namespace ObraVio
                                     case 2: // 未提出
                                         break;
                                     case 1: // 記録
-                                        string svBuf = _Doc.GetKotobaHyoka(i, kumi, km, j);
+                                        string svBuf = _Doc.GetKotobaHyoka(i, kumi, ban, j);
                                         if (svBuf.Length > 0)
                                         {
                                             int charactersFitted;
@@ -356,12 +356,12 @@ namespace ObraVio
 
             // The default term comes from the current month. May–Aug gives term 1 (index 0),
             // Sep–Dec gives term 2, and Jan–Apr gives year-end. For example, April gives index 2.
-            int a = DateTime.Now.Month;
-            if (a >= 5 && a <= 8)
+            int month = DateTime.Now.Month;
+            if (month >= 5 && month <= 8)
             {
                 cboGakki.SelectedIndex = 0;
             }
-            else if (a >= 9 && a <= 12)
+            else if (month >= 9 && month <= 12)
             {
                 cboGakki.SelectedIndex = 1;
             }
