@@ -551,11 +551,11 @@ namespace ObraVio
             int nKamokuCnt = 0;
             // These hold running totals per viewpoint across all printed subjects, and they feed
             // the overall figures in the right-hand block.
-            int[] nSumKumiTotal, nSumKumiHyoka, nSumKyoHyoka, nSumKyoTotal;
+            int[] nSumKumiTotal, nSumKumiHyoka, nSumKozaTotal, nSumKozaHyoka;
             nSumKumiTotal = new int[3];
             nSumKumiHyoka = new int[3];
-            nSumKyoHyoka = new int[3];
-            nSumKyoTotal = new int[3];
+            nSumKozaTotal = new int[3];
+            nSumKozaHyoka = new int[3];
             for (int nKyoka = 0; nKyoka < _Doc._MaxKyoka; nKyoka++)
             {// 教科
                 for (int nKamoku = 0; nKamoku < _Doc._MaxKamoku; nKamoku++)
@@ -616,8 +616,8 @@ namespace ObraVio
 
                                             nSumKumiTotal[nKanten] += nTanni;
                                             nSumKumiHyoka[nKanten] += nHyoka;
-                                            nSumKyoHyoka[nKanten] += nKozaTotal;
-                                            nSumKyoTotal[nKanten] += nKozaHyoka;
+                                            nSumKozaTotal[nKanten] += nKozaTotal;
+                                            nSumKozaHyoka[nKanten] += nKozaHyoka;
                                         }
                                     }
                                     // Each student's cell shows the text stored for this subject,
@@ -685,8 +685,8 @@ namespace ObraVio
 
                                                 nSumKumiTotal[nKanten] += nTanni;
                                                 nSumKumiHyoka[nKanten] += nHyoka;
-                                                nSumKyoHyoka[nKanten] += nKozaTotal;
-                                                nSumKyoTotal[nKanten] += nKozaHyoka;
+                                                nSumKozaTotal[nKanten] += nKozaTotal;
+                                                nSumKozaHyoka[nKanten] += nKozaHyoka;
                                             }
                                             for (int nStuCnt = 0; nStuCnt < 45; nStuCnt++) //生徒別
                                             {
@@ -723,7 +723,7 @@ namespace ObraVio
                     Left = RectX + CellWith * (this.printColMax - 12) + (CellWith * 3 - e.Graphics.MeasureString(Message, fntTitle2).Width) / 2;
                     Top = RectY + CellHeight * (this.printRowMax + nKanten - 7) + (CellHeight - e.Graphics.MeasureString(Message, fntTitle2).Height) / 2;
                     e.Graphics.DrawString(Message, fntTitle2, Brushes.Black, Left, Top);
-                    Message = string.Format("{0:0.000}", (double)nSumKyoTotal[nKanten] / (double)nSumKyoHyoka[nKanten]).PadLeft(5);
+                    Message = string.Format("{0:0.000}", (double)nSumKozaHyoka[nKanten] / (double)nSumKozaTotal[nKanten]).PadLeft(5);
                     Left = RectX + CellWith * (this.printColMax - 12) + (CellWith * 3 - e.Graphics.MeasureString(Message, fntTitle2).Width) / 2;
                     Top = RectY + CellHeight * (this.printRowMax + nKanten - 4) + (CellHeight - e.Graphics.MeasureString(Message, fntTitle2).Height) / 2;
                     e.Graphics.DrawString(Message, fntTitle2, Brushes.Black, Left, Top);
