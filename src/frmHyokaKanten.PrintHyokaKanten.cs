@@ -488,42 +488,42 @@ namespace ObraVio
             Left = RectX + CellWith * (this.printColMax - 9) + (CellWith * 3 - e.Graphics.MeasureString(Message, fntTitle2).Width) / 2;
             Top = RectY + CellHeight * 2 + (CellHeight - e.Graphics.MeasureString(Message, fntTitle2).Height) / 2;
             e.Graphics.DrawString(Message, fntTitle2, Brushes.Black, Left, Top);
-            // nKyoka takes values 0 and 1 and picks the left or right half of the count area. The
+            // nHalf takes values 0 and 1 and picks the left or right half of the count area. The
             // bottom cells at printColMax-6 to -4 and -3 to -1 get the viewpoint names. The inner
-            // nKanten loop also labels row 3 of two summary groups, so the two passes together
+            // nGroup loop also labels row 3 of two summary groups, so the two passes together
             // cover all four groups.
-            for (int nKyoka = 0; nKyoka < 2; nKyoka++) //教科
+            for (int nHalf = 0; nHalf < 2; nHalf++)
             {
                 Message = _Doc.GetKantenName(0, 1);
-                Left = RectX + CellWith * (this.printColMax + nKyoka * 3 - 6) + (CellWith - e.Graphics.MeasureString(Message, fntTitle2).Width) / 2;
+                Left = RectX + CellWith * (this.printColMax + nHalf * 3 - 6) + (CellWith - e.Graphics.MeasureString(Message, fntTitle2).Width) / 2;
                 Top = RectY + CellHeight * (this.printRowMax - 3) + (CellHeight - e.Graphics.MeasureString(Message, fntTitle2).Height) / 2;
                 e.Graphics.DrawString(Message, fntTitle2, Brushes.Black, Left, Top);
-                for (int nKanten = 0; nKanten < 2; nKanten++)
+                for (int nGroup = 0; nGroup < 2; nGroup++)
                 {
-                    // (nKyoka*2+nKanten)*3 - 12 gives -12, -9, -6 and -3, which are the first
+                    // (nHalf*2+nGroup)*3 - 12 gives -12, -9, -6 and -3, which are the first
                     // columns of the four summary groups. Adding 0, 1 or 2 selects the viewpoint
                     // column in each group.
-                    Left = RectX + CellWith * (this.printColMax + (nKyoka * 2 + nKanten) * 3 - 12) + (CellWith - e.Graphics.MeasureString(Message, fntTitle2).Width) / 2;
+                    Left = RectX + CellWith * (this.printColMax + (nHalf * 2 + nGroup) * 3 - 12) + (CellWith - e.Graphics.MeasureString(Message, fntTitle2).Width) / 2;
                     Top = RectY + CellHeight * 3 + (CellHeight - e.Graphics.MeasureString(Message, fntTitle2).Height) / 2;
                     e.Graphics.DrawString(Message, fntTitle2, Brushes.Black, Left, Top);
                 }
                 Message = _Doc.GetKantenName(1, 1);
-                Left = RectX + CellWith * (this.printColMax + nKyoka * 3 - 5) + (CellWith - e.Graphics.MeasureString(Message, fntTitle2).Width) / 2;
+                Left = RectX + CellWith * (this.printColMax + nHalf * 3 - 5) + (CellWith - e.Graphics.MeasureString(Message, fntTitle2).Width) / 2;
                 Top = RectY + CellHeight * (this.printRowMax - 3) + (CellHeight - e.Graphics.MeasureString(Message, fntTitle2).Height) / 2;
                 e.Graphics.DrawString(Message, fntTitle2, Brushes.Black, Left, Top);
-                for (int nKanten = 0; nKanten < 2; nKanten++)
+                for (int nGroup = 0; nGroup < 2; nGroup++)
                 {
-                    Left = RectX + CellWith * (this.printColMax + (nKyoka * 2 + nKanten) * 3 - 11) + (CellWith - e.Graphics.MeasureString(Message, fntTitle2).Width) / 2;
+                    Left = RectX + CellWith * (this.printColMax + (nHalf * 2 + nGroup) * 3 - 11) + (CellWith - e.Graphics.MeasureString(Message, fntTitle2).Width) / 2;
                     Top = RectY + CellHeight * 3 + (CellHeight - e.Graphics.MeasureString(Message, fntTitle2).Height) / 2;
                     e.Graphics.DrawString(Message, fntTitle2, Brushes.Black, Left, Top);
                 }
                 Message = _Doc.GetKantenName(2, 1);
-                Left = RectX + CellWith * (this.printColMax + nKyoka * 3 - 4) + (CellWith - e.Graphics.MeasureString(Message, fntTitle2).Width) / 2;
+                Left = RectX + CellWith * (this.printColMax + nHalf * 3 - 4) + (CellWith - e.Graphics.MeasureString(Message, fntTitle2).Width) / 2;
                 Top = RectY + CellHeight * (this.printRowMax - 3) + (CellHeight - e.Graphics.MeasureString(Message, fntTitle2).Height) / 2;
                 e.Graphics.DrawString(Message, fntTitle2, Brushes.Black, Left, Top);
-                for (int nKanten = 0; nKanten < 2; nKanten++)
+                for (int nGroup = 0; nGroup < 2; nGroup++)
                 {
-                    Left = RectX + CellWith * (this.printColMax + (nKyoka * 2 + nKanten) * 3 - 10) + (CellWith - e.Graphics.MeasureString(Message, fntTitle2).Width) / 2;
+                    Left = RectX + CellWith * (this.printColMax + (nHalf * 2 + nGroup) * 3 - 10) + (CellWith - e.Graphics.MeasureString(Message, fntTitle2).Width) / 2;
                     Top = RectY + CellHeight * 3 + (CellHeight - e.Graphics.MeasureString(Message, fntTitle2).Height) / 2;
                     e.Graphics.DrawString(Message, fntTitle2, Brushes.Black, Left, Top);
                 }
