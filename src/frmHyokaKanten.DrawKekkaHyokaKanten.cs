@@ -334,7 +334,7 @@ namespace ObraVio
                         grdHyoka[kumi * 45 + s + 2, col - 5] = iKamoku.ToString(); // 合計
                         // The average is the total grade divided by the number of graded subjects,
                         // with one decimal. For example, 38 over 9 subjects shows 4.2.
-                        grdHyoka[kumi * 45 + s + 2, col - 4] = string.Format("{0:0.0}", (double)iKamoku / (double)ikamoku); // 平均
+                        grdHyoka[kumi * 45 + s + 2, col - 4] = string.Format("{0:0.0}", (double)iKamoku / ikamoku); // 平均
                         grdHyoka[kumi * 45 + s + 2, col - 3] = _HyokaDoc.GetKozaJyunni(kumi * 45 + s, gakki).ToString();
                         // The two credit columns are filled only for term index 2.
                         if (gakki == 2)
@@ -643,7 +643,7 @@ namespace ObraVio
                             grdKanten[kumi * 45 + s + 2, col + n - 9] = iKamoku.ToString(); // 合計
                             // This is the same one-decimal average as the grade grid, worked out
                             // per viewpoint. For example, 25 over 8 shows 3.1.
-                            grdKanten[kumi * 45 + s + 2, col + n - 6] = string.Format("{0:0.0}", (double)iKamoku / (double)ikamoku); // 平均
+                            grdKanten[kumi * 45 + s + 2, col + n - 6] = string.Format("{0:0.0}", (double)iKamoku / ikamoku); // 平均
                             grdKanten[kumi * 45 + s + 2, col + n - 3] = _HyokaDoc.GetKozaJyunni(kumi * 45 + s, gakki, n).ToString();
                         }
                     }

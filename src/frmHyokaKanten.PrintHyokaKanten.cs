@@ -22,7 +22,7 @@ namespace ObraVio
             float RectY = e.MarginBounds.Top;
             float RectWidth = e.MarginBounds.Width;
             float CellWith = RectWidth / this.printColMax;
-            float CellHeight = (float)e.MarginBounds.Height / (float)this.printRowMax;
+            float CellHeight = (float)e.MarginBounds.Height / this.printRowMax;
             float CellWith2 = RectWidth / 40.0f;
             Font fntTitle = new Font("游明朝", Math.Min(CellHeight * 1.1f, CellWith / 0.8f), FontStyle.Bold);
             Font fntTitle2 = new Font("メイリオ", Math.Min(CellHeight * 0.6f, CellWith / 2.0f), FontStyle.Regular);
@@ -95,7 +95,7 @@ namespace ObraVio
                 if (nTanni > 0)
                 {
                     int nHyoka = _HyokaDoc.GetStudentGHyoka(nId, nGakki);
-                    string[] Values = { nHyoka.ToString(), string.Format("{0:0.0}", (double)nHyoka / (double)nTanni),
+                    string[] Values = { nHyoka.ToString(), string.Format("{0:0.0}", (double)nHyoka / nTanni),
                         _HyokaDoc.GetKumiJyunni(nId, nGakki).ToString(), _HyokaDoc.GetKozaJyunni(nId, nGakki).ToString(),
                         nGakki == 2 ? _HyokaDoc.GetStudentRishu(nId).ToString() : "", nGakki == 2 ? _HyokaDoc.GetStudentShutoku(nId).ToString() : "" };
                     for (int i = 0; i < 6; i++)
@@ -160,8 +160,8 @@ namespace ObraVio
                                     int nKozaNin = _HyokaDoc.GetKozaGNin(nKyoka, nKamoku, nAb, nKozaId, nGakki);
                                     int nKozaHyoka = _HyokaDoc.GetKozaGHyoka(nKyoka, nKamoku, nAb, nKozaId, nGakki);
                                     DrawCell(nHyoka.ToString(), fntTitle2, Left, CellWith * 2, this.printRowMax - 4, 1);
-                                    DrawCell(string.Format("{0:0.0}", (double)nHyoka / (double)nNin), fntTitle2, Left, CellWith * 2, this.printRowMax - 3, 1);
-                                    DrawCell(string.Format("{0:0.0}", (double)nKozaHyoka / (double)nKozaNin), fntTitle2, Left, CellWith * 2, this.printRowMax - 2, 1);
+                                    DrawCell(string.Format("{0:0.0}", (double)nHyoka / nNin), fntTitle2, Left, CellWith * 2, this.printRowMax - 3, 1);
+                                    DrawCell(string.Format("{0:0.0}", (double)nKozaHyoka / nKozaNin), fntTitle2, Left, CellWith * 2, this.printRowMax - 2, 1);
                                     nSumNin += nNin;
                                     nSumHyoka += nHyoka;
                                     nSumKozaNin += nKozaNin;
@@ -213,8 +213,8 @@ namespace ObraVio
             if (nSumNin > 0)
             {
                 DrawCell(nSumHyoka.ToString(), fntTitle2, RectX + CellWith * nRight, CellWith * 6, this.printRowMax - 4, 1);
-                DrawCell(string.Format("{0:0.000}", (double)nSumHyoka / (double)nSumNin), fntTitle2, RectX + CellWith * nRight, CellWith * 6, this.printRowMax - 3, 1);
-                DrawCell(string.Format("{0:0.000}", (double)nSumKozaHyoka / (double)nSumKozaNin), fntTitle2, RectX + CellWith * nRight, CellWith * 6, this.printRowMax - 2, 1);
+                DrawCell(string.Format("{0:0.000}", (double)nSumHyoka / nSumNin), fntTitle2, RectX + CellWith * nRight, CellWith * 6, this.printRowMax - 3, 1);
+                DrawCell(string.Format("{0:0.000}", (double)nSumKozaHyoka / nSumKozaNin), fntTitle2, RectX + CellWith * nRight, CellWith * 6, this.printRowMax - 2, 1);
             }
             DrawCell("組人数", fntTitle2, RectX + CellWith * (nRight + 6), CellWith * 3, this.printRowMax - 4, 1);
             DrawCell("類型人数", fntTitle2, RectX + CellWith * (nRight + 9), CellWith * 3, this.printRowMax - 4, 1);
@@ -293,7 +293,7 @@ namespace ObraVio
             // printRowMax rescales the whole layout. Column offsets such as printColMax-12 assume
             // the rightmost 12 columns are kept for the four 3-column summary groups.
             float CellWith = RectWidth / this.printColMax;
-            float CellHeight = (float)e.MarginBounds.Height / (float)this.printRowMax;
+            float CellHeight = (float)e.MarginBounds.Height / this.printRowMax;
 
             // The stamp boxes use their own finer unit of 1/40 of the printable width, so they do
             // not depend on printColMax. For example, a width of 800 gives 20 per stamp slot.
@@ -421,7 +421,7 @@ namespace ObraVio
 
                         // The average is the total divided by the count, with one decimal place.
                         // For example, 17 over 5 prints as 3.4.
-                        Message = string.Format("{0:0.0}", (double)nHyoka / (double)nTanni).PadLeft(3);
+                        Message = string.Format("{0:0.0}", (double)nHyoka / nTanni).PadLeft(3);
                         Left = RectX + CellWith * (this.printColMax + nKanten - 9) + (CellWith - e.Graphics.MeasureString(Message, fntTitle2).Width) / 2;
                         Top = RectY + CellHeight * (nStuCnt + 4) + (CellHeight - e.Graphics.MeasureString(Message, fntTitle2).Height) / 2;
                         e.Graphics.DrawString(Message, fntTitle2, Brushes.Black, Left, Top);
@@ -600,7 +600,7 @@ namespace ObraVio
                                             // at -7+k and course average at -4+k.
                                             Top = RectY + CellHeight * (this.printRowMax + nKanten - 10) + (CellHeight - e.Graphics.MeasureString(Message, fntTitle2).Height) / 2;
                                             e.Graphics.DrawString(Message, fntTitle2, Brushes.Black, Left, Top);
-                                            Message = string.Format("{0:0.0}", (double)nHyoka / (double)nTanni).PadLeft(3);
+                                            Message = string.Format("{0:0.0}", (double)nHyoka / nTanni).PadLeft(3);
                                             Left = RectX + CellWith * (nKamokuCnt + 4) + (CellWith - e.Graphics.MeasureString(Message, fntTitle2).Width) / 2;
                                             Top = RectY + CellHeight * (this.printRowMax + nKanten - 7) + (CellHeight - e.Graphics.MeasureString(Message, fntTitle2).Height) / 2;
                                             e.Graphics.DrawString(Message, fntTitle2, Brushes.Black, Left, Top);
@@ -609,7 +609,7 @@ namespace ObraVio
                                             int nKozaId = _Doc.GetKamokuKozaId(nKyoka, nKamoku, nKumi, nAbc);
                                             int nKozaHyoka = _HyokaDoc.GetKozaGHyoka(nKyoka, nKamoku, nAbc, nKozaId, nGakki, nKanten);
                                             int nKozaTotal = _HyokaDoc.GetKozaGNin(nKyoka, nKamoku, nAbc, nKozaId, nGakki, nKanten);
-                                            Message = string.Format("{0:0.0}", (double)nKozaHyoka / (double)nKozaTotal).PadLeft(3);
+                                            Message = string.Format("{0:0.0}", (double)nKozaHyoka / nKozaTotal).PadLeft(3);
                                             Left = RectX + CellWith * (nKamokuCnt + 4) + (CellWith - e.Graphics.MeasureString(Message, fntTitle2).Width) / 2;
                                             Top = RectY + CellHeight * (this.printRowMax + nKanten - 4) + (CellHeight - e.Graphics.MeasureString(Message, fntTitle2).Height) / 2;
                                             e.Graphics.DrawString(Message, fntTitle2, Brushes.Black, Left, Top);
@@ -669,7 +669,7 @@ namespace ObraVio
                                                 Left = RectX + CellWith * (nKamokuCnt + 4) + (CellWith - e.Graphics.MeasureString(Message, fntTitle2).Width) / 2;
                                                 Top = RectY + CellHeight * (this.printRowMax + nKanten - 10) + (CellHeight - e.Graphics.MeasureString(Message, fntTitle2).Height) / 2;
                                                 e.Graphics.DrawString(Message, fntTitle2, Brushes.Black, Left, Top);
-                                                Message = string.Format("{0:0.0}", (double)nHyoka / (double)nTanni).PadLeft(3);
+                                                Message = string.Format("{0:0.0}", (double)nHyoka / nTanni).PadLeft(3);
                                                 Left = RectX + CellWith * (nKamokuCnt + 4) + (CellWith - e.Graphics.MeasureString(Message, fntTitle2).Width) / 2;
                                                 Top = RectY + CellHeight * (this.printRowMax + nKanten - 7) + (CellHeight - e.Graphics.MeasureString(Message, fntTitle2).Height) / 2;
                                                 e.Graphics.DrawString(Message, fntTitle2, Brushes.Black, Left, Top);
@@ -678,7 +678,7 @@ namespace ObraVio
                                                 // here, to match the subject-level course id above.
                                                 int nKozaHyoka = _HyokaDoc.GetKozaGHyoka(nKyoka, nKamoku, 0, nKozaId, nGakki, nKanten);
                                                 int nKozaTotal = _HyokaDoc.GetKozaGNin(nKyoka, nKamoku, 0, nKozaId, nGakki, nKanten);
-                                                Message = string.Format("{0:0.0}", (double)nKozaHyoka / (double)nKozaTotal).PadLeft(3);
+                                                Message = string.Format("{0:0.0}", (double)nKozaHyoka / nKozaTotal).PadLeft(3);
                                                 Left = RectX + CellWith * (nKamokuCnt + 4) + (CellWith - e.Graphics.MeasureString(Message, fntTitle2).Width) / 2;
                                                 Top = RectY + CellHeight * (this.printRowMax + nKanten - 4) + (CellHeight - e.Graphics.MeasureString(Message, fntTitle2).Height) / 2;
                                                 e.Graphics.DrawString(Message, fntTitle2, Brushes.Black, Left, Top);
@@ -719,11 +719,11 @@ namespace ObraVio
                     Top = RectY + CellHeight * (this.printRowMax + nKanten - 10) + (CellHeight - e.Graphics.MeasureString(Message, fntTitle2).Height) / 2;
                     e.Graphics.DrawString(Message, fntTitle2, Brushes.Black, Left, Top);
                     //平均
-                    Message = string.Format("{0:0.000}", (double)nSumKumiHyoka[nKanten] / (double)nSumKumiTotal[nKanten]).PadLeft(5);
+                    Message = string.Format("{0:0.000}", (double)nSumKumiHyoka[nKanten] / nSumKumiTotal[nKanten]).PadLeft(5);
                     Left = RectX + CellWith * (this.printColMax - 12) + (CellWith * 3 - e.Graphics.MeasureString(Message, fntTitle2).Width) / 2;
                     Top = RectY + CellHeight * (this.printRowMax + nKanten - 7) + (CellHeight - e.Graphics.MeasureString(Message, fntTitle2).Height) / 2;
                     e.Graphics.DrawString(Message, fntTitle2, Brushes.Black, Left, Top);
-                    Message = string.Format("{0:0.000}", (double)nSumKozaHyoka[nKanten] / (double)nSumKozaTotal[nKanten]).PadLeft(5);
+                    Message = string.Format("{0:0.000}", (double)nSumKozaHyoka[nKanten] / nSumKozaTotal[nKanten]).PadLeft(5);
                     Left = RectX + CellWith * (this.printColMax - 12) + (CellWith * 3 - e.Graphics.MeasureString(Message, fntTitle2).Width) / 2;
                     Top = RectY + CellHeight * (this.printRowMax + nKanten - 4) + (CellHeight - e.Graphics.MeasureString(Message, fntTitle2).Height) / 2;
                     e.Graphics.DrawString(Message, fntTitle2, Brushes.Black, Left, Top);

@@ -150,7 +150,7 @@ namespace ObraVio {
                     // over 10 subjects prints as 3.8.
                     if( kamokuCount > 0 ) {
                         int hyokaSum = _HyokaDoc.GetStudentGHyoka( no, term );
-                        DrawCentered( string.Format( "{0:0.0}", (double)hyokaSum / (double)kamokuCount ).PadLeft( 3 ), fontMM2, x + colnum[1], colnum[1], rowTop, rheight );
+                        DrawCentered( string.Format( "{0:0.0}", (double)hyokaSum / kamokuCount ).PadLeft( 3 ), fontMM2, x + colnum[1], colnum[1], rowTop, rheight );
                         DrawCentered( _HyokaDoc.GetKumiJyunni( no, term ).ToString().PadLeft( 3 ), fontMM2, x + colnum[1] * 2f, colnum[1], rowTop, rheight );
                         DrawCentered( _HyokaDoc.GetKozaJyunni( no, term ).ToString().PadLeft( 3 ), fontMM2, x + colnum[1] * 3f, colnum[1], rowTop, rheight );
                         for( int kei = 0; kei < 3; ++kei ) {
@@ -158,7 +158,7 @@ namespace ObraVio {
                             // Each viewpoint-group average is skipped on its own when that group
                             // has no subjects in the term.
                             if( kamokuCount > 0 ) {
-                                DrawCentered( string.Format( "{0:0.0}", (double)_HyokaDoc.GetStudentGHyoka( no, term, kei ) / (double)kamokuCount ).PadLeft( 3 ), fontMM2, x + colnum[1] * ( kei + 4 ), colnum[1], rowTop, rheight );
+                                DrawCentered( string.Format( "{0:0.0}", (double)_HyokaDoc.GetStudentGHyoka( no, term, kei ) / kamokuCount ).PadLeft( 3 ), fontMM2, x + colnum[1] * ( kei + 4 ), colnum[1], rowTop, rheight );
                             }
                         }
                     }

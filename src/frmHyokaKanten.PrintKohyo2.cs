@@ -411,7 +411,7 @@ namespace ObraVio
             // name cell to its left is not null.
             if ((e.Col > 0) && (e.Row > 0))
             {
-                if (flxKamoku[(int)e.Row, (int)e.Col - 1] == null)
+                if (flxKamoku[e.Row, e.Col - 1] == null)
                 {
                     e.Cancel = true;
                 }
@@ -433,9 +433,9 @@ namespace ObraVio
             {
                 if ((e.Col > 0) && (e.Row > 0))
                 {
-                    if (flxKamoku[(int)e.Row, (int)e.Col - 1] == null)
+                    if (flxKamoku[e.Row, e.Col - 1] == null)
                     {
-                        flxKamoku[(int)e.Row, (int)e.Col] = false;
+                        flxKamoku[e.Row, e.Col] = false;
 
                     }
                 }

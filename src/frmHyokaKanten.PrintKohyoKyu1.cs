@@ -268,7 +268,7 @@ namespace ObraVio
                             hyokaSum = _HyokaDoc.GetStudentGHyoka(ku * 45 + rw, term);
                             // Average grade to one decimal place. For example, a sum of 37 over 9
                             // subjects prints "4.1".
-                            str = string.Format("{0:0.0}", (double)hyokaSum / (double)kamokuCnt).PadLeft(3);
+                            str = string.Format("{0:0.0}", (double)hyokaSum / kamokuCnt).PadLeft(3);
                             sz = e.Graphics.MeasureString(str, fS35B);
                             e.Graphics.DrawString(str, fS35B, Brushes.Black, FX + colWidth * (printColMax - 6) + (colWidth * 2 - sz.Width) / 2, FY[p] + rowHeight * (term + 7) + (rowHeight - sz.Height) / 2);
                             jyunni = _HyokaDoc.GetKumiJyunni(ku * 45 + rw, term);
