@@ -1,7 +1,6 @@
 #region using宣言
 using System;
 using System.Windows.Forms;
-using System.Data.SqlClient;
 using C1.Win.C1FlexGrid;
 #endregion
 
