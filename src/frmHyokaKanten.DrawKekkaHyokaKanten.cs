@@ -11,7 +11,7 @@ namespace ObraVio
     {
 
         /////////////////////////////////////////////
-        // 結果の描画処理
+        // 欠課の描画処理
         private void OnDrawKekka()
         {
 

@@ -8,7 +8,7 @@ namespace ObraVio
 {
     public partial class frmHyokaKanten : System.Windows.Forms.Form
     {
-        #region フォーム初期化処理
+        #region 教務資料の描画処理
         /// <summary>
         /// Fills the failing-grades grid for the term chosen in cboGakki with every checked subject
         /// and, if ticked, integrated studies. It then moves on to the absence list. The grid is

@@ -10,7 +10,7 @@ namespace ObraVio
     public partial class frmHyokaKanten : Form
     {
 
-        #region イベントハンドラ
+        #region 言葉による評価の印刷
 
         /// <summary>
         /// 言葉による評価
