@@ -461,23 +461,23 @@ namespace ObraVio
             // across columns 1-3. The next two loops do the same for viewpoints 1 and 2 in the
             // second and third rows.
             Left = RectX + CellWith + (CellWith * 3 - e.Graphics.MeasureString(Message, fntTitle2).Width) / 2;
-            for (int nKanten = 0; nKanten < 3; nKanten++)
+            for (int nBlock = 0; nBlock < 3; nBlock++)
             {
-                Top = RectY + CellHeight * (this.printRowMax + nKanten * 3 - 10) + (CellHeight - e.Graphics.MeasureString(Message, fntTitle2).Height) / 2;
+                Top = RectY + CellHeight * (this.printRowMax + nBlock * 3 - 10) + (CellHeight - e.Graphics.MeasureString(Message, fntTitle2).Height) / 2;
                 e.Graphics.DrawString(Message, fntTitle2, Brushes.Black, Left, Top);
             }
             Message = _Doc.GetKantenName(1, 1);
             Left = RectX + CellWith + (CellWith * 3 - e.Graphics.MeasureString(Message, fntTitle2).Width) / 2;
-            for (int nKanten = 0; nKanten < 3; nKanten++)
+            for (int nBlock = 0; nBlock < 3; nBlock++)
             {
-                Top = RectY + CellHeight * (this.printRowMax + nKanten * 3 - 9) + (CellHeight - e.Graphics.MeasureString(Message, fntTitle2).Height) / 2;
+                Top = RectY + CellHeight * (this.printRowMax + nBlock * 3 - 9) + (CellHeight - e.Graphics.MeasureString(Message, fntTitle2).Height) / 2;
                 e.Graphics.DrawString(Message, fntTitle2, Brushes.Black, Left, Top);
             }
             Message = _Doc.GetKantenName(2, 1);
             Left = RectX + CellWith + (CellWith * 3 - e.Graphics.MeasureString(Message, fntTitle2).Width) / 2;
-            for (int nKanten = 0; nKanten < 3; nKanten++)
+            for (int nBlock = 0; nBlock < 3; nBlock++)
             {
-                Top = RectY + CellHeight * (this.printRowMax + nKanten * 3 - 8) + (CellHeight - e.Graphics.MeasureString(Message, fntTitle2).Height) / 2;
+                Top = RectY + CellHeight * (this.printRowMax + nBlock * 3 - 8) + (CellHeight - e.Graphics.MeasureString(Message, fntTitle2).Height) / 2;
                 e.Graphics.DrawString(Message, fntTitle2, Brushes.Black, Left, Top);
             }
             Message = "観点別評価合計";
@@ -812,19 +812,19 @@ namespace ObraVio
             }
             for (int nLine = 0; nLine < 2; nLine++)
             {// 線
-                for (int nKanten = 0; nKanten < 4; nKanten++)
+                for (int nGroup = 0; nGroup < 4; nGroup++)
                 {
                     // Thin lines inside each 3-column summary group, from row 3 down. The inner
                     // loop covers all four groups and nLine picks the two internal dividers.
-                    e.Graphics.DrawLine(aPen, RectX + CellWith * (this.printColMax - nKanten*3-nLine - 1), RectY + CellHeight * 3,
-                        RectX + CellWith * (this.printColMax - nKanten * 3 - nLine - 1), RectY + CellHeight * 49);
+                    e.Graphics.DrawLine(aPen, RectX + CellWith * (this.printColMax - nGroup*3-nLine - 1), RectY + CellHeight * 3,
+                        RectX + CellWith * (this.printColMax - nGroup * 3 - nLine - 1), RectY + CellHeight * 49);
                 }
-                for (int nKanten = 0; nKanten < 3; nKanten++)
+                for (int nBlock = 0; nBlock < 3; nBlock++)
                 {
                     // Thin lines between the viewpoint rows of each three-row summary block under
                     // the subject area.
-                    e.Graphics.DrawLine(aPen, RectX + CellWith , RectY + CellHeight * (this.printRowMax - nKanten*3-nLine-2),
-                        RectX + CellWith * (this.printColMax - 9), RectY + CellHeight * (this.printRowMax-nKanten*3 - nLine - 2));
+                    e.Graphics.DrawLine(aPen, RectX + CellWith , RectY + CellHeight * (this.printRowMax - nBlock*3-nLine-2),
+                        RectX + CellWith * (this.printColMax - 9), RectY + CellHeight * (this.printRowMax-nBlock*3 - nLine - 2));
                 }
                 // Thin row and column dividers inside the head count area: rows -3 and -2, and the
                 // viewpoint columns of each half.
