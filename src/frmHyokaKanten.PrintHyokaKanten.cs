@@ -589,8 +589,8 @@ namespace ObraVio
                                     {
                                         // This count is the divisor for the class average, and the
                                         // row is skipped when the count is 0.
-                                        int nTanni = _HyokaDoc.GetKumiGNin(nKyoka, nKamoku, nAbc, nKumi, nGakki, nKanten);
-                                        if (nTanni > 0)
+                                        int nNin = _HyokaDoc.GetKumiGNin(nKyoka, nKamoku, nAbc, nKumi, nGakki, nKanten);
+                                        if (nNin > 0)
                                         {
                                             int nHyoka = _HyokaDoc.GetKumiGHyoka(nKyoka, nKamoku, nAbc, nKumi, nGakki, nKanten);
                                             Message = nHyoka.ToString().PadLeft(3);
@@ -600,7 +600,7 @@ namespace ObraVio
                                             // at -7+k and course average at -4+k.
                                             Top = RectY + CellHeight * (this.printRowMax + nKanten - 10) + (CellHeight - e.Graphics.MeasureString(Message, fntTitle2).Height) / 2;
                                             e.Graphics.DrawString(Message, fntTitle2, Brushes.Black, Left, Top);
-                                            Message = string.Format("{0:0.0}", (double)nHyoka / nTanni).PadLeft(3);
+                                            Message = string.Format("{0:0.0}", (double)nHyoka / nNin).PadLeft(3);
                                             Left = RectX + CellWith * (nKamokuCnt + 4) + (CellWith - e.Graphics.MeasureString(Message, fntTitle2).Width) / 2;
                                             Top = RectY + CellHeight * (this.printRowMax + nKanten - 7) + (CellHeight - e.Graphics.MeasureString(Message, fntTitle2).Height) / 2;
                                             e.Graphics.DrawString(Message, fntTitle2, Brushes.Black, Left, Top);
@@ -614,7 +614,7 @@ namespace ObraVio
                                             Top = RectY + CellHeight * (this.printRowMax + nKanten - 4) + (CellHeight - e.Graphics.MeasureString(Message, fntTitle2).Height) / 2;
                                             e.Graphics.DrawString(Message, fntTitle2, Brushes.Black, Left, Top);
 
-                                            nSumKumiTotal[nKanten] += nTanni;
+                                            nSumKumiTotal[nKanten] += nNin;
                                             nSumKumiHyoka[nKanten] += nHyoka;
                                             nSumKozaTotal[nKanten] += nKozaTotal;
                                             nSumKozaHyoka[nKanten] += nKozaHyoka;
@@ -661,15 +661,15 @@ namespace ObraVio
                                     {
                                         for (int nKanten = 0; nKanten < 3; nKanten++) //観点別
                                         {
-                                            int nTanni = _HyokaDoc.GetKumiGNin(nKyoka, nKamoku, nAbc, nKumi, nGakki, nKanten);
-                                            if (nTanni > 0)
+                                            int nNin = _HyokaDoc.GetKumiGNin(nKyoka, nKamoku, nAbc, nKumi, nGakki, nKanten);
+                                            if (nNin > 0)
                                             {
                                                 int nHyoka = _HyokaDoc.GetKumiGHyoka(nKyoka, nKamoku, nAbc, nKumi, nGakki, nKanten);
                                                 Message = nHyoka.ToString().PadLeft(3);
                                                 Left = RectX + CellWith * (nKamokuCnt + 4) + (CellWith - e.Graphics.MeasureString(Message, fntTitle2).Width) / 2;
                                                 Top = RectY + CellHeight * (this.printRowMax + nKanten - 10) + (CellHeight - e.Graphics.MeasureString(Message, fntTitle2).Height) / 2;
                                                 e.Graphics.DrawString(Message, fntTitle2, Brushes.Black, Left, Top);
-                                                Message = string.Format("{0:0.0}", (double)nHyoka / nTanni).PadLeft(3);
+                                                Message = string.Format("{0:0.0}", (double)nHyoka / nNin).PadLeft(3);
                                                 Left = RectX + CellWith * (nKamokuCnt + 4) + (CellWith - e.Graphics.MeasureString(Message, fntTitle2).Width) / 2;
                                                 Top = RectY + CellHeight * (this.printRowMax + nKanten - 7) + (CellHeight - e.Graphics.MeasureString(Message, fntTitle2).Height) / 2;
                                                 e.Graphics.DrawString(Message, fntTitle2, Brushes.Black, Left, Top);
@@ -683,7 +683,7 @@ namespace ObraVio
                                                 Top = RectY + CellHeight * (this.printRowMax + nKanten - 4) + (CellHeight - e.Graphics.MeasureString(Message, fntTitle2).Height) / 2;
                                                 e.Graphics.DrawString(Message, fntTitle2, Brushes.Black, Left, Top);
 
-                                                nSumKumiTotal[nKanten] += nTanni;
+                                                nSumKumiTotal[nKanten] += nNin;
                                                 nSumKumiHyoka[nKanten] += nHyoka;
                                                 nSumKozaTotal[nKanten] += nKozaTotal;
                                                 nSumKozaHyoka[nKanten] += nKozaHyoka;
