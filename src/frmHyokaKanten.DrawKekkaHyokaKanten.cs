@@ -666,15 +666,15 @@ namespace ObraVio
                                             // A row is filled only when there is a grade count in
                                             // at least one of the three viewpoints for this class
                                             // and subject. Otherwise every seat shows "----".
-                                            int igonasum = 0;
+                                            int ninSum = 0;
                                             for (int n = 0; n < 3; n++)
                                             {
                                                 // The count comes from the class and subject, not
                                                 // from the student t, so all 45 rows in the block
                                                 // get the same decision.
-                                                igonasum += _HyokaDoc.GetKumiGNin(kyoka, k, s, kumi, gakki, n);
+                                                ninSum += _HyokaDoc.GetKumiGNin(kyoka, k, s, kumi, gakki, n);
                                             }
-                                            if (igonasum > 0)
+                                            if (ninSum > 0)
                                             {
                                                 grdKanten[kumi*45 + t + 2, nkamonum + 3] = _Doc.GetKamokuKanten(kyoka, k, s, gakki,kumi,t);
                                             }
@@ -692,12 +692,12 @@ namespace ObraVio
                                         {
                                             for (int t = 0; t < 45; t++)
                                             {
-                                                int igonasum = 0;
+                                                int ninSum = 0;
                                                 for (int n = 0; n < 3; n++)
                                                 {
-                                                    igonasum += _HyokaDoc.GetKumiGNin(kyoka, k, 0, kumi, gakki, n);
+                                                    ninSum += _HyokaDoc.GetKumiGNin(kyoka, k, 0, kumi, gakki, n);
                                                 }
-                                                if (igonasum > 0)
+                                                if (ninSum > 0)
                                                 {
                                                     grdKanten[kumi * 45 + t + 2, nkamonum + 3] = _Doc.GetKamokuKanten(kyoka, k, 0, gakki, kumi, t);
                                                 }
