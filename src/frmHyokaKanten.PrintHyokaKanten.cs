@@ -22,7 +22,7 @@ namespace ObraVio
             float RectY = e.MarginBounds.Top;
             float RectWidth = e.MarginBounds.Width;
             float CellWith = RectWidth / this.printColMax;
-            float CellHeight = (float)e.MarginBounds.Height / (float)this.printRowMax;
+            float CellHeight = (float)e.MarginBounds.Height / this.printRowMax;
             float CellWith2 = RectWidth / 40.0f;
             Font fntTitle = new Font("游明朝", Math.Min(CellHeight * 1.1f, CellWith / 0.8f), FontStyle.Bold);
             Font fntTitle2 = new Font("メイリオ", Math.Min(CellHeight * 0.6f, CellWith / 2.0f), FontStyle.Regular);
@@ -95,7 +95,7 @@ namespace ObraVio
                 if (nTanni > 0)
                 {
                     int nHyoka = _HyokaDoc.GetStudentGHyoka(nId, nGakki);
-                    string[] Values = { nHyoka.ToString(), string.Format("{0:0.0}", (double)nHyoka / (double)nTanni),
+                    string[] Values = { nHyoka.ToString(), string.Format("{0:0.0}", (double)nHyoka / nTanni),
                         _HyokaDoc.GetKumiJyunni(nId, nGakki).ToString(), _HyokaDoc.GetKozaJyunni(nId, nGakki).ToString(),
                         nGakki == 2 ? _HyokaDoc.GetStudentRishu(nId).ToString() : "", nGakki == 2 ? _HyokaDoc.GetStudentShutoku(nId).ToString() : "" };
                     for (int i = 0; i < 6; i++)
@@ -160,8 +160,8 @@ namespace ObraVio
                                     int nKozaNin = _HyokaDoc.GetKozaGNin(nKyoka, nKamoku, nAb, nKozaId, nGakki);
                                     int nKozaHyoka = _HyokaDoc.GetKozaGHyoka(nKyoka, nKamoku, nAb, nKozaId, nGakki);
                                     DrawCell(nHyoka.ToString(), fntTitle2, Left, CellWith * 2, this.printRowMax - 4, 1);
-                                    DrawCell(string.Format("{0:0.0}", (double)nHyoka / (double)nNin), fntTitle2, Left, CellWith * 2, this.printRowMax - 3, 1);
-                                    DrawCell(string.Format("{0:0.0}", (double)nKozaHyoka / (double)nKozaNin), fntTitle2, Left, CellWith * 2, this.printRowMax - 2, 1);
+                                    DrawCell(string.Format("{0:0.0}", (double)nHyoka / nNin), fntTitle2, Left, CellWith * 2, this.printRowMax - 3, 1);
+                                    DrawCell(string.Format("{0:0.0}", (double)nKozaHyoka / nKozaNin), fntTitle2, Left, CellWith * 2, this.printRowMax - 2, 1);
                                     nSumNin += nNin;
                                     nSumHyoka += nHyoka;
                                     nSumKozaNin += nKozaNin;
@@ -213,8 +213,8 @@ namespace ObraVio
             if (nSumNin > 0)
             {
                 DrawCell(nSumHyoka.ToString(), fntTitle2, RectX + CellWith * nRight, CellWith * 6, this.printRowMax - 4, 1);
-                DrawCell(string.Format("{0:0.000}", (double)nSumHyoka / (double)nSumNin), fntTitle2, RectX + CellWith * nRight, CellWith * 6, this.printRowMax - 3, 1);
-                DrawCell(string.Format("{0:0.000}", (double)nSumKozaHyoka / (double)nSumKozaNin), fntTitle2, RectX + CellWith * nRight, CellWith * 6, this.printRowMax - 2, 1);
+                DrawCell(string.Format("{0:0.000}", (double)nSumHyoka / nSumNin), fntTitle2, RectX + CellWith * nRight, CellWith * 6, this.printRowMax - 3, 1);
+                DrawCell(string.Format("{0:0.000}", (double)nSumKozaHyoka / nSumKozaNin), fntTitle2, RectX + CellWith * nRight, CellWith * 6, this.printRowMax - 2, 1);
             }
             DrawCell("組人数", fntTitle2, RectX + CellWith * (nRight + 6), CellWith * 3, this.printRowMax - 4, 1);
             DrawCell("類型人数", fntTitle2, RectX + CellWith * (nRight + 9), CellWith * 3, this.printRowMax - 4, 1);
@@ -293,7 +293,7 @@ namespace ObraVio
             // printRowMax rescales the whole layout. Column offsets such as printColMax-12 assume
             // the rightmost 12 columns are kept for the four 3-column summary groups.
             float CellWith = RectWidth / this.printColMax;
-            float CellHeight = (float)e.MarginBounds.Height / (float)this.printRowMax;
+            float CellHeight = (float)e.MarginBounds.Height / this.printRowMax;
 
             // The stamp boxes use their own finer unit of 1/40 of the printable width, so they do
             // not depend on printColMax. For example, a width of 800 gives 20 per stamp slot.
@@ -421,7 +421,7 @@ namespace ObraVio
 
                         // The average is the total divided by the count, with one decimal place.
                         // For example, 17 over 5 prints as 3.4.
-                        Message = string.Format("{0:0.0}", (double)nHyoka / (double)nTanni).PadLeft(3);
+                        Message = string.Format("{0:0.0}", (double)nHyoka / nTanni).PadLeft(3);
                         Left = RectX + CellWith * (this.printColMax + nKanten - 9) + (CellWith - e.Graphics.MeasureString(Message, fntTitle2).Width) / 2;
                         Top = RectY + CellHeight * (nStuCnt + 4) + (CellHeight - e.Graphics.MeasureString(Message, fntTitle2).Height) / 2;
                         e.Graphics.DrawString(Message, fntTitle2, Brushes.Black, Left, Top);
@@ -461,23 +461,23 @@ namespace ObraVio
             // across columns 1-3. The next two loops do the same for viewpoints 1 and 2 in the
             // second and third rows.
             Left = RectX + CellWith + (CellWith * 3 - e.Graphics.MeasureString(Message, fntTitle2).Width) / 2;
-            for (int nKanten = 0; nKanten < 3; nKanten++)
+            for (int nBlock = 0; nBlock < 3; nBlock++)
             {
-                Top = RectY + CellHeight * (this.printRowMax + nKanten * 3 - 10) + (CellHeight - e.Graphics.MeasureString(Message, fntTitle2).Height) / 2;
+                Top = RectY + CellHeight * (this.printRowMax + nBlock * 3 - 10) + (CellHeight - e.Graphics.MeasureString(Message, fntTitle2).Height) / 2;
                 e.Graphics.DrawString(Message, fntTitle2, Brushes.Black, Left, Top);
             }
             Message = _Doc.GetKantenName(1, 1);
             Left = RectX + CellWith + (CellWith * 3 - e.Graphics.MeasureString(Message, fntTitle2).Width) / 2;
-            for (int nKanten = 0; nKanten < 3; nKanten++)
+            for (int nBlock = 0; nBlock < 3; nBlock++)
             {
-                Top = RectY + CellHeight * (this.printRowMax + nKanten * 3 - 9) + (CellHeight - e.Graphics.MeasureString(Message, fntTitle2).Height) / 2;
+                Top = RectY + CellHeight * (this.printRowMax + nBlock * 3 - 9) + (CellHeight - e.Graphics.MeasureString(Message, fntTitle2).Height) / 2;
                 e.Graphics.DrawString(Message, fntTitle2, Brushes.Black, Left, Top);
             }
             Message = _Doc.GetKantenName(2, 1);
             Left = RectX + CellWith + (CellWith * 3 - e.Graphics.MeasureString(Message, fntTitle2).Width) / 2;
-            for (int nKanten = 0; nKanten < 3; nKanten++)
+            for (int nBlock = 0; nBlock < 3; nBlock++)
             {
-                Top = RectY + CellHeight * (this.printRowMax + nKanten * 3 - 8) + (CellHeight - e.Graphics.MeasureString(Message, fntTitle2).Height) / 2;
+                Top = RectY + CellHeight * (this.printRowMax + nBlock * 3 - 8) + (CellHeight - e.Graphics.MeasureString(Message, fntTitle2).Height) / 2;
                 e.Graphics.DrawString(Message, fntTitle2, Brushes.Black, Left, Top);
             }
             Message = "観点別評価合計";
@@ -488,42 +488,42 @@ namespace ObraVio
             Left = RectX + CellWith * (this.printColMax - 9) + (CellWith * 3 - e.Graphics.MeasureString(Message, fntTitle2).Width) / 2;
             Top = RectY + CellHeight * 2 + (CellHeight - e.Graphics.MeasureString(Message, fntTitle2).Height) / 2;
             e.Graphics.DrawString(Message, fntTitle2, Brushes.Black, Left, Top);
-            // nKyoka takes values 0 and 1 and picks the left or right half of the count area. The
+            // nHalf takes values 0 and 1 and picks the left or right half of the count area. The
             // bottom cells at printColMax-6 to -4 and -3 to -1 get the viewpoint names. The inner
-            // nKanten loop also labels row 3 of two summary groups, so the two passes together
+            // nGroup loop also labels row 3 of two summary groups, so the two passes together
             // cover all four groups.
-            for (int nKyoka = 0; nKyoka < 2; nKyoka++) //教科
+            for (int nHalf = 0; nHalf < 2; nHalf++)
             {
                 Message = _Doc.GetKantenName(0, 1);
-                Left = RectX + CellWith * (this.printColMax + nKyoka * 3 - 6) + (CellWith - e.Graphics.MeasureString(Message, fntTitle2).Width) / 2;
+                Left = RectX + CellWith * (this.printColMax + nHalf * 3 - 6) + (CellWith - e.Graphics.MeasureString(Message, fntTitle2).Width) / 2;
                 Top = RectY + CellHeight * (this.printRowMax - 3) + (CellHeight - e.Graphics.MeasureString(Message, fntTitle2).Height) / 2;
                 e.Graphics.DrawString(Message, fntTitle2, Brushes.Black, Left, Top);
-                for (int nKanten = 0; nKanten < 2; nKanten++)
+                for (int nGroup = 0; nGroup < 2; nGroup++)
                 {
-                    // (nKyoka*2+nKanten)*3 - 12 gives -12, -9, -6 and -3, which are the first
+                    // (nHalf*2+nGroup)*3 - 12 gives -12, -9, -6 and -3, which are the first
                     // columns of the four summary groups. Adding 0, 1 or 2 selects the viewpoint
                     // column in each group.
-                    Left = RectX + CellWith * (this.printColMax + (nKyoka * 2 + nKanten) * 3 - 12) + (CellWith - e.Graphics.MeasureString(Message, fntTitle2).Width) / 2;
+                    Left = RectX + CellWith * (this.printColMax + (nHalf * 2 + nGroup) * 3 - 12) + (CellWith - e.Graphics.MeasureString(Message, fntTitle2).Width) / 2;
                     Top = RectY + CellHeight * 3 + (CellHeight - e.Graphics.MeasureString(Message, fntTitle2).Height) / 2;
                     e.Graphics.DrawString(Message, fntTitle2, Brushes.Black, Left, Top);
                 }
                 Message = _Doc.GetKantenName(1, 1);
-                Left = RectX + CellWith * (this.printColMax + nKyoka * 3 - 5) + (CellWith - e.Graphics.MeasureString(Message, fntTitle2).Width) / 2;
+                Left = RectX + CellWith * (this.printColMax + nHalf * 3 - 5) + (CellWith - e.Graphics.MeasureString(Message, fntTitle2).Width) / 2;
                 Top = RectY + CellHeight * (this.printRowMax - 3) + (CellHeight - e.Graphics.MeasureString(Message, fntTitle2).Height) / 2;
                 e.Graphics.DrawString(Message, fntTitle2, Brushes.Black, Left, Top);
-                for (int nKanten = 0; nKanten < 2; nKanten++)
+                for (int nGroup = 0; nGroup < 2; nGroup++)
                 {
-                    Left = RectX + CellWith * (this.printColMax + (nKyoka * 2 + nKanten) * 3 - 11) + (CellWith - e.Graphics.MeasureString(Message, fntTitle2).Width) / 2;
+                    Left = RectX + CellWith * (this.printColMax + (nHalf * 2 + nGroup) * 3 - 11) + (CellWith - e.Graphics.MeasureString(Message, fntTitle2).Width) / 2;
                     Top = RectY + CellHeight * 3 + (CellHeight - e.Graphics.MeasureString(Message, fntTitle2).Height) / 2;
                     e.Graphics.DrawString(Message, fntTitle2, Brushes.Black, Left, Top);
                 }
                 Message = _Doc.GetKantenName(2, 1);
-                Left = RectX + CellWith * (this.printColMax + nKyoka * 3 - 4) + (CellWith - e.Graphics.MeasureString(Message, fntTitle2).Width) / 2;
+                Left = RectX + CellWith * (this.printColMax + nHalf * 3 - 4) + (CellWith - e.Graphics.MeasureString(Message, fntTitle2).Width) / 2;
                 Top = RectY + CellHeight * (this.printRowMax - 3) + (CellHeight - e.Graphics.MeasureString(Message, fntTitle2).Height) / 2;
                 e.Graphics.DrawString(Message, fntTitle2, Brushes.Black, Left, Top);
-                for (int nKanten = 0; nKanten < 2; nKanten++)
+                for (int nGroup = 0; nGroup < 2; nGroup++)
                 {
-                    Left = RectX + CellWith * (this.printColMax + (nKyoka * 2 + nKanten) * 3 - 10) + (CellWith - e.Graphics.MeasureString(Message, fntTitle2).Width) / 2;
+                    Left = RectX + CellWith * (this.printColMax + (nHalf * 2 + nGroup) * 3 - 10) + (CellWith - e.Graphics.MeasureString(Message, fntTitle2).Width) / 2;
                     Top = RectY + CellHeight * 3 + (CellHeight - e.Graphics.MeasureString(Message, fntTitle2).Height) / 2;
                     e.Graphics.DrawString(Message, fntTitle2, Brushes.Black, Left, Top);
                 }
@@ -551,11 +551,11 @@ namespace ObraVio
             int nKamokuCnt = 0;
             // These hold running totals per viewpoint across all printed subjects, and they feed
             // the overall figures in the right-hand block.
-            int[] nSumKumiTotal, nSumKumiHyoka, nSumKyoHyoka, nSumKyoTotal;
+            int[] nSumKumiTotal, nSumKumiHyoka, nSumKozaTotal, nSumKozaHyoka;
             nSumKumiTotal = new int[3];
             nSumKumiHyoka = new int[3];
-            nSumKyoHyoka = new int[3];
-            nSumKyoTotal = new int[3];
+            nSumKozaTotal = new int[3];
+            nSumKozaHyoka = new int[3];
             for (int nKyoka = 0; nKyoka < _Doc._MaxKyoka; nKyoka++)
             {// 教科
                 for (int nKamoku = 0; nKamoku < _Doc._MaxKamoku; nKamoku++)
@@ -589,8 +589,8 @@ namespace ObraVio
                                     {
                                         // This count is the divisor for the class average, and the
                                         // row is skipped when the count is 0.
-                                        int nTanni = _HyokaDoc.GetKumiGNin(nKyoka, nKamoku, nAbc, nKumi, nGakki, nKanten);
-                                        if (nTanni > 0)
+                                        int nNin = _HyokaDoc.GetKumiGNin(nKyoka, nKamoku, nAbc, nKumi, nGakki, nKanten);
+                                        if (nNin > 0)
                                         {
                                             int nHyoka = _HyokaDoc.GetKumiGHyoka(nKyoka, nKamoku, nAbc, nKumi, nGakki, nKanten);
                                             Message = nHyoka.ToString().PadLeft(3);
@@ -600,7 +600,7 @@ namespace ObraVio
                                             // at -7+k and course average at -4+k.
                                             Top = RectY + CellHeight * (this.printRowMax + nKanten - 10) + (CellHeight - e.Graphics.MeasureString(Message, fntTitle2).Height) / 2;
                                             e.Graphics.DrawString(Message, fntTitle2, Brushes.Black, Left, Top);
-                                            Message = string.Format("{0:0.0}", (double)nHyoka / (double)nTanni).PadLeft(3);
+                                            Message = string.Format("{0:0.0}", (double)nHyoka / nNin).PadLeft(3);
                                             Left = RectX + CellWith * (nKamokuCnt + 4) + (CellWith - e.Graphics.MeasureString(Message, fntTitle2).Width) / 2;
                                             Top = RectY + CellHeight * (this.printRowMax + nKanten - 7) + (CellHeight - e.Graphics.MeasureString(Message, fntTitle2).Height) / 2;
                                             e.Graphics.DrawString(Message, fntTitle2, Brushes.Black, Left, Top);
@@ -609,15 +609,15 @@ namespace ObraVio
                                             int nKozaId = _Doc.GetKamokuKozaId(nKyoka, nKamoku, nKumi, nAbc);
                                             int nKozaHyoka = _HyokaDoc.GetKozaGHyoka(nKyoka, nKamoku, nAbc, nKozaId, nGakki, nKanten);
                                             int nKozaTotal = _HyokaDoc.GetKozaGNin(nKyoka, nKamoku, nAbc, nKozaId, nGakki, nKanten);
-                                            Message = string.Format("{0:0.0}", (double)nKozaHyoka / (double)nKozaTotal).PadLeft(3);
+                                            Message = string.Format("{0:0.0}", (double)nKozaHyoka / nKozaTotal).PadLeft(3);
                                             Left = RectX + CellWith * (nKamokuCnt + 4) + (CellWith - e.Graphics.MeasureString(Message, fntTitle2).Width) / 2;
                                             Top = RectY + CellHeight * (this.printRowMax + nKanten - 4) + (CellHeight - e.Graphics.MeasureString(Message, fntTitle2).Height) / 2;
                                             e.Graphics.DrawString(Message, fntTitle2, Brushes.Black, Left, Top);
 
-                                            nSumKumiTotal[nKanten] += nTanni;
+                                            nSumKumiTotal[nKanten] += nNin;
                                             nSumKumiHyoka[nKanten] += nHyoka;
-                                            nSumKyoHyoka[nKanten] += nKozaTotal;
-                                            nSumKyoTotal[nKanten] += nKozaHyoka;
+                                            nSumKozaTotal[nKanten] += nKozaTotal;
+                                            nSumKozaHyoka[nKanten] += nKozaHyoka;
                                         }
                                     }
                                     // Each student's cell shows the text stored for this subject,
@@ -661,15 +661,15 @@ namespace ObraVio
                                     {
                                         for (int nKanten = 0; nKanten < 3; nKanten++) //観点別
                                         {
-                                            int nTanni = _HyokaDoc.GetKumiGNin(nKyoka, nKamoku, nAbc, nKumi, nGakki, nKanten);
-                                            if (nTanni > 0)
+                                            int nNin = _HyokaDoc.GetKumiGNin(nKyoka, nKamoku, nAbc, nKumi, nGakki, nKanten);
+                                            if (nNin > 0)
                                             {
                                                 int nHyoka = _HyokaDoc.GetKumiGHyoka(nKyoka, nKamoku, nAbc, nKumi, nGakki, nKanten);
                                                 Message = nHyoka.ToString().PadLeft(3);
                                                 Left = RectX + CellWith * (nKamokuCnt + 4) + (CellWith - e.Graphics.MeasureString(Message, fntTitle2).Width) / 2;
                                                 Top = RectY + CellHeight * (this.printRowMax + nKanten - 10) + (CellHeight - e.Graphics.MeasureString(Message, fntTitle2).Height) / 2;
                                                 e.Graphics.DrawString(Message, fntTitle2, Brushes.Black, Left, Top);
-                                                Message = string.Format("{0:0.0}", (double)nHyoka / (double)nTanni).PadLeft(3);
+                                                Message = string.Format("{0:0.0}", (double)nHyoka / nNin).PadLeft(3);
                                                 Left = RectX + CellWith * (nKamokuCnt + 4) + (CellWith - e.Graphics.MeasureString(Message, fntTitle2).Width) / 2;
                                                 Top = RectY + CellHeight * (this.printRowMax + nKanten - 7) + (CellHeight - e.Graphics.MeasureString(Message, fntTitle2).Height) / 2;
                                                 e.Graphics.DrawString(Message, fntTitle2, Brushes.Black, Left, Top);
@@ -678,15 +678,15 @@ namespace ObraVio
                                                 // here, to match the subject-level course id above.
                                                 int nKozaHyoka = _HyokaDoc.GetKozaGHyoka(nKyoka, nKamoku, 0, nKozaId, nGakki, nKanten);
                                                 int nKozaTotal = _HyokaDoc.GetKozaGNin(nKyoka, nKamoku, 0, nKozaId, nGakki, nKanten);
-                                                Message = string.Format("{0:0.0}", (double)nKozaHyoka / (double)nKozaTotal).PadLeft(3);
+                                                Message = string.Format("{0:0.0}", (double)nKozaHyoka / nKozaTotal).PadLeft(3);
                                                 Left = RectX + CellWith * (nKamokuCnt + 4) + (CellWith - e.Graphics.MeasureString(Message, fntTitle2).Width) / 2;
                                                 Top = RectY + CellHeight * (this.printRowMax + nKanten - 4) + (CellHeight - e.Graphics.MeasureString(Message, fntTitle2).Height) / 2;
                                                 e.Graphics.DrawString(Message, fntTitle2, Brushes.Black, Left, Top);
 
-                                                nSumKumiTotal[nKanten] += nTanni;
+                                                nSumKumiTotal[nKanten] += nNin;
                                                 nSumKumiHyoka[nKanten] += nHyoka;
-                                                nSumKyoHyoka[nKanten] += nKozaTotal;
-                                                nSumKyoTotal[nKanten] += nKozaHyoka;
+                                                nSumKozaTotal[nKanten] += nKozaTotal;
+                                                nSumKozaHyoka[nKanten] += nKozaHyoka;
                                             }
                                             for (int nStuCnt = 0; nStuCnt < 45; nStuCnt++) //生徒別
                                             {
@@ -719,11 +719,11 @@ namespace ObraVio
                     Top = RectY + CellHeight * (this.printRowMax + nKanten - 10) + (CellHeight - e.Graphics.MeasureString(Message, fntTitle2).Height) / 2;
                     e.Graphics.DrawString(Message, fntTitle2, Brushes.Black, Left, Top);
                     //平均
-                    Message = string.Format("{0:0.000}", (double)nSumKumiHyoka[nKanten] / (double)nSumKumiTotal[nKanten]).PadLeft(5);
+                    Message = string.Format("{0:0.000}", (double)nSumKumiHyoka[nKanten] / nSumKumiTotal[nKanten]).PadLeft(5);
                     Left = RectX + CellWith * (this.printColMax - 12) + (CellWith * 3 - e.Graphics.MeasureString(Message, fntTitle2).Width) / 2;
                     Top = RectY + CellHeight * (this.printRowMax + nKanten - 7) + (CellHeight - e.Graphics.MeasureString(Message, fntTitle2).Height) / 2;
                     e.Graphics.DrawString(Message, fntTitle2, Brushes.Black, Left, Top);
-                    Message = string.Format("{0:0.000}", (double)nSumKyoTotal[nKanten] / (double)nSumKyoHyoka[nKanten]).PadLeft(5);
+                    Message = string.Format("{0:0.000}", (double)nSumKozaHyoka[nKanten] / nSumKozaTotal[nKanten]).PadLeft(5);
                     Left = RectX + CellWith * (this.printColMax - 12) + (CellWith * 3 - e.Graphics.MeasureString(Message, fntTitle2).Width) / 2;
                     Top = RectY + CellHeight * (this.printRowMax + nKanten - 4) + (CellHeight - e.Graphics.MeasureString(Message, fntTitle2).Height) / 2;
                     e.Graphics.DrawString(Message, fntTitle2, Brushes.Black, Left, Top);
@@ -812,19 +812,19 @@ namespace ObraVio
             }
             for (int nLine = 0; nLine < 2; nLine++)
             {// 線
-                for (int nKanten = 0; nKanten < 4; nKanten++)
+                for (int nGroup = 0; nGroup < 4; nGroup++)
                 {
                     // Thin lines inside each 3-column summary group, from row 3 down. The inner
                     // loop covers all four groups and nLine picks the two internal dividers.
-                    e.Graphics.DrawLine(aPen, RectX + CellWith * (this.printColMax - nKanten*3-nLine - 1), RectY + CellHeight * 3,
-                        RectX + CellWith * (this.printColMax - nKanten * 3 - nLine - 1), RectY + CellHeight * 49);
+                    e.Graphics.DrawLine(aPen, RectX + CellWith * (this.printColMax - nGroup*3-nLine - 1), RectY + CellHeight * 3,
+                        RectX + CellWith * (this.printColMax - nGroup * 3 - nLine - 1), RectY + CellHeight * 49);
                 }
-                for (int nKanten = 0; nKanten < 3; nKanten++)
+                for (int nBlock = 0; nBlock < 3; nBlock++)
                 {
                     // Thin lines between the viewpoint rows of each three-row summary block under
                     // the subject area.
-                    e.Graphics.DrawLine(aPen, RectX + CellWith , RectY + CellHeight * (this.printRowMax - nKanten*3-nLine-2),
-                        RectX + CellWith * (this.printColMax - 9), RectY + CellHeight * (this.printRowMax-nKanten*3 - nLine - 2));
+                    e.Graphics.DrawLine(aPen, RectX + CellWith , RectY + CellHeight * (this.printRowMax - nBlock*3-nLine-2),
+                        RectX + CellWith * (this.printColMax - 9), RectY + CellHeight * (this.printRowMax-nBlock*3 - nLine - 2));
                 }
                 // Thin row and column dividers inside the head count area: rows -3 and -2, and the
                 // viewpoint columns of each half.
