@@ -661,12 +661,12 @@ namespace ObraVio
         {
             return kumiJyunni[myId, myGakki, myKanten + 1];
         }
-        public int GetKozaJyunni(int myId, int myGakki)
+        public int GetRuikeiJyunni(int myId, int myGakki)
         {
             return ruikeiJyunni[myId, myGakki, 0];
         }
 
-        public int GetKozaJyunni(int myId, int myGakki, int myKanten)
+        public int GetRuikeiJyunni(int myId, int myGakki, int myKanten)
         {
             return ruikeiJyunni[myId, myGakki, myKanten + 1];
         }
@@ -705,7 +705,7 @@ namespace ObraVio
         /// Counts the same pool as ruikeiJyunni: students with a positive count in every class whose
         /// GetRuikeiId equals that of myKumi. myKumi is a class index here, not a course id.
         /// </summary>
-        public int GetKozaNin(int myKumi, int myGakki)
+        public int GetRuikeiNin(int myKumi, int myGakki)
         {
             int RuiId = _Doc.GetRuikeiId(myKumi);
             int count = 0;
@@ -725,7 +725,7 @@ namespace ObraVio
             return count;
         }
 
-        public int GetKozaNin(int myKumi, int myGakki, int myKanten)
+        public int GetRuikeiNin(int myKumi, int myGakki, int myKanten)
         {
             int RuiId = _Doc.GetRuikeiId(myKumi);
             int count = 0;

@@ -25,7 +25,7 @@ namespace ObraVio
             int nkamonum = 0;
 
             // The per-term totals must be recalculated before reading them; every GetKumiGNin,
-            // GetStudentG* and GetKozaJyunni call below reads what this step produced.
+            // GetStudentG* and GetRuikeiJyunni call below reads what this step produced.
             _HyokaDoc.OnKeisan(cboGakki.SelectedIndex, _ChkKamoku); // 計算
 
             // Column count: 1 leading column, then 3 per checked subject, plus 4 when checkBox100
@@ -335,7 +335,7 @@ namespace ObraVio
                         // The average is the total grade divided by the number of graded subjects,
                         // with one decimal. For example, 38 over 9 subjects shows 4.2.
                         grdHyoka[kumi * 45 + s + 2, col - 4] = string.Format("{0:0.0}", (double)iKamoku / ikamoku); // 平均
-                        grdHyoka[kumi * 45 + s + 2, col - 3] = _HyokaDoc.GetKozaJyunni(kumi * 45 + s, gakki).ToString();
+                        grdHyoka[kumi * 45 + s + 2, col - 3] = _HyokaDoc.GetRuikeiJyunni(kumi * 45 + s, gakki).ToString();
                         // The two credit columns are filled only for term index 2.
                         if (gakki == 2)
                         {
@@ -644,7 +644,7 @@ namespace ObraVio
                             // This is the same one-decimal average as the grade grid, worked out
                             // per viewpoint. For example, 25 over 8 shows 3.1.
                             grdKanten[kumi * 45 + s + 2, col + n - 6] = string.Format("{0:0.0}", (double)iKamoku / ikamoku); // 平均
-                            grdKanten[kumi * 45 + s + 2, col + n - 3] = _HyokaDoc.GetKozaJyunni(kumi * 45 + s, gakki, n).ToString();
+                            grdKanten[kumi * 45 + s + 2, col + n - 3] = _HyokaDoc.GetRuikeiJyunni(kumi * 45 + s, gakki, n).ToString();
                         }
                     }
                 }

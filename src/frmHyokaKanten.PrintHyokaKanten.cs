@@ -96,7 +96,7 @@ namespace ObraVio
                 {
                     int nHyoka = _HyokaDoc.GetStudentGHyoka(nId, nGakki);
                     string[] Values = { nHyoka.ToString(), string.Format("{0:0.0}", (double)nHyoka / nTanni),
-                        _HyokaDoc.GetKumiJyunni(nId, nGakki).ToString(), _HyokaDoc.GetKozaJyunni(nId, nGakki).ToString(),
+                        _HyokaDoc.GetKumiJyunni(nId, nGakki).ToString(), _HyokaDoc.GetRuikeiJyunni(nId, nGakki).ToString(),
                         nGakki == 2 ? _HyokaDoc.GetStudentRishu(nId).ToString() : "", nGakki == 2 ? _HyokaDoc.GetStudentShutoku(nId).ToString() : "" };
                     for (int i = 0; i < 6; i++)
                     {
@@ -219,7 +219,7 @@ namespace ObraVio
             DrawCell("組人数", fntTitle2, RectX + CellWith * (nRight + 6), CellWith * 3, this.printRowMax - 4, 1);
             DrawCell("類型人数", fntTitle2, RectX + CellWith * (nRight + 9), CellWith * 3, this.printRowMax - 4, 1);
             DrawCell(_HyokaDoc.GetKumiNin(nKumi, nGakki).ToString(), fntTitle2, RectX + CellWith * (nRight + 6), CellWith * 3, this.printRowMax - 3, 1);
-            DrawCell(_HyokaDoc.GetKozaNin(nKumi, nGakki).ToString(), fntTitle2, RectX + CellWith * (nRight + 9), CellWith * 3, this.printRowMax - 3, 1);
+            DrawCell(_HyokaDoc.GetRuikeiNin(nKumi, nGakki).ToString(), fntTitle2, RectX + CellWith * (nRight + 9), CellWith * 3, this.printRowMax - 3, 1);
 
             // 印刷した日時
             string Date = string.Format("{0:f}", DateTime.Now);
@@ -429,7 +429,7 @@ namespace ObraVio
                         Left = RectX + CellWith * (this.printColMax + nKanten - 6) + (CellWith - e.Graphics.MeasureString(Message, fntTitle2).Width) / 2;
                         Top = RectY + CellHeight * (nStuCnt + 4) + (CellHeight - e.Graphics.MeasureString(Message, fntTitle2).Height) / 2;
                         e.Graphics.DrawString(Message, fntTitle2, Brushes.Black, Left, Top);
-                        Message = _HyokaDoc.GetKozaJyunni(nKumi * 45 + nStuCnt, nGakki, nKanten).ToString().PadLeft(3);
+                        Message = _HyokaDoc.GetRuikeiJyunni(nKumi * 45 + nStuCnt, nGakki, nKanten).ToString().PadLeft(3);
                         Left = RectX + CellWith * (this.printColMax + nKanten - 3) + (CellWith - e.Graphics.MeasureString(Message, fntTitle2).Width) / 2;
                         Top = RectY + CellHeight * (nStuCnt + 4) + (CellHeight - e.Graphics.MeasureString(Message, fntTitle2).Height) / 2;
                         e.Graphics.DrawString(Message, fntTitle2, Brushes.Black, Left, Top);
@@ -733,7 +733,7 @@ namespace ObraVio
                     Top = RectY + CellHeight * (this.printRowMax - 2) + (CellHeight - e.Graphics.MeasureString(Message, fntTitle2).Height) / 2;
                     e.Graphics.DrawString(Message, fntTitle2, Brushes.Black, Left, Top);
                     // 類型人数
-                    Message = _HyokaDoc.GetKozaNin(nKumi, nGakki, nKanten).ToString().PadLeft(3);
+                    Message = _HyokaDoc.GetRuikeiNin(nKumi, nGakki, nKanten).ToString().PadLeft(3);
                     Left = RectX + CellWith * (this.printColMax + nKanten - 3) + (CellWith - e.Graphics.MeasureString(Message, fntTitle2).Width) / 2;
                     Top = RectY + CellHeight * (this.printRowMax - 2) + (CellHeight - e.Graphics.MeasureString(Message, fntTitle2).Height) / 2;
                     e.Graphics.DrawString(Message, fntTitle2, Brushes.Black, Left, Top);

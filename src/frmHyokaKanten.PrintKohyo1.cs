@@ -152,7 +152,7 @@ namespace ObraVio {
                         int hyokaSum = _HyokaDoc.GetStudentGHyoka( no, term );
                         DrawCentered( string.Format( "{0:0.0}", (double)hyokaSum / kamokuCount ).PadLeft( 3 ), fontMM2, x + colnum[1], colnum[1], rowTop, rheight );
                         DrawCentered( _HyokaDoc.GetKumiJyunni( no, term ).ToString().PadLeft( 3 ), fontMM2, x + colnum[1] * 2f, colnum[1], rowTop, rheight );
-                        DrawCentered( _HyokaDoc.GetKozaJyunni( no, term ).ToString().PadLeft( 3 ), fontMM2, x + colnum[1] * 3f, colnum[1], rowTop, rheight );
+                        DrawCentered( _HyokaDoc.GetRuikeiJyunni( no, term ).ToString().PadLeft( 3 ), fontMM2, x + colnum[1] * 3f, colnum[1], rowTop, rheight );
                         for( int kei = 0; kei < 3; ++kei ) {
                             kamokuCount = _HyokaDoc.GetStudentGKamoku( no, term, kei );
                             // Each viewpoint-group average is skipped on its own when that group

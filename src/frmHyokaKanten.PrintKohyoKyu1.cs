@@ -275,7 +275,7 @@ namespace ObraVio
                             str = jyunni.ToString().PadLeft(3);
                             sz = e.Graphics.MeasureString(str, fS35B);
                             e.Graphics.DrawString(str, fS35B, Brushes.Black, FX + colWidth * (printColMax - 4) + (colWidth * 2 - sz.Width) / 2, FY[p] + rowHeight * (term + 7) + (rowHeight - sz.Height) / 2);
-                            jyunni = _HyokaDoc.GetKozaJyunni(ku * 45 + rw, term);
+                            jyunni = _HyokaDoc.GetRuikeiJyunni(ku * 45 + rw, term);
                             str = jyunni.ToString().PadLeft(3);
                             sz = e.Graphics.MeasureString(str, fS35B);
                             e.Graphics.DrawString(str, fS35B, Brushes.Black, FX + colWidth * (printColMax - 2) + (colWidth * 2 - sz.Width) / 2, FY[p] + rowHeight * (term + 7) + (rowHeight - sz.Height) / 2);

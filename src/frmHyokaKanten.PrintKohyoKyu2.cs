@@ -380,7 +380,7 @@ namespace ObraVio
                         x = left + colWidth * (printColMax - 4) + (colWidth * 2 - e.Graphics.MeasureString(strDisp, fontNum).Width) / 2;
                         y = top + rowHeight * (intLoopGakki + 7) + (rowHeight - e.Graphics.MeasureString(strDisp, fontNum).Height) / 2;
                         e.Graphics.DrawString(strDisp, fontNum, Brushes.Black, x, y);
-                        intGakki2 = _HyokaDoc.GetKozaJyunni(intKumi * 45 + intPrintPageNow, intLoopGakki);
+                        intGakki2 = _HyokaDoc.GetRuikeiJyunni(intKumi * 45 + intPrintPageNow, intLoopGakki);
                         strDisp = intGakki2.ToString().PadLeft(3);
                         x = left + colWidth * (printColMax - 2) + (colWidth * 2 - e.Graphics.MeasureString(strDisp, fontNum).Width) / 2;
                         y = top + rowHeight * (intLoopGakki + 7) + (rowHeight - e.Graphics.MeasureString(strDisp, fontNum).Height) / 2;

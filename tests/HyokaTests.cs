@@ -71,13 +71,13 @@ namespace ObraVio.Tests {
             // 上田's 保留 leaves him out of the ranking, but his 数 grade still counts for the class.
             Assert.Equal(-1, hyoka.GetStudentGKamoku(2, 0));
             Assert.Equal(new[] { 1, 2, 0, 1, 2 }, new[] { 0, 1, 2, 45, 46 }.Select(id => hyoka.GetKumiJyunni(id, 0)));
-            Assert.Equal(new[] { 1, 3, 0, 1, 4 }, new[] { 0, 1, 2, 45, 46 }.Select(id => hyoka.GetKozaJyunni(id, 0)));
+            Assert.Equal(new[] { 1, 3, 0, 1, 4 }, new[] { 0, 1, 2, 45, 46 }.Select(id => hyoka.GetRuikeiJyunni(id, 0)));
             Assert.Equal(8, hyoka.GetKumiGHyoka(0, 0, 0, 0, 0));
             Assert.Equal(2, hyoka.GetKumiGNin(0, 0, 0, 0, 0));
             Assert.Equal(3, hyoka.GetKumiGNin(1, 0, 0, 0, 0));
             Assert.Equal(14, hyoka.GetKozaGHyoka(0, 0, 0, 0, 0));
             Assert.Equal(2, hyoka.GetKumiNin(0, 0));
-            Assert.Equal(4, hyoka.GetKozaNin(0, 0));
+            Assert.Equal(4, hyoka.GetRuikeiNin(0, 0));
             // 学年末: 青木's 23 欠課 cost him 国; 井上's 1 in 国 and in 総合 is taken, not earned.
             hyoka.OnKeisan(2, chk);
             Assert.Equal(new[] { 5, 5 }, new[] { hyoka.GetStudentRishu(0), hyoka.GetStudentShutoku(0) });
